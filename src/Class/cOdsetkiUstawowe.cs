@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+
+namespace ZaldeVel.Class
+{
+    internal class cOdsetkiUstawowe
+    {
+        /// <summary>
+        /// Sums interest on doRozliczenia for each rate period that overlaps the span from the day
+        /// before termin to zaplacono. Each period's share is rounded to 2 places before it is
+        /// added. The result is 0 when zaplacono is before termin minus one day.
+        /// </summary>
+        public static decimal ObliczOdsetki(decimal doRozliczenia, DateTime zaplacono, DateTime termin)
+        {
+
+            // Periods must be contiguous, ordered and non-overlapping. Any date not covered by a
+            // period accrues no interest.
+            var odsetkiUstawowe = new List<(DateTime Start, DateTime End, decimal rate)>
+            {
+                (new DateTime(1900, 1, 1), new DateTime(2014, 12, 22), 0.13M),
+                (new DateTime(2014, 12, 23), new DateTime(2015, 12, 31), 0.08M),
+                (new DateTime(2016, 1, 1), new DateTime(2020, 3, 17), 0.05M),
+                (new DateTime(2020, 3, 18), new DateTime(2020, 4, 8), 0.045M),
+                (new DateTime(2020, 4, 9), new DateTime(2020, 5, 28), 0.04M),
+                (new DateTime(2020, 5, 29), new DateTime(2021, 10, 6), 0.036M),
+                (new DateTime(2021, 10, 7), new DateTime(2021, 11, 3), 0.04M),
+                (new DateTime(2021, 11, 4), new DateTime(2021, 12, 8), 0.0475M),
+                (new DateTime(2021, 12, 9), new DateTime(2022, 1, 4), 0.0525M),
+                (new DateTime(2022, 1, 5), new DateTime(2022, 2, 8), 0.0575M),
+                (new DateTime(2022, 2, 9), new DateTime(2022, 3, 8), 0.0625M),
+                (new DateTime(2022, 3, 9), new DateTime(2022, 4, 6), 0.07M),
+                (new DateTime(2022, 4, 7), new DateTime(2022, 5, 5), 0.08M),
+                (new DateTime(2022, 5, 6), new DateTime(2022, 6, 8), 0.0875M),
+                (new DateTime(2022, 6, 9), new DateTime(2022, 7, 7), 0.095M),
+                (new DateTime(2022, 7, 8), new DateTime(2022, 9, 7), 0.10M),
+                (new DateTime(2022, 9, 8), new DateTime(2023, 9, 6), 0.1025M),
+                (new DateTime(2023, 9, 7), new DateTime(2023, 10, 4), 0.095M),
+                (new DateTime(2023, 10, 5), DateTime.MaxValue, 0.0925M)
+            };
+            decimal naleznosc = 0;
+            DateTime terminminus = termin.AddDays(-1);
+            int licznikDni = 0;
+            // Iterujemy przez listę stóp procentowych
+            foreach (var range in odsetkiUstawowe)
+            {
+                DateTime rangeStart = range.Start;
+                DateTime rangeEnd = range.End;
+                decimal rate = range.rate;
+                // Określ efektywny początek okresu, uwzględniając przesunięcie terminu
+                DateTime effectiveStart = terminminus > rangeStart ? terminminus : rangeStart;
+
+                // Określ efektywny koniec okresu
+                DateTime effectiveEnd = zaplacono < rangeEnd ? zaplacono : rangeEnd;
+
+                // Sprawdź, czy nadal obowiązuje = efektywny początek jest przed efektywnym końcem w okresie
+                if (effectiveStart <= effectiveEnd)
+                {
+                    // Oblicz liczbę dni obowiązywania odsetek
+                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (licznikDni > 0 ? 1 : 0);
+
+                    // Oblicz naliczone odsetki za dany okres
+                    naleznosc += Math.Round(doRozliczenia * rate / 365 * licznikDni, 2);
+                }
+            }
+            return naleznosc;
+        }
+    }
+}
