@@ -1,5 +1,4 @@
 using System;
-using Ubytki;
 
 namespace ZaldeVel
 {
@@ -11,6 +10,14 @@ namespace ZaldeVel
         internal const int Rodza_TOWAR = 0;
 
         internal const int Rodza_USLUGA = 1;
+
+        // kolumny tabel dane i dok czytane przy zapisie ceny zakupu
+        internal const string Tabela_DANE = TABELA.POZYCJE;
+        internal const string Tabela_DOK = TABELA.DOK;
+        internal const string Pole_DANE_NRDOK = cPozycjaPola.Pole_NRDOK;
+        internal const string Pole_DANE_IDTOW = cPozycjaPola.Pole_IDTOW;
+        internal const string Pole_DANE_FLAGAZAKUP = cPozycjaPola.Pole_FZ;
+        internal const string Pole_WYST = cDokPola.Pole_WYSTAWIENIA;
 
         internal const string Pole_FIRMA = "fir";
 

@@ -22,6 +22,14 @@ namespace ZaldeVel
             CzyJestPoId(idTyp);
         }
 
+        /// <summary>
+        /// Loads nothing; the caller fills daneZBazy with Odswiez or OdswiezZWarunkiem.
+        /// </summary>
+        internal cTypDok()
+        {
+            nr = 0;
+        }
+
         public void OdswiezZWarunkiem(string warunek, string sortowanie)
         {
             // An empty sort string falls back to id, because the query always ends in "order by".

@@ -3,9 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
-using NFP;
-using NFP.IO;
-using NFP.Plugin;
 
 namespace ZaldeVel
 {
@@ -573,7 +570,7 @@ namespace ZaldeVel
 
         private void mnuEpp_Click(object sender, EventArgs e)
         {
-            var epp = new Operacje.EPP.fwEppWPF();
+            var epp = new Operacje.fwEppWPF();
             var helper = new System.Windows.Interop.WindowInteropHelper(epp);
             helper.Owner = this.Handle;
             System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(epp);

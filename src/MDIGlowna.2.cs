@@ -1,28 +1,16 @@
 using System.Drawing;
 using System.Windows.Forms;
 using System;
-using ZaldeVel.Dostawcy;
-using ZaldeVel.Central;
-using ZaldeVel.Kartoteki;
 using ZaldeVel.Operacje;
-using ZaldeVel.Narzedzia;
 using ZaldeVel;
 using System.Windows.Controls;
 using System.CodeDom;
 using System.Management;
 using System.Windows;
-using Ksef;
 using System.Windows.Interop;
 using System.Windows.Forms.Integration;
-using ZaldeVel.Central.Finanse;
-using ZaldeVel.Central.BazaDanych;
-using ZaldeVel.Central.Do_Formularza;
 using static System.Net.Mime.MediaTypeNames;
 using System.Drawing.Imaging;
-using ZaldeVel.Central.Podmiot;
-using ZaldeVel.Central.Dokumenty;
-using ZaldeVel.Central.Towary;
-using System.Runtime.InteropServices.JavaScript;
 namespace ZaldeVel
 {
 	internal partial class MDIGlowna : Form

@@ -5,7 +5,6 @@ using System.ServiceModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
-using CoreWCF;
 using ZaldeVel.Class;
 using ZaldeVel.Operacje;
 using Microsoft.Win32;

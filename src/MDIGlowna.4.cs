@@ -16,7 +16,6 @@ using ZaldeVel.Operacje.Firma;
 using ZaldeVel.Towary;
 using ZaldeVel.Kontrahenci;
 using ZaldeVel.Class;
-using ZaldeVel.Ustawienia;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using System.Windows.Interop;

@@ -1,12 +1,9 @@
 using Devart.Data.MySql;
-using DrvFK;
-using eDokumenty;
-using eDokumenty.Model;
-using eDokumenty.Repozytorium;
-using eDokumenty.Serwis;
-using Ksef;
 using MimeKit;
 using SkiaSharp;
+
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace ZaldeVel {
     internal partial class MDIGlowna : Form {

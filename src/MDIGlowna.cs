@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZaldeVel.Class;
-using ZaldeVel.Class.Tabele.cFirmaTabela;
 using ZaldeVel.Operacje;
 using ZaldeVel.Operacje.Firma;
 using ZaldeVel.Operacje.Uzytkownik;

@@ -1,4 +1,3 @@
-using ADOX;
 using ZaldeVel.Properties;
 using System;
 using System.Linq;
@@ -75,7 +74,7 @@ namespace ZaldeVel
             {
                 if (!mDanePodstawowe.mDB.CzyJest())
                 {
-                    Catalog cat = new CatalogClass();
+                    dynamic cat = Activator.CreateInstance(Type.GetTypeFromProgID("ADOX.Catalog"));
 
                     // Locking Mode=1 and Share Deny None open the new file without an exclusive
                     // lock.
@@ -172,7 +171,7 @@ namespace ZaldeVel
                 {
                     string sql = $"SELECT 1 FROM INFORMATION_SCHEMA.STATISTICS " +
                                  $" WHERE table_name = :nazwaTabeli " +
-                                 $" AND index_name = :nazwaIndeksu";
+                                 $" AND index_name = :nazwaIndeksu AND table_schema = DATABASE()";
                     MySqlCommand command = new(sql, mDanePodstawowe.mDB.podajPolaczenieMySql());
                     command.Parameters.AddWithValue("nazwaTabeli", nazwaTabeli);
                     command.Parameters.AddWithValue("nazwaIndeksu", nazwaIndeksu);
@@ -510,7 +509,7 @@ namespace ZaldeVel
                 {
                     string sql = $"SELECT 1 FROM INFORMATION_SCHEMA.STATISTICS " +
                                  $" WHERE table_name = :nazwaTabeli  " +
-                                 $" AND index_name = :nazwaIndeksu";
+                                 $" AND index_name = :nazwaIndeksu AND table_schema = DATABASE()";
                     MySqlCommand command = new(sql, mDanePodstawowe.mDB.podajPolaczenieMySql());
                     command.Parameters.AddWithValue("nazwaTabeli", nazwaTabeli);
                     command.Parameters.AddWithValue("nazwaIndeksu", nazwaIndeksu);

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
-using ADOX;
 using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -18,7 +17,6 @@ using Interop = System.Windows.Interop;
 using ZaldeVel.Class;
 using System.Windows.Interop;
 using System.Windows.Forms.Integration;
-using static ZaldeVel.mCrm;
 
 
 namespace ZaldeVel
@@ -1268,7 +1266,7 @@ namespace ZaldeVel
                     var sciezkaZapisu = mDanePodstawowe.SciezkaDoPlikow() + (mDanePodstawowe.MF == 0 ? "zaldevel" : mDanePodstawowe.MF == 2 ? "fakturypro" : "fakturka") + ".accdb";
                     if (File.Exists(sciezkaZapisu)) File.Delete(sciezkaZapisu);
 
-                    var cat = new ADOX.Catalog();
+                    dynamic cat = Activator.CreateInstance(Type.GetTypeFromProgID("ADOX.Catalog"));
                     var conStr = "Provider=" + m_provider + ";Data Source=" + sciezkaZapisu;
 
                     try
@@ -1434,7 +1432,7 @@ namespace ZaldeVel
             if (string.IsNullOrWhiteSpace(name)) return "OBJ";
             string n = Regex.Replace(name, @"[^\w]+", "_");
             if (char.IsDigit(n[0])) n = "_" + n;      // nie może zaczynać się cyfrą
-            return n.Length > 64 ? n[..64] : n;       // Access obcina <= 64 zn.
+            return n.Length > 64 ? n.Substring(0, 64) : n;       // Access obcina <= 64 zn.
         }
 
         // Bezpieczny ExecuteNonQuery, ignorujący duplikaty/istniejący obiekt

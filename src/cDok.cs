@@ -1,5 +1,4 @@
 using System;
-using Devart.Data;
 using Devart.Data.MySql;
 
 using System.Data.OleDb;
@@ -7,8 +6,6 @@ using System.Data.OleDb;
 
 using ZaldeVel;
 using ZaldeVel.Sprzedaz.Numeracja;
-using Ksef;
-using Ksef2;
 using System.Linq;
 
 namespace ZaldeVel

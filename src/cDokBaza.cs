@@ -1,17 +1,11 @@
-namespace ZaldeVel;
+using System.Drawing;
+using System.Windows.Forms;
 
-using SerwisInterfaces;
+namespace ZaldeVel;
 
 using System;
 using System.Windows;
 
-using CreateDataBase;
-
-using Serwis;
-
-using Message;
-
-using WinForm.Progress;
 
 /// <summary>
 /// Creates and migrates the dok table, which holds the documents. The field names come from

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Data.OleDb;
-using NFPDrvcs;
 
 namespace ZaldeVel
 {

@@ -16,6 +16,7 @@ namespace ZaldeVel
     /// </summary>
     internal class cDokPola : cDane
     {
+        internal const string Pole_NazwaTabeli = "dok";
         // nazwy pol i tez kolejnosc
         internal const string Pole_FIRMA = "fir";
         internal const string Pole_NAZWA = "nazwa";

@@ -7,6 +7,8 @@ namespace ZaldeVel
 {
     class cFinanse : cFinansePola
     {
+        internal const string tabela = TABELA.FINANSE;
+
 
         /// <summary>
         /// Wyszukuje id dokumentu po numerze

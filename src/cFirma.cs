@@ -5,6 +5,8 @@ namespace ZaldeVel
 {
     internal class cFirma : cFirmaPola
     {
+        internal const string tabela = TABELA.FIRMA;
+
         public cFirma()
         {
             Odswiez();

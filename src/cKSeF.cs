@@ -164,7 +164,7 @@ namespace ZaldeVel
                             { Pole_ZAMKNIETY, Convert.ToInt32(false) },
                             { Pole_STATUS_CODE, 0 }
                              };
-            mId_insert = this.mDanePodstawowe.mDB.ZapiszDoBazy(cKSeFBaza.Nazwa_Tabela, dane, "");
+            mId_insert = mDanePodstawowe.mDB.ZapiszDoBazy(cKSeFBaza.Nazwa_Tabela, dane, "");
 
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Shared;
 
 namespace ZaldeVel
 {
@@ -10,6 +9,10 @@ namespace ZaldeVel
     /// </summary>
     class cKontrahentBaza:cKontrahentPola
     {
+        internal const string tabela = TABELA.KLIENCI;
+
+        internal static string GetNazwaKlientDetaliczny => "Klient detaliczny";
+
         internal const int iloscPol = 56; 
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace ZaldeVel
         {
             string zapytanieSql = null;
             zapytanieSql = (" delete from " + "paliwo" + "  where "+cKosztyEksploatacyjneBaza.Pole_ID+"=" + Id.ToString());
-            this.mDanePodstawowe.mDB.querySql(zapytanieSql);
+            mDanePodstawowe.mDB.querySql(zapytanieSql);
             return true;
         }
 
@@ -41,7 +41,7 @@ namespace ZaldeVel
         {
             // For MySQL, the price has the local decimal separator replaced with "." and dates use
             // the ISO format. For other databases the current culture's ToString is kept.
-            object[,] dane = { { Pole_FIRMA, this.mDanePodstawowe.IDFirmy },
+            object[,] dane = { { Pole_FIRMA, mDanePodstawowe.IDFirmy },
                                { Pole_OPIS, _opis },
                                { Pole_CENA, mDanePodstawowe.MySql == Enumeratory.RodzajeBaz.MySql ? _cena.ToString().Replace(mDanePodstawowe.Przecinek, ".") : this._cena.ToString() },
                                { Pole_NR_FAKT, this._nrFakt },
@@ -51,7 +51,7 @@ namespace ZaldeVel
                              };
             // ZapiszDoBazy with an empty where clause inserts a new row, and the returned id is
             // kept in mId_insert.
-            mId_insert = this.mDanePodstawowe.mDB.ZapiszDoBazy("paliwo", dane, "");
+            mId_insert = mDanePodstawowe.mDB.ZapiszDoBazy("paliwo", dane, "");
         }
 
         public void Zapisz(int Id)
@@ -68,7 +68,7 @@ namespace ZaldeVel
                                };
             // A where clause makes ZapiszDoBazy update the existing row instead of inserting.
             string where = (" "+cKosztyEksploatacyjneBaza.Pole_ID+"="+Id.ToString());
-            this.mDanePodstawowe.mDB.ZapiszDoBazy("paliwo", dane, where);
+            mDanePodstawowe.mDB.ZapiszDoBazy("paliwo", dane, where);
 
         }
     }    

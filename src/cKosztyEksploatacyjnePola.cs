@@ -11,6 +11,7 @@ namespace ZaldeVel
 
 
         #region Stale
+        internal const string Pole_ID = "id";
         internal const string Pole_FIRMA = "fir";
         internal const string Pole_ID_SAM = "idsam";
         internal const string Pole_NR_FAKT = "nrfak";

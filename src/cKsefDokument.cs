@@ -550,15 +550,13 @@ namespace ZaldeVel
         }
         /// <summary>
         /// Hashes the path with SHA-256, signs the hash with the certificate's private key, and
-        /// returns the signature as unpadded base64url. RSA keys use PSS padding. ECDSA keys use
-        /// the requested format, which by default is the fixed-length r||s concatenation rather
-        /// than DER.
+        /// returns the signature as unpadded base64url. RSA keys use PSS padding. ECDSA signatures
+        /// are the fixed-length r||s concatenation rather than DER.
         /// </summary>
         private static string ComputeUrlEncodedSignedHash(
             string pathToSign,
             X509Certificate2 cert,
-            string privateKey = "",
-            DSASignatureFormat dSASignatureFormat = DSASignatureFormat.IeeeP1363FixedFieldConcatenation)
+            string privateKey = "")
         {
             byte[] hashBytes;
             using (SHA256 sha = SHA256.Create())
@@ -594,13 +592,12 @@ namespace ZaldeVel
                         using RSA rsa = RSA.Create();
                         // An RSA key is read as PKCS#1 RSAPrivateKey, while an EC key is read as
                         // PKCS#8. A key in the other encoding fails to import.
-                        rsa.ImportRSAPrivateKey(keyBytes, out _);
+                        rsa.ImportParameters(Org.BouncyCastle.Security.DotNetUtilities.ToRSAParameters(Org.BouncyCastle.Asn1.Pkcs.RsaPrivateKeyStructure.GetInstance(keyBytes)));
                         cert = cert.CopyWithPrivateKey(rsa); // .NET 7: RSACertificateExtensions.CopyWithPrivateKey
                     }
                     else if (cert.GetECDsaPublicKey() != null)
                     {
-                        using ECDsa ecdsa = ECDsa.Create();
-                        ecdsa.ImportPkcs8PrivateKey(keyBytes, out _);
+                        using ECDsa ecdsa = new ECDsaCng(CngKey.Import(keyBytes, CngKeyBlobFormat.Pkcs8PrivateBlob));
                         cert = cert.CopyWithPrivateKey(ecdsa); // .NET 7: ECDsaCertificateExtensions.CopyWithPrivateKey
                     }
                     else throw new InvalidOperationException("Certyfikat nie wspiera RSA ani ECDSA.");
@@ -621,7 +618,7 @@ namespace ZaldeVel
                 ECDsa ecdsaPriv = cert.GetECDsaPrivateKey();
                 if (ecdsaPriv != null)
                 {
-                    raw = ecdsaPriv.SignHash(hashBytes, dSASignatureFormat);
+                    raw = ecdsaPriv.SignHash(hashBytes);
                 }
                 else throw new InvalidOperationException("Certyfikat nie wspiera RSA ani ECDsa.");
             }

@@ -1,4 +1,3 @@
-using ZaldeVel.Class.c2026;
 
 namespace ZaldeVel
 {

@@ -16,6 +16,7 @@ class cKsefDokumentPola : cDane
     /// Column names in the table; renaming a constant here renames the column the getters read
     /// from.
     /// </summary>
+    internal const string Table = TABELA.KSEF_DOKUMENTY;
     internal const string Pole_FIRMA = "fir";
     internal const string Pole_TYP = "typ";
     internal const string Pole_SRODOWISKO_KSEF = "srodowisko";

@@ -10,8 +10,14 @@ class cKSeFPola : cDane
 {
     #region public constants
 
+    internal const string Nazwa_Tabela = TABELA.KSEF;
+    internal const string Pole_ID = "id";
     internal const string Pole_FIRMA = "fir";
     internal const string Pole_UZYTKOWNIK_ID = "uzytkownik_id";
+    /// <summary>
+    /// Old misspelt column, renamed to Pole_UZYTKOWNIK_ID by Aktualizacja5026.
+    /// </summary>
+    internal const string Pole_UZYTKOWNIK_ID_old = "urzytkownik_id";
     /// <summary>
     /// The _old column is still read and written through tokenSesji.
     /// </summary>
@@ -22,6 +28,10 @@ class cKSeFPola : cDane
     internal const string Pole_UPO_REFERENCE_NUMBER = "uporeferencenumber";
     internal const string Pole_DATA_WAZNOSCI = "datawaznosci";
     internal const string Pole_STATUS_CODE = "statuscode";
+    /// <summary>
+    /// Old column, copied into Pole_STATUS_CODE and dropped by Aktualizacja6980.
+    /// </summary>
+    internal const string Pole_STATUS_CODE_old = "processingcode";
     internal const string Pole_STATUS_DESCRIPTION = "statusdescription";
     internal const string Pole_UPO = "upo";
 

@@ -8,6 +8,8 @@ namespace ZaldeVel;
 /// </summary>
 class cNota : cNotaPola
 {
+    internal const string tabela = TABELA.NOTA;
+
     /// <summary>
     /// Returns the id of the first note whose name matches, or 0 when none is found. LIKE is used,
     /// so % or _ in the number act as wildcards.

@@ -5,6 +5,8 @@ namespace ZaldeVel
 {
     internal class cSlownik : cSlownikPola
     {
+        internal cSlownik() { }
+
         internal cSlownik(int typ)
         {
             subTyp = typ;

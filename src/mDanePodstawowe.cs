@@ -53,6 +53,7 @@ internal static class mDanePodstawowe
     internal static Settings oSettings;
 
     internal static int LAN;
+    internal static int LiczbaLiter;
 
     internal static int PRO;
 

@@ -73,9 +73,9 @@ namespace ZaldeVel
             catch (AggregateException ex) when (ex.InnerException is HttpRequestException httpEx)
             {
 
-                if (httpEx.StatusCode != null)
+                if (httpEx.InnerException is System.Net.WebException we && we.Response is System.Net.HttpWebResponse odp)
                 {
-                    ret = ((int)httpEx.StatusCode.Value).ToString();
+                    ret = ((int)odp.StatusCode).ToString();
                 }
                 else
                 {
@@ -216,9 +216,9 @@ namespace ZaldeVel
             }
             catch (AggregateException ex) when (ex.InnerException is HttpRequestException httpEx)
             {
-                if (httpEx.StatusCode != null)
+                if (httpEx.InnerException is System.Net.WebException we && we.Response is System.Net.HttpWebResponse odp)
                 {
-                    ret = ((int)httpEx.StatusCode.Value).ToString();
+                    ret = ((int)odp.StatusCode).ToString();
                 }
                 else
                 {
@@ -288,9 +288,9 @@ namespace ZaldeVel
             catch (AggregateException ex) when (ex.InnerException is HttpRequestException httpEx)
             {
 
-                if (httpEx.StatusCode != null)
+                if (httpEx.InnerException is System.Net.WebException we && we.Response is System.Net.HttpWebResponse odp)
                 {
-                    ret = ((int)httpEx.StatusCode.Value).ToString();
+                    ret = ((int)odp.StatusCode).ToString();
                 }
                 else
                 {

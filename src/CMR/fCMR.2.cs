@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using ZaldeVel.InformacjePozostale;
-using ZaldeVel.Klienci;
-using ZaldeVel.Magazyn;
 using System.Windows.Forms.Integration;
 
 namespace ZaldeVel.CMR

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using myMath;
-using static myMath.myFunkcje;
 using ZaldeVel.Sprzedaz.Numeracja;
 using ZaldeVel.Class;
 
@@ -259,6 +257,7 @@ namespace ZaldeVel.CMR
             txtNazwa_17.Text = baza.nazwa_17;
             txtUlica_17.Text = baza.ulica_17;
             txtKod_17.Text = baza.kod_17;
+            txtMiasto_17.Text = baza.miasto_17;
             txtKraj_17.Text = baza.kraj_17;
             txtNrrej_17.Text = baza.nrRej_17;
             txtUwagi_18.Text = baza.uwagi_18;
@@ -350,6 +349,7 @@ namespace ZaldeVel.CMR
             txtNazwa_17.Text = baza.nazwa_17;
             txtUlica_17.Text = baza.ulica_17;
             txtKod_17.Text = baza.kod_17;
+            txtMiasto_17.Text = baza.miasto_17;
             txtKraj_17.Text = baza.kraj_17;
             txtNrrej_17.Text = baza.nrRej_17;
             txtUwagi_18.Text = baza.uwagi_18;
@@ -459,7 +459,7 @@ namespace ZaldeVel.CMR
                 // Only name and quantity come from an invoice line; packaging, kind, statistical
                 // number, weight and volume stay blank to be filled in by hand. Trailing zeros are
                 // stripped, so a quantity such as 5.000 shows as 5.
-                row["ilosc"] = myMath.myMath.UsuwanieZerZKonca(pozycja.ilosc).ToString();
+                row["ilosc"] = myMath.UsuwanieZerZKonca(pozycja.ilosc).ToString();
                 ds_dane.Rows.Add(row);
                 pozycja.nastepnyRekord();
             }

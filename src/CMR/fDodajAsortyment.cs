@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static ZaldeVel.cDane;
-using static ZaldeVel.cDokumenty;
 
 namespace ZaldeVel.CMR
 {
@@ -345,7 +344,7 @@ namespace ZaldeVel.CMR
                 btDodaj.Enabled = true;
                 // With AutoDodajTowar set, the line is accepted straight after picking, with
                 // quantity 1 from Przepisz and empty other fields.
-                if (cDane.mDanePodstawowe.AutoDodajTowar)
+                if (mDanePodstawowe.AutoDodajTowar)
                 {
                     if (Ilosc == 0)
                     {

@@ -1,5 +1,4 @@
 using ZaldeVel.Class;
-using ZaldeVel.Class.CMR;
 using ZaldeVel.Class.Okresy;
 using FastReport;
 using System;
@@ -9,7 +8,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using static eDokumenty;
 
 namespace ZaldeVel.CMR
 {

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using ZaldeVel.Class;
-using ZaldeVel.Class.Kontrahent;
 using ZaldeVel.Class.Okresy;
 using ZaldeVel.Properties;
 using Control = System.Windows.Forms.Control;

@@ -1,5 +1,5 @@
 using ZaldeVel.Class;
-using ZaldeVel.Okna;
+using Zasoby = ZaldeVel.Class.Zasoby;
 using FastReport.Export.Pdf;
 using System;
 using System.Data;

@@ -67,12 +67,12 @@ namespace ZaldeVel.Class
             }
             catch { }
 
-            // Marginesy
+            // Marginesy (mm -> 1/100 cala, jak rozmiar strony)
             ps.Margins = new Margins(
-                (int)Math.Round(page.LeftMargin * 10),
-                (int)Math.Round(page.RightMargin * 10),
-                (int)Math.Round(page.TopMargin * 10),
-                (int)Math.Round(page.BottomMargin * 10));
+                (int)Math.Round(page.LeftMargin * 10 / 2.54),
+                (int)Math.Round(page.RightMargin * 10 / 2.54),
+                (int)Math.Round(page.TopMargin * 10 / 2.54),
+                (int)Math.Round(page.BottomMargin * 10 / 2.54));
 
 
             // Przypisz PageSettings spowrotem do dokumentu (ważne przy niektórych sterownikach)

@@ -37,7 +37,7 @@ namespace ZaldeVel.Class
 
             // Scaling is done by hand with CalculateScaleFactor, so WinForms autoscaling is off to
             // avoid scaling twice.
-            this.AutoScaleMode=AutoScaleMode.None;
+            this.AutoScaleMode=System.Windows.Forms.AutoScaleMode.None;
             float scalefaktor = mDanePodstawowe.CalculateScaleFactor(this);
             if (clientSize == null)
             {

@@ -1,5 +1,3 @@
-using Microsoft.Maui.Graphics;
-using Microsoft.Maui.Graphics.Skia;
 using QRCoder;
 using SkiaSharp;
 using System;
@@ -18,7 +16,7 @@ namespace ZaldeVel.Class
         internal static byte[] GenerateQrCode(String payloadUrl, Int32 pixelsPerModule = 20, Int32 qrCodeSize = 300)
         {
             using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
-            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrl))
+            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(payloadUrl, QRCodeGenerator.ECCLevel.M))
             {
                 Int32 matrixSize = qrCodeData.ModuleMatrix.Count;
                 // Modules are fractional in size, e.g. 300 / 25 = 12 px, or 300 / 29 ≈ 10.34 px.
@@ -29,14 +27,11 @@ namespace ZaldeVel.Class
                 {
                     SKCanvas skCanvas = surface.Canvas;
 
-                    SkiaCanvas canvas = new SkiaCanvas { Canvas = skCanvas };
-                    canvas.SetDisplayScale(1.0f);
-                    canvas.FillColor = Microsoft.Maui.Graphics.Colors.White;
                     // A white background is drawn first so that unset modules render white rather
                     // than transparent.
-                    canvas.FillRectangle(0, 0, qrCodeSize, qrCodeSize);
+                    skCanvas.Clear(SKColors.White);
 
-                    canvas.FillColor = Microsoft.Maui.Graphics.Colors.Black;
+                    using SKPaint pedzel = new SKPaint { Color = SKColors.Black, IsAntialias = true };
 
                     for (Int32 y = 0; y < matrixSize; y++)
                     {
@@ -44,7 +39,7 @@ namespace ZaldeVel.Class
                         {
                             if (qrCodeData.ModuleMatrix[y][x])
                             {
-                                canvas.FillRectangle(x * moduleSize, y * moduleSize, moduleSize, moduleSize);
+                                skCanvas.DrawRect(x * moduleSize, y * moduleSize, moduleSize, moduleSize, pedzel);
                             }
                         }
                     }
@@ -65,45 +60,30 @@ namespace ZaldeVel.Class
         {
             // 1. Wczytaj QR z bajtów
             using var skBitmap = SKBitmap.Decode(qrPng);
-            IImage qrImage = new SkiaImage(skBitmap);
-
             int qrWidth = skBitmap.Width;
             int qrHeight = skBitmap.Height;
 
             // 2. Utwórz czcionkę
-            Microsoft.Maui.Graphics.Font font = new Microsoft.Maui.Graphics.Font("Arial", fontSizePx, FontStyleType.Normal);
+            using var font = new SKPaint { Typeface = SKTypeface.FromFamilyName("Arial"), TextSize = fontSizePx, Color = SKColors.Black, IsAntialias = true, TextAlign = SKTextAlign.Center };
 
-            // Tymczasowa powierzchnia tylko do zmierzenia szerokości tekstu
-            var tempSurface = SKSurface.Create(new SKImageInfo(1, 1));
-            var tempCanvas = new SkiaCanvas { Canvas = tempSurface.Canvas };
-            tempCanvas.SetDisplayScale(1.0f);
-            tempCanvas.Font = font;
-            tempCanvas.FontSize = fontSizePx;
-            // Measuring on a 1×1 surface gives the label height before the output size is known.
-            var textSize = tempCanvas.GetStringSize(label, font, fontSizePx);
+            // The label is measured first; its height gives the output size.
+            SKRect textSize = new SKRect();
+            font.MeasureText(label, ref textSize);
 
             float textHeight = textSize.Height + 4;
 
             // 3. Utwórz docelową powierzchnię i narysuj obraz + napis
             using var outputSurface = SKSurface.Create(new SKImageInfo(qrWidth, qrHeight + (int)textHeight));
-            var outputCanvas = new SkiaCanvas { Canvas = outputSurface.Canvas };
-            outputCanvas.SetDisplayScale(1.0f);
-
-            outputCanvas.FillColor = Microsoft.Maui.Graphics.Colors.White;
-            outputCanvas.FillRectangle(0, 0, qrWidth, (qrHeight + (float)textHeight));
+            var outputCanvas = outputSurface.Canvas;
+            outputCanvas.Clear(SKColors.White);
 
             // Rysujemy QR kod
-            outputCanvas.DrawImage(qrImage, 0, 0, qrWidth, qrHeight);
+            outputCanvas.DrawBitmap(skBitmap, new SKRect(0, 0, qrWidth, qrHeight));
 
             // Rysujemy tekst
-            outputCanvas.Font = font;
-            outputCanvas.FontSize = fontSizePx;
-            outputCanvas.FontColor = Microsoft.Maui.Graphics.Colors.Black;
-
-            var rect = new Microsoft.Maui.Graphics.RectF(0, qrHeight, qrWidth, textHeight);
             // The label is centred in the strip under the code. Text wider than the QR image is
             // not wrapped by this call.
-            outputCanvas.DrawString(label, rect, HorizontalAlignment.Center, VerticalAlignment.Center);
+            outputCanvas.DrawText(label, qrWidth / 2f, qrHeight + (textHeight - font.FontMetrics.Ascent - font.FontMetrics.Descent) / 2f, font);
 
             // 4. Zwróć PNG jako tablicę bajtów
             using (var finalImage = outputSurface.Snapshot())

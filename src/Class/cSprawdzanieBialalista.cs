@@ -46,9 +46,9 @@ namespace ZaldeVel.Class
                     }
                     catch (AggregateException aex) when (aex.InnerException is HttpRequestException httpRequestException)
                     {
-                        // Without a status code (no connection, DNS failure) the method returns
-                        // true, so no fallback query is made.
-                        if (httpRequestException.StatusCode.HasValue)
+                        // Without a status code (no connection, DNS failure: on net48 these carry an
+                        // inner WebException) the method returns true, so no fallback query is made.
+                        if (httpRequestException.InnerException == null)
                         {
                             // wyszukanie błąd
                             try

@@ -41,13 +41,13 @@ namespace ZaldeVel.Class
 
             try
             {
-                // Copies are needed because the generated client takes countryCode by ref.
+                // Copies of the arguments go into the request message.
                 var countryCode2 = countryCode;
                 var vatNumber2 = vatNumber;
                 System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                 var request = new SprawdzenieVatEUVIES.checkVatRequest { countryCode = countryCode2, vatNumber = vatNumber2 };
                 var serwer = new SprawdzenieVatEUVIES.checkVatPortTypeClient();
-                var task = serwer.checkVatAsync(ref countryCode2, request);
+                var task = serwer.checkVatAsync(request);
                 // Blocks the UI thread until the service replies; the wait cursor is shown during
                 // this time.
                 task.Wait();
@@ -76,7 +76,7 @@ namespace ZaldeVel.Class
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
                 // Compares against the fault message text from the service; every other exception
                 // is reported as "service unavailable".
-                if (ex.Message == "INVALID_INPUT")
+                if (ex.GetBaseException().Message == "INVALID_INPUT")
                 {
                     cFunkcje.OknoWiadomosciOstrzezenie("Niepoprawny numer VAT.");
                 }

@@ -1,4 +1,3 @@
-using ZaldeVel.Class.BazaDanychKopiaZapas;
 
 namespace ZaldeVel.Class
 {

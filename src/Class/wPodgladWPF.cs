@@ -315,6 +315,65 @@ namespace ZaldeVel.Class
         }
 
         /// <summary>
+        /// Wynik zapytania jako tabela wydruku o podanej nazwie. Wartości trafiają do zapytania jako
+        /// parametry pozycyjne "?" (MySQL i Access).
+        /// </summary>
+        protected static System.Data.DataTable Tabela(string nazwa, string sql, List<object> wartosci)
+        {
+            System.Data.Common.DbCommand cmd = mDanePodstawowe.MySql == 1
+                ? (System.Data.Common.DbCommand)mDanePodstawowe.mDB.podajPolaczenieMySql().CreateCommand()
+                : mDanePodstawowe.mDB.podajPolacznieMdb().CreateCommand();
+            if (cmd.Connection.State != System.Data.ConnectionState.Open) cmd.Connection.Open();
+            cmd.CommandText = sql;
+            foreach (object w in wartosci)
+            {
+                var p = cmd.CreateParameter();
+                p.Value = w;
+                cmd.Parameters.Add(p);
+            }
+            var t = new System.Data.DataTable(nazwa);
+            using (var r = cmd.ExecuteReader()) t.Load(r);
+            return t;
+        }
+
+        /// <summary>
+        /// Warunek " and pole>=? and pole<=?" dla niepustych dat (tekst daty z okna wydruku);
+        /// wartości dopisuje do listy parametrów.
+        /// </summary>
+        protected static string WarunekDat(string pole, string od, string doDnia, List<object> wartosci)
+        {
+            string w = "";
+            if (!string.IsNullOrEmpty(od)) { w += " and " + pole + ">=?"; wartosci.Add(Convert.ToDateTime(od).Date); }
+            if (!string.IsNullOrEmpty(doDnia)) { w += " and " + pole + "<=?"; wartosci.Add(Convert.ToDateTime(doDnia).Date); }
+            return w;
+        }
+
+        /// <summary>
+        /// Parametry nagłówka zestawień: dane firmy, tytuł (też nazwa pliku) i przedział dat.
+        /// </summary>
+        protected void NaglowekZestawienia(string tytul, string od, string doDnia)
+        {
+            Report1.SetParameterValue("stopka", mDanePodstawowe.Stopka_opis);
+            Report1.SetParameterValue("firma", Firma.nazwa + "\n" + Firma.ulicaPelna + "\n" + Firma.kodPocztowy + " " + Firma.miejscowosc + "\nNIP: " + (string.IsNullOrEmpty(Firma.nipPrefixUE) ? "" : Firma.nipPrefixUE + " ") + Firma.nip);
+            Report1.SetParameterValue("zestawienie", tytul);
+            NazwaPliku(tytul);
+            Report1.SetParameterValue("przedzial", (string.IsNullOrEmpty(od) ? "" : "Od dnia " + od + " ") + (string.IsNullOrEmpty(doDnia) ? "" : "do dnia " + doDnia));
+        }
+
+        /// <summary>
+        /// Przygotowanie raportu z ds i wydruk lub podgląd.
+        /// </summary>
+        protected void Wykonaj(System.Data.DataSet ds, cWydrukTyp typ)
+        {
+            Report1.RegisterData(ds);
+            Report1.Prepare();
+            if (typ == cWydrukTyp.TYP_DRUKUJ)
+                Report1.Print();
+            else
+                Report1.ShowPrepared();
+        }
+
+        /// <summary>
         /// Ustaw nazwę pliku
         /// </summary>
         protected void NazwaPliku(string nazwa)

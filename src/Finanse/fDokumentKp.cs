@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static ZaldeVel.Sprzedaz.Faktura.fAddKP;
+using ZaldeVel.Sprzedaz.Faktura;
 
 namespace ZaldeVel.Finanse
 {

@@ -1,5 +1,4 @@
 using FastReport;
-using FastReport.Data;
 using System;
 using System.Reflection.Emit;
 using System.Windows;

@@ -2,6 +2,7 @@ using Newtonsoft.Json.Linq;
 namespace ZaldeVel.Finanse
 {
     using Class;
+    using Zasoby = ZaldeVel.Class.Zasoby;
     using System;
     using System.Windows;
     using System.Data;
@@ -493,11 +494,11 @@ namespace ZaldeVel.Finanse
             // 3.78 to get pixels. Example: 20 mm becomes 75.6.
             const double FIX = 1.0 / 3.78;
 
-            int iFont = ZaldeVel.Class.Settings.mDanePodstawowe.RozmiarCzcionki;
-            Report1.SetParameterValue("sWartosc", ZaldeVel.Class.Settings.mDanePodstawowe.szWartosc / FIX);
-            Report2.SetParameterValue("sWartosc", ZaldeVel.Class.Settings.mDanePodstawowe.szWartosc / FIX);
-            Report1.SetParameterValue("sLp", ZaldeVel.Class.Settings.mDanePodstawowe.szLp / FIX);
-            Report2.SetParameterValue("sLp", ZaldeVel.Class.Settings.mDanePodstawowe.szLp / FIX);
+            int iFont = mDanePodstawowe.RozmiarCzcionki;
+            Report1.SetParameterValue("sWartosc", mDanePodstawowe.szWartosc / FIX);
+            Report2.SetParameterValue("sWartosc", mDanePodstawowe.szWartosc / FIX);
+            Report1.SetParameterValue("sLp", mDanePodstawowe.szLp / FIX);
+            Report2.SetParameterValue("sLp", mDanePodstawowe.szLp / FIX);
             Report1.SetParameterValue("stopka", mDanePodstawowe.Stopka_opis);
             Report2.SetParameterValue("stopka", mDanePodstawowe.Stopka_opis);
         }

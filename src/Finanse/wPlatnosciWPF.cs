@@ -1,6 +1,7 @@
 namespace ZaldeVel.Finanse
 {
     using Class;
+    using Zasoby = ZaldeVel.Class.Zasoby;
     using System;
     using System.Windows;
     using System.Windows.Controls;
@@ -31,8 +32,8 @@ namespace ZaldeVel.Finanse
             string lls = "wydrukWPlatnosci";
             Report1.LoadFromString(Zasoby.Zasoby.Szablon(lls));
             const double FIX = 1.0 / 3.78;
-            Report1.SetParameterValue("sWartosc", ZaldeVel.Class.Settings.mDanePodstawowe.szWartosc / FIX);
-            Report1.SetParameterValue("sLp", ZaldeVel.Class.Settings.mDanePodstawowe.szLp / FIX);
+            Report1.SetParameterValue("sWartosc", mDanePodstawowe.szWartosc / FIX);
+            Report1.SetParameterValue("sLp", mDanePodstawowe.szLp / FIX);
         }
 
         void Naglowek()

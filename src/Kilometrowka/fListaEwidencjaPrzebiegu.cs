@@ -120,7 +120,7 @@ namespace ZaldeVel.Kilometrowka
             }
             if (cFunkcje.OknoWiadomosciPytanie("Czy jesteś pewien, że chcesz usunąć wpis " + Grid.Rows[Grid.CurrentRow.Index].Cells["colDzien"].Value?.ToString() + " - " + Grid.Rows[Grid.CurrentRow.Index].Cells["colTrasa"].Value?.ToString() + "?") == DialogResult.Yes)
             {
-                if (new ZaldeVel.Class.cEwidencjaPrzebiegu().Usun(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value)))
+                if (new cEwidencjaPrzebiegu().Usun(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value)))
                 {
                     NoweDane();
                 }

@@ -1,4 +1,3 @@
-using ZaldeVel.Base;
 using ZaldeVel.Class;
 using System;
 using System.Collections.Generic;

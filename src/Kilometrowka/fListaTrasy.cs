@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZaldeVel.Class;
-using ZaldeVel.Kilometrowka.Classes;
 
 namespace ZaldeVel.Kilometrowka
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;
 using System.Text;
-using ZaldeVel.Ustawienia;
-using ZaldeVel.Classes;
 using System.IO;
 using ZaldeVel.Regon;
 

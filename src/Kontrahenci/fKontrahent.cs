@@ -1384,7 +1384,7 @@ namespace ZaldeVel.Kontrahenci
             // adres2 is split on single spaces, taking the first part as the postal code and the
             // second as the town. For example, "00-950 Nowa Wieś" gives the town "Nowa", and a
             // value with no space leaves the town unchanged.
-            adreszlozony = adres2.Split(' ', StringSplitOptions.None);
+            adreszlozony = adres2.Split(new[] { ' ' }, StringSplitOptions.None);
             if(!String.IsNullOrEmpty(adreszlozony[0])) txtKodPoczt.Text = adreszlozony[0];
             if(adreszlozony.Length > 1 && !String.IsNullOrEmpty(adreszlozony[1])) txtMiejscowosc.Text= adreszlozony[1];
 

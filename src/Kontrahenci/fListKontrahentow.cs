@@ -1049,7 +1049,7 @@ namespace ZaldeVel.Kontrahenci
 						licznik = licznik + 1;
 					}
 
-					wKopertaWPF wKoperta = new ZaldeVel.wKopertaWPF(firma, "koperta");
+					wKopertaWPF wKoperta = new ZaldeVel.Kontrahenci.wKopertaWPF(firma, "koperta");
 					wKoperta.Drukuj(cWydrukTyp.TYP_PODGLAD);
 					WpfChildForm chForm = new WpfChildForm(wKoperta, "Wydruk", "koperta");
 					chForm.MdiParent = mDanePodstawowe._MDI;
@@ -1311,7 +1311,7 @@ namespace ZaldeVel.Kontrahenci
 				return;
 			}
 
-			fwNieRozliczonaSprzedazZakupDlaKontrahentaWPF mSprzedaz = new fwNieRozliczonaSprzedazZakupDlaKontrahentaWPF(System.Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
+			fwNieRozliczonaSprzedazZakupDlaKontrahentaWPF mSprzedaz = new fwNieRozliczonaSprzedazZakupDlaKontrahentaWPF(System.Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value), 0);
 
 			// ustawienie formy głównej
 			new System.Windows.Interop.WindowInteropHelper(mSprzedaz).Owner = mDanePodstawowe._MDI.Handle;
@@ -1329,7 +1329,7 @@ namespace ZaldeVel.Kontrahenci
 				cFunkcje.OknoWiadomosciOstrzezenie("Nie wybrano kontrahenta");
 				return;
 			}
-			fwSprzedazTowarowKontrahentaWPF mSprzedaz = new fwSprzedazTowarowKontrahentaWPF(System.Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
+			fwSprzedazTowarowKontrahentaWPF mSprzedaz = new fwSprzedazTowarowKontrahentaWPF(System.Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value), 0);
 			// ustawienie formy głównej
 			new System.Windows.Interop.WindowInteropHelper(mSprzedaz).Owner = mDanePodstawowe._MDI.Handle;
 			// poprawa zdarzenia klawiatury

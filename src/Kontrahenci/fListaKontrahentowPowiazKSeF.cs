@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using ZaldeVel.Kontrahenci;
-using ZaldeVel.Tools;
 using Devart.Data.MySql;
 
 namespace ZaldeVel.Kontrahenci

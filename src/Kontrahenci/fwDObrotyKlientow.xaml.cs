@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using ZaldeVel.Class;
 using ZaldeVel.Class.Okresy;
-using ZaldeVel.Resources.Strings;
 namespace ZaldeVel.Kontrahenci
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using ZaldeVel.Class;
-using ZaldeVel.Resources.Strings;
 
 namespace ZaldeVel.Kontrahenci
 {

@@ -6,10 +6,7 @@ using System.Windows.Interop;
 using FastReport;
 using FastReport.Export.Pdf;
 using ZaldeVel.Class;
-using ZaldeVel.Class.DrukContainer;
-using ZaldeVel.Class.DRwDaneDoWydruku.Fakt;
 using System.Data;
-using ZaldeVel.Resources.Strings;
 
 
 namespace ZaldeVel.Kontrahenci

@@ -6,11 +6,8 @@ using System.Windows.Interop;
 using FastReport;
 using FastReport.Export.Pdf;
 using ZaldeVel.Class;
-using ZaldeVel.Class.DrukContainer;
-using ZaldeVel.Class.DRwDaneDoWydruku.Fakt;
 using System.IO;
 using System.Data;
-using ZaldeVel.Resources.Strings;
 using System.Drawing.Printing;
 
 namespace ZaldeVel.Kontrahenci

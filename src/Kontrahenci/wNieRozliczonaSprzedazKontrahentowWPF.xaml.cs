@@ -4,14 +4,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using ZaldeVel.Class;
-using ZaldeVel.Class.DrukContainer;
-using ZaldeVel.Class.DRwDaneDoWydruku.Fakt;
-using ZaldeVel.Resources.Strings;
-using ZaldeVel.Class.Sprzedaz;
 using System.Data.OleDb;
-using FastReport.Data;
 using FastReport;
-using FastReport.Table;
 
 namespace ZaldeVel.Kontrahenci
 {

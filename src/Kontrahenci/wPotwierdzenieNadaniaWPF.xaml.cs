@@ -7,14 +7,11 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 
 using System.Data;
-using ZaldeVel.Sprzedawcy;
 using ZaldeVel.Kontrahenci;
 using FastReport;
 
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
-using ZaldeVel.Windows.Controls;
-using ZaldeVel.Przesyłki;
 
 
 

@@ -11,7 +11,6 @@ using System.Data;
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
 using ZaldeVel.Kontrahenci;
-using ZaldeVel.Windows.Controls;
 using FastReport;
 
 namespace ZaldeVel.Kontrahenci;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
-using ZaldeVel.ManagerOKM;
 
 namespace ZaldeVel.Kontrahenci
 {

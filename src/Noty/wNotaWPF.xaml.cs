@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using ZaldeVel.Class;
-using ZaldeVel.Class.eDokumenty;
 using ZaldeVel.Class.Zasoby;
 using System.Xml.Serialization;
 using FastReport.Utils;
-using Document = ZaldeVel.Faktury.Document;
 
 namespace ZaldeVel.Noty
 {
@@ -33,7 +31,7 @@ namespace ZaldeVel.Noty
             OnLoaded();
             this.ID = Id_przelew;
 
-            this.Firma = new Class.cFirma();
+            this.Firma = new cFirma();
             String nazwaSzablon = "wydrukNota";
 
             this.Report1.LoadFromString(Zasoby.Szablon(nazwaSzablon));

@@ -20,7 +20,7 @@ namespace ZaldeVel.Oferty
 
             cbSzablon.Items.Add("Wydruk podstawowy A");
             // Any PRO above 0 adds the extra layouts.
-            if (Config.mDanePodstawowe.PRO > 0)
+            if (mDanePodstawowe.PRO > 0)
             {
                 cbSzablon.Items.Add("Wydruk podstawowy B");
                 cbSzablon.Items.Add("Wydruk DL prawy");
@@ -28,9 +28,9 @@ namespace ZaldeVel.Oferty
             }
             // Only edition 1 lists custom reports, after the three paid layouts, and only when the
             // offers report folder exists. The folder is read each time the list is filled.
-            if (Config.mDanePodstawowe.PRO == 1 && System.IO.Directory.Exists(Config.mDanePodstawowe.SciezkaDoPlikow() + "/raporty/oferty"))
+            if (mDanePodstawowe.PRO == 1 && System.IO.Directory.Exists(mDanePodstawowe.SciezkaDoPlikow() + "/raporty/oferty"))
             { 
-                DirectoryInfo dd = new DirectoryInfo(Config.mDanePodstawowe.SciezkaDoPlikow() + "/raporty/oferty");
+                DirectoryInfo dd = new DirectoryInfo(mDanePodstawowe.SciezkaDoPlikow() + "/raporty/oferty");
                 foreach (var file in dd.GetFiles("*.frx"))
                 {
                     // Each .frx file in that folder appears by its name without the extension.

@@ -44,9 +44,9 @@ namespace ZaldeVel.Operacje
             // The button stays disabled until every value is written, so a second click cannot
             // start an overlapping save.
             this.btZapisz.Enabled = false;
-            mDanePodstawowe.mParametry.Zapisz((object) "orginal", (object) this.cbRodzaj.SelectedIndex, 0);
-            mDanePodstawowe.mParametry.Zapisz((object) "brutto", (object) this.cbBrutto.Checked, 0);
-            mDanePodstawowe.mParametry.Zapisz((object) "bruttozak", (object) this.cbBruttoZak.Checked, 0);
+            mDanePodstawowe.mParametry.Zapisz("orginal", (object) this.cbRodzaj.SelectedIndex, 0);
+            mDanePodstawowe.mParametry.Zapisz("brutto", (object) this.cbBrutto.Checked, 0);
+            mDanePodstawowe.mParametry.Zapisz("bruttozak", (object) this.cbBruttoZak.Checked, 0);
             // Decimal places and split payment are written only for PRO tiers. On lower tiers the
             // stored values and the in-memory copies stay as they were.
             if (mDanePodstawowe.PRO > 0)
@@ -55,12 +55,12 @@ namespace ZaldeVel.Operacje
                 // MaxLength 1 limits typed input to a single digit, 0 to 9.
                 if (!int.TryParse(this.txtMiejscpoprzecinku.Text, out int miejsc))
                     miejsc = mDanePodstawowe.Miejsc_po_przecinku;
-                mDanePodstawowe.mParametry.Zapisz((object) "Miejsc_po_przecinku", (object) miejsc, 0);
+                mDanePodstawowe.mParametry.Zapisz("Miejsc_po_przecinku", (object) miejsc, 0);
                 mDanePodstawowe.Miejsc_po_przecinku = miejsc;
                 mDanePodstawowe.PodzielonaPlatnosc = this.cbPodzielonaPlatnosc.Checked;
-                mDanePodstawowe.mParametry.Zapisz((object) "PodzielonaPlatnosc", (object) mDanePodstawowe.PodzielonaPlatnosc, 0);
+                mDanePodstawowe.mParametry.Zapisz("PodzielonaPlatnosc", (object) mDanePodstawowe.PodzielonaPlatnosc, 0);
             }
-            mDanePodstawowe.mParametry.Zapisz((object) "PrzecinkiNaWydruku", (object) this.cbPrzecinkiNaWydruku.Checked, 0);
+            mDanePodstawowe.mParametry.Zapisz("PrzecinkiNaWydruku", (object) this.cbPrzecinkiNaWydruku.Checked, 0);
             mDanePodstawowe.PrzecinkiNaWydruku = this.cbPrzecinkiNaWydruku.Checked;
             mDanePodstawowe.SumowanieVAT = this.cbSumowanieVAT.Checked;
             mDanePodstawowe.PokazMarze = this.cbMarza.Checked;
@@ -69,9 +69,9 @@ namespace ZaldeVel.Operacje
             if (mDanePodstawowe.PROPLUS > 0)
             {
                 mDanePodstawowe.PokazujOstatnieCeny = this.cbPokazujOstatnieCeny.Checked;
-                mDanePodstawowe.mParametry.Zapisz((object) "PokazujOstatnieCeny", (object) this.cbPokazujOstatnieCeny.Checked, 0);
+                mDanePodstawowe.mParametry.Zapisz("PokazujOstatnieCeny", (object) this.cbPokazujOstatnieCeny.Checked, 0);
                 mDanePodstawowe.PokazujOstatnieCenyDlaKontrahenta = this.cbPokazujOstatnieCenyDlaKontrahenta.Checked;
-                mDanePodstawowe.mParametry.Zapisz((object) "PokazujOstatnieCenyDlaKontrahenta", (object) this.cbPokazujOstatnieCenyDlaKontrahenta.Checked, 0);
+                mDanePodstawowe.mParametry.Zapisz("PokazujOstatnieCenyDlaKontrahenta", (object) this.cbPokazujOstatnieCenyDlaKontrahenta.Checked, 0);
             }
             // The numeric format mask is rebuilt from the decimal places now in memory. For
             // example, 2 places gives "0.00" and 0 places gives "0.".
@@ -82,11 +82,11 @@ namespace ZaldeVel.Operacje
             // A blank label is not saved, so the stored product code label keeps its previous
             // value.
             if (!string.IsNullOrEmpty(this.txtPkwiu.Text.Trim()))
-                mDanePodstawowe.mParametry.Zapisz((object) "pkwiuo", (object) this.txtPkwiu.Text.Trim(), 0);
+                mDanePodstawowe.mParametry.Zapisz("pkwiuo", (object) this.txtPkwiu.Text.Trim(), 0);
             // Saved from the in-memory flag, which was copied from the checkbox above, so both
             // always hold the same value.
-            mDanePodstawowe.mParametry.Zapisz((object) "SumowanieVAT", (object) mDanePodstawowe.SumowanieVAT, 0);
-            mDanePodstawowe.mParametry.Zapisz((object) "PokazMarze", (object) mDanePodstawowe.PokazMarze, 0);
+            mDanePodstawowe.mParametry.Zapisz("SumowanieVAT", (object) mDanePodstawowe.SumowanieVAT, 0);
+            mDanePodstawowe.mParametry.Zapisz("PokazMarze", (object) mDanePodstawowe.PokazMarze, 0);
             this.btZapisz.Enabled = true;
             cFunkcje.OknoWiadomosciInformacyjne("Dane zostały zapisane");
             // Reloads parameters only after all writes are done, so readers see the complete new
@@ -98,7 +98,7 @@ namespace ZaldeVel.Operacje
         {
             // This combo box is hidden, but its stored index is still loaded here and written back
             // on save.
-            this.cbRodzaj.SelectedIndex = mDanePodstawowe.mParametry.CzyJestCalkowita((object) "orginal", 0);
+            this.cbRodzaj.SelectedIndex = mDanePodstawowe.mParametry.CzyJestCalkowita("orginal", 0);
             // Recent-price hints, purchase gross prices and margin display are editable only on
             // the PRO+ tier. Otherwise they stay disabled and keep their designer defaults.
             if (mDanePodstawowe.PROPLUS == 1)
@@ -106,7 +106,7 @@ namespace ZaldeVel.Operacje
                 this.cbBruttoZak.Enabled = true;
                 this.cbMarza.Enabled = true;
                 this.cbMarza.Checked = mDanePodstawowe.PokazMarze;
-                this.cbBruttoZak.Checked = mDanePodstawowe.mParametry.CzyJestLogiczna((object) "bruttozak", 0);
+                this.cbBruttoZak.Checked = mDanePodstawowe.mParametry.CzyJestLogiczna("bruttozak", 0);
                 this.cbPokazujOstatnieCenyDlaKontrahenta.Checked = mDanePodstawowe.PokazujOstatnieCenyDlaKontrahenta;
                 this.cbPokazujOstatnieCeny.Checked = mDanePodstawowe.PokazujOstatnieCeny;
                 this.cbPokazujOstatnieCeny.Enabled = true;
@@ -119,12 +119,12 @@ namespace ZaldeVel.Operacje
                 this.cbBruttoZak.Enabled = false;
                 this.cbMarza.Enabled = false;
             }
-            this.cbBrutto.Checked = mDanePodstawowe.mParametry.CzyJestLogiczna((object) "brutto", 0);
+            this.cbBrutto.Checked = mDanePodstawowe.mParametry.CzyJestLogiczna("brutto", 0);
             // Falls back to the default label "Pkwiu" when nothing is stored.
-            if (string.IsNullOrEmpty(mDanePodstawowe.mParametry.CzyJest((object) "pkwiuo", 0)))
+            if (string.IsNullOrEmpty(mDanePodstawowe.mParametry.CzyJest("pkwiuo", 0)))
                 this.txtPkwiu.Text = "Pkwiu";
             else
-                this.txtPkwiu.Text = mDanePodstawowe.mParametry.CzyJest((object) "pkwiuo", 0);
+                this.txtPkwiu.Text = mDanePodstawowe.mParametry.CzyJest("pkwiuo", 0);
             this.txtMiejscpoprzecinku.Text = mDanePodstawowe.Miejsc_po_przecinku.ToString();
             this.cbPrzecinkiNaWydruku.Checked = mDanePodstawowe.PrzecinkiNaWydruku;
             this.cbSumowanieVAT.Checked = mDanePodstawowe.SumowanieVAT;

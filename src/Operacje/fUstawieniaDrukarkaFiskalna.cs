@@ -3,9 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZaldeVel.Class;
-using ZaldeVel.CWJ;
 using ZaldeVel.Sprzedaz;
-using NFPDrvcs;
 
 namespace ZaldeVel.Operacje;
 

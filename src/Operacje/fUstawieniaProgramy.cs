@@ -1,6 +1,9 @@
 using System.Collections;
 using ZaldeVel.Class.Ksef;
 
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace ZaldeVel.Operacje;
 
 /// <summary>

@@ -45,8 +45,8 @@ namespace ZaldeVel.Oprogramie
                         };
                         odpKSef = readApiTask.GetLicencjaFakturyPro();
                         txtNazwa.Text = readApiTask.NazwaFirmyNIPREGON;
-                        Class.getLic getLic = readApiTask.daneZLicencji;
-                        Class.Wplaty? wplaty = readApiTask.waznoscProgramu;
+                        var getLic = readApiTask.daneZLicencji;
+                        var wplaty = readApiTask.waznoscProgramu;
                     }
                     catch
                     {
@@ -380,7 +380,7 @@ namespace ZaldeVel.Operacje
                         if (response.IsSuccessStatusCode)
                         {
                             byte[] fileContent = await response.Content.ReadAsByteArrayAsync();
-                            await File.WriteAllBytesAsync(f_mega + "\\elvetor2.jpg2", fileContent);
+                            File.WriteAllBytes(f_mega + "\\elvetor2.jpg2", fileContent);
                             if (File.Exists(f_mega + "\\elvetor2.jpg"))
                             {
                                 File.Delete(f_mega + "\\elvetor2.jpg");
@@ -488,7 +488,7 @@ namespace ZaldeVel.Operacje
                 response.EnsureSuccessStatusCode();
                 using (FileStream fileStream = new(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
-                    await response.Content.CopyToAsync(fileStream, cancellationToken);
+                    await (await response.Content.ReadAsStreamAsync()).CopyToAsync(fileStream, 81920, cancellationToken);
                 }
                 if (File.Exists(sinn + nazwaPlikuProgramu + ".exe"))
                 {

@@ -12,7 +12,7 @@ using System.Windows.Interop;
 
 namespace ZaldeVel.Oprogramie
 {
-    public partial class fAboutWPF : System.Windows.Window, System.Windows.Markup.IComponentConnector
+    internal partial class fAboutWPF : System.Windows.Window, System.Windows.Markup.IComponentConnector
     {
 
         public fAboutWPF()

@@ -2268,6 +2268,13 @@ namespace ZaldeVel.Properties {
             }
         }
 
+        internal static global::System.Drawing.Bitmap icon_reload {
+            get {
+                object obj = ResourceManager.GetObject("icon_reload", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
         internal static global::System.Drawing.Bitmap icon_small_reload {
             get {
                 object obj = ResourceManager.GetObject("icon_small_reload", resourceCulture);

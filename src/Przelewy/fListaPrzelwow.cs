@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using ZaldeVel.Class;
-using ZaldeVel.NoweGUI;
 using static System.Collections.Specialized.BitVector32;
 using System.Drawing;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using ZaldeVel.Sprzedaz.Odczyt;
 using OICFiscalPrinterLib;
 
 
@@ -162,7 +161,8 @@ namespace ZaldeVel.Sprzedaz
 		{
 			cDok dok = new cDok();
 			cPozycja poz = new cPozycja();
-			bool czyJest = dok.CzyJestDokumentPoId(idDok);
+			dok.CzyJestDokumentPoId(idDok);
+			bool czyJest;
 			poz.nrDok = dok.id;
 			czyJest = poz.CzyJest();
 			poz.pierwszyRekord();

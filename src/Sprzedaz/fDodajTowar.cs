@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZaldeVel.Towary;
 using ZaldeVel.Class;
-using NFPDrvcs;
 
 namespace ZaldeVel.Sprzedaz
 {

@@ -1,5 +1,8 @@
 #pragma warning disable IDE1006 // Naming Styles
 
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace ZaldeVel.Sprzedaz;
 
 partial class fDodajTowarNr : Form

@@ -1,8 +1,3 @@
-using Fakturka;
-using Fakturka.Class;
-using Fakturka.Class.Baza;
-using Fakturka.Klasy;
-using Fakturka.Sprzedaz;
 using QRCoder;
 using System;
 using System.Collections.Generic;
@@ -10,11 +5,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
-using static Fakturka.mainMenu;
 using Application = System.Windows.Forms.Application;
 using ComboBoxStyle = System.Windows.Forms.ComboBoxStyle;
 using Control = System.Windows.Forms.Control;
-using Header = Fakturka.Class.Baza.Header;
 using MessageBox = System.Windows.Forms.MessageBox;
 
 
@@ -158,7 +151,7 @@ namespace ZaldeVel.Sprzedaz
             this.nettoZaliczka = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bruttoZaliczka = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.walutaZaliczka = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ccBanki = new fakturka.Class.CheckedComboBox();
+            this.ccBanki = new CheckedComboBox();
             this.txtNr = new TextBoxIntegerBezMinus();
             this.txtVat = new TextBoxPlaceholder();
             this.txtZaplacono = new TextBoxWartosc();

@@ -1,7 +1,4 @@
 using ZaldeVel.Class;
-using ZaldeVel.Raporty;
-using FastReport;
-using FastReport.Export.Pdf;
 using Microsoft.VisualBasic.Devices;
 using System;
 using System.Data;
@@ -11,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using static ZaldeVel.Class.cConfig;
 using static ZaldeVel.mDanePodstawowe;
 using Button = System.Windows.Forms.Button;
 using Screen = System.Windows.Forms.Screen;

@@ -3,30 +3,13 @@
 
 using System;
 using System.Collections.Concurrent;
-using Fakturka.ZaldeVel.fk;
-using Fakturka.ZaldeVel.cDrabenix;
-using Ksef;
-using Ksef.Modele;
-using Devart.Data.MySql;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
-using Fakturka.ZaldeVel.Archiwum;
-using Fakturka.ZaldeVel.Transakcje;
-using eFaktura;
-using eFaktura3;
-using Fakturka.ZaldeVel.out2;
-using FastReport.Export.Html;
-using FastReport.Export.Image;
-using FastReport.Export.PdfSimple;
-using Ksef.MK_Podpis;
 using System.Xml.Serialization;
-using eFaktura2;
-using FastReport.Export.Email;
 using IO = System.IO;
 using System.Windows;
 using Newtonsoft.Json;
-using Ksef.KsefSchema;
 
 #endregion
 

@@ -10,31 +10,13 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Windows.Interop;
 using ZaldeVel.Class;
-using ZaldeVel.Class.LitePrint;
-using ZaldeVel.Class.LitePrint.WyborFormatuDruku;
-using ZaldeVel.DataSet;
-using ZaldeVel.Magazyn;
 using ZaldeVel.Properties;
-using ZaldeVel.Screening;
 using ZaldeVel.Sprzedaz.Numeracja;
-using ZaldeVel.Sprzedaz.Zaliczka;
-using ZaldeVel.Skp;
-using ZaldeVel.Sprzedaz.Drukowanie;
-using ZaldeVel.Sprzedaz.PodzielonaPlatnosc;
-using ZaldeVel.WcfData;
-using ZaldeVel.WPF;
-using FastReport;
-using NewTypy;
 using Windows = System.Windows;
 using FormClosedEventArgs = System.Windows.Forms.FormClosedEventArgs;
 using HorizontalAlignment = System.Windows.HorizontalAlignment;
 using Panel = System.Windows.Forms.Panel;
-using Sprzedaz.Odsetki;
-using slo;
 using System.Runtime.InteropServices.ComTypes;
-using ZaldeVel.Class.eFakturaService;
-using ZaldeVel.Class.eFakturaService.Klasy11;
-using ZaldeVel.Class.Licencja;
 
 #endregion
 

@@ -3,16 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ZaldeVel;
 using ZaldeVel.Class;
-using ZaldeVel.Utils;
-using ZaldeVel.Licencja;
-using ZaldeVel.Formatki_i_Enumy;
 using System.Collections;
-using NFPDrvcs;
-using Devart.Data.MySql;
-using ZaldeVel.Klasy;
-using ksef;
-using ZaldeVel.Offline;
-using ZaldeVel.SkladNarzedzi.Licenses;
 
 namespace ZaldeVel.Sprzedaz
 {
@@ -20,16 +11,6 @@ namespace ZaldeVel.Sprzedaz
     {
         #region Inicjalizacja, prezentacja formy i DISPOSEDR
 
-        /// <summary>
-        /// Notatki wyswietlane w formatkach (DLA UMOW)
-        /// </summary>
-        protected string mNotatka = "";
-        /// <summary>
-        /// DOK - z DOKZ. DO KOBROW
-        /// </summary>
-        protected string mDOKzDOKZ = "";
-        protected string mOznaczenie_jpk_vat = "";
-        protected string[] aOznaczenie_jpk_vat = new string[29];
         /// <summary>
         /// Konstruktor aplikacji
         /// </summary>
@@ -189,8 +170,6 @@ namespace ZaldeVel.Sprzedaz
         #endregion
 
 
-        internal System.Windows.Forms.CheckBox chbBezTerminu;
-
         private void chbBezTerminu_CheckedChanged(object sender, EventArgs e)
         {
             if (chbBezTerminu.Checked)
@@ -222,22 +201,6 @@ namespace ZaldeVel.Sprzedaz
         protected string nazwaFormy = "Dok";
 
 
-        protected System.Windows.Forms.ComboBox cbPlatnosc;
-        protected System.Windows.Forms.Label lblTermin;
-        
-        protected System.Windows.Forms.Button btDodaj;
-        protected System.Windows.Forms.Button btZmien;
-        protected System.Windows.Forms.Button btUsun;
-        protected System.Windows.Forms.DateTimePicker txtTermin;
-        protected cSlownik Slownik;
-        protected DataGridView Grid;
-        protected Button btRabatCalosciowy;
-        protected ComboBox cbWaluta;
-        protected Button btZaliczki;
-        private cTypDok typ_Dok;
         private bool enter = true;
-        private IContainer components;
-        private Panel panelZaliczki;
-        private DataGridViewTextBoxColumn id;
     }
 }

@@ -387,13 +387,13 @@ internal partial class fDokument : Form
 
     internal CheckBox chkOdbiorcaNaDokumencie;
 
-    protected string mNotatka;
+    protected string mNotatka = "";
 
-    protected string mDOKzDOKZ;
+    protected string mDOKzDOKZ = "";
 
-    protected string mOznaczenie_jpk_vat;
+    protected string mOznaczenie_jpk_vat = "";
 
-    protected string[] aOznaczenie_jpk_vat;
+    protected string[] aOznaczenie_jpk_vat = new string[29];
 
     public int Wywolanie
     {

@@ -3,24 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using FastReport;
-using FastReport.Utils;
-using FastReport.Export;
-using FastReport.Export.Html;
-using FastReport.Export.RichText;
-using FastReport.Export.Image;
-using FastReport.Barcode;
-using FastReport.Data.ConnectionEditors;
-using FastReport.Design.StandardDesigner;
-using FastReport.Export.Pdf;
-using FastReport.Export.OoXML;
-using FastReport.Export.OdsExcel;
-using FastReport.Export.Csv;
-using FastReport.Export.Xml;
-using ZaldeVel_Tools;
 
-using eFaktura;
-using Ksef;
 
 using ZaldeVel.Class;
 using System.Configuration.Internal;

@@ -1,17 +1,6 @@
 #nullable enable
 using ZaldeVel.Class;
-using ZaldeVel.Faktury;
-using ZaldeVel.Fiskalna;
-using ZaldeVel.Ksiegowosc;
-using ZaldeVel.Nowe;
-using ZaldeVel.NowyHandel;
-using ZaldeVel.Podmioty;
-using ZaldeVel.Raporty;
-using ZaldeVel.RaportyWPFCS;
-using ZaldeVel.Sprzedaz.Dokumenty;
-using ZaldeVel.Sprzedaz.Wysylka;
 using ZaldeVel.Towary;
-using ZaldeVel.Wydruk;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -26,7 +15,7 @@ namespace ZaldeVel.Sprzedaz
 
         private void fListaDokumentow_Load(object sender, EventArgs e)
         {
-            ObslugaFormy obsluga = new ObslugaFormy(this, this.nazwaFormy);
+            ObslugaFormy obsluga = new ObslugaFormy(this, nazwaFormy);
             obsluga.OdczytaniePozycji();
 
             // Ustawienie minimalnych rozmiarów okna
@@ -34,7 +23,7 @@ namespace ZaldeVel.Sprzedaz
 
             // The maximise flag is stored per form name and per user, so each user restores their
             // own window state.
-            MinMax(mDanePodstawowe.mParametry.CzyJestCalkowita("minmax" + this.nazwaFormy, mDanePodstawowe.idUzytkownik)); //Wczytanie informacji czy okno ma być "maksymalizowane"
+            MinMax(mDanePodstawowe.mParametry.CzyJestCalkowita("minmax" + nazwaFormy, mDanePodstawowe.idUzytkownik)); //Wczytanie informacji czy okno ma być "maksymalizowane"
 			IkonyNaPrzyciskach();
             // The copy menu is shown only when the program prints originals, since BezOryginal
             // hides it.

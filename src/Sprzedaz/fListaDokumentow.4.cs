@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Net.Mail;
-using Ksef;
 using ZaldeVel.Class;
 
 namespace ZaldeVel.Sprzedaz;
@@ -573,10 +572,9 @@ internal partial class fListaDokumentow : Form
 					return;
 				}
 				fListaDokumentow fListaDokumentow = this;
-				ReadOnlySpan<char> readOnlySpan = mSzukana;
 				char c = e.KeyChar;
 				// Appends the typed character, then runs the search on the updated text.
-				fListaDokumentow.mSzukana = string.Concat(readOnlySpan, new ReadOnlySpan<char>(in c));
+				fListaDokumentow.mSzukana = mSzukana + c;
 				lblSzukaj.Text = mSzukana;
 				Szukaj();
 				e.Handled = true;
@@ -747,7 +745,7 @@ internal partial class fListaDokumentow : Form
 			cDok.CzyJestDokumentPoId(Convert.ToInt32(Grid.Rows[Grid.CurrentRow!.Index].Cells["colId"].Value));
 			if (cDok.typ == JakiTyp("FPV") || cDok.typ == JakiTyp("OFE") || cDok.typ == JakiTyp("FV") || cDok.typ == JakiTyp("PAR") || cDok.typ == JakiTyp("RUP") || cDok.typ == JakiTyp("ZAM"))
 			{
-				OtwarcieOknaDokumentNaPodstawie(Convert.ToInt32(Grid.Rows[Grid.CurrentRow!.Index].Cells["colId"].Value), "FPV", nowa: true);
+				OtwarcieOknaDokumentNaPodstawie(Convert.ToInt32(Grid.Rows[Grid.CurrentRow!.Index].Cells["colId"].Value), "FPV", wywolanie: true);
 			}
 			else
 			{

@@ -14,8 +14,6 @@ namespace ZaldeVel.Sprzedaz
 {
     internal partial class fListaDokumentow : Form
     {
-        private static string nazwaFormy;
-
         #region "F1. Faktura"
 
         /// <summary>

@@ -2,12 +2,8 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ZaldeVel.Behavioral.Facade;
-using ZaldeVel.Windows.Forms;
 using System.Windows.Interop;
 using System.Windows.Forms.Integration;
-using ZaldeVel.Core.Interfaces;
-using ZaldeVel.Repositories.Services;
 
 namespace ZaldeVel.Sprzedaz;
 
@@ -132,7 +128,7 @@ internal partial class fListaDokumentow : Form
 
     private void mnuZestawienieParagonow_Click(object sender, EventArgs e)
     {
-        fwSprzedazParagonowWPF okno = new fwSprzedazParagonowWPF();
+        fwSprzedazParagonowWPF okno = new fwSprzedazParagonowWPF(0);
         var helper = new WindowInteropHelper(okno);
         helper.Owner = mDanePodstawowe._MDI.Handle;
         ElementHost.EnableModelessKeyboardInterop(okno);

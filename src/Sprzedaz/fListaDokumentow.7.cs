@@ -3,8 +3,6 @@ using ZaldeVel.Class;
 using ZaldeVel.Class.Ksef;
 using ZaldeVel.Class.Ksef2;
 using ZaldeVel.Class.Okresy;
-using ZaldeVel.Vat;
-using Microsoft.Maui.Graphics;
 using System;
 using System.Collections;
 using System.Diagnostics;

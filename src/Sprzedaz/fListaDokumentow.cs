@@ -7,17 +7,10 @@ using System.Security.Cryptography.X509Certificates;
 using ZaldeVel.Class;
 using ZaldeVel.Handlowcy;
 using ZaldeVel.Class.Okresy;
-using ZaldeVel.Class.Sprawdzenia;
-using ZaldeVel.Forms.Resources;
-using ZaldeVel.Forms.Ksef;
-using ZaldeVel.Service.Ksef;
-using ZaldeVel.Service.Ksef.Class;
-using ZaldeVel.Service.Faktura;
-using ZaldeVel.Service.Faktura.Services;
-using ZaldeVel.EndPoints.KSef;
-using ZaldeVel.Funkcje.Daty;
 using System.ComponentModel;
-using Fakturka.Forms.Sprzedaz.Usun;
+
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace ZaldeVel.Sprzedaz;
 

@@ -15,7 +15,7 @@ internal partial class fZaplaconoWPF : Window
     fDokument obj;
     private readonly string nazwaFormy = "zap";
 
-    public fZaplaconoWPF(fDokument o)
+    internal fZaplaconoWPF(fDokument o)
     {
         obj = o;
         InitializeComponent();

@@ -1,4 +1,3 @@
-using Ksef2;
 using System.Data;
 using System.IO;
 

@@ -9,7 +9,7 @@ namespace ZaldeVel.Sprzedaz
     /// Generowanie dokumentu wedle szablonu dla WPF
     /// </summary>
 
-    class wDokumentWPF : wPodgladWPF
+    partial class wDokumentWPF : wPodgladWPF
     {
         /// <summary>
         /// Builds the single-row "dok" table that both report templates bind to, and sets the
@@ -259,7 +259,7 @@ namespace ZaldeVel.Sprzedaz
                 cDostepKsef dostepKsef = uzytkownik.PobierzDaneDostepoweDoKsef();
                 // Decrypts the PEM certificate and key with the stored password; a wrong password
                 // or an empty certificate makes this throw and stops the whole print.
-                var certyfikatInformacje = System.Security.Cryptography.X509Certificates.X509Certificate2.CreateFromEncryptedPem(dostepKsef.certyfikatOffline, dostepKsef.keyOffline, dostepKsef.hasloOffline);
+                var certyfikatInformacje = CreateFromEncryptedPem(dostepKsef.certyfikatOffline, dostepKsef.keyOffline, dostepKsef.hasloOffline);
 
                 // The second link is tied to the certificate serial number and the same document
                 // hash, so both codes refer to the same XML.
@@ -1387,6 +1387,24 @@ namespace ZaldeVel.Sprzedaz
             // Dodaj wiersz do tabeli
             table1.Rows.Add(row2);
             #endregion
+        }
+
+        /// <summary>
+        /// net48 w miejsce X509Certificate2.CreateFromEncryptedPem: certyfikat PEM i zaszyfrowany
+        /// klucz PKCS#8 łączone przez BouncyCastle w PKCS#12, który net48 otwiera.
+        /// </summary>
+        private static System.Security.Cryptography.X509Certificates.X509Certificate2 CreateFromEncryptedPem(string certPem, string keyPem, string haslo)
+        {
+            var klucz = Org.BouncyCastle.Security.PrivateKeyFactory.DecryptKey(haslo.ToCharArray(),
+                new Org.BouncyCastle.Utilities.IO.Pem.PemReader(new System.IO.StringReader(keyPem)).ReadPemObject().Content);
+            var cert = new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(System.Text.Encoding.ASCII.GetBytes(certPem));
+            var pkcs12 = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            pkcs12.SetKeyEntry("ksef", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(klucz), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(cert) });
+            using (var ms = new System.IO.MemoryStream())
+            {
+                pkcs12.Save(ms, haslo.ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+                return new System.Security.Cryptography.X509Certificates.X509Certificate2(ms.ToArray(), haslo, System.Security.Cryptography.X509Certificates.X509KeyStorageFlags.Exportable);
+            }
         }
     }
 }

@@ -9,7 +9,7 @@ using FastReport.Export.Pdf;
 
 namespace ZaldeVel.Sprzedaz
 {
-    class wDokumentWPF : wPodgladWPF
+    partial class wDokumentWPF : wPodgladWPF
     {
         protected cDok dok;
         bool poWczytaniu = false; //czy procedura ładowania zakończona

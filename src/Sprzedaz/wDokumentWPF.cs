@@ -1,4 +1,3 @@
-using eFaktura3.Sprzedaz;
 using ZaldeVel.Class;
 using System;
 using System.Data;
@@ -13,6 +12,264 @@ namespace ZaldeVel.Sprzedaz
     /// </summary>
     internal partial class wDokumentWPF: wPodgladWPF
     {
+        /// <summary>
+        /// Tabele wydruku; Dane() tworzy je od nowa przy każdym Podglad_W.
+        /// </summary>
+        protected DataSet ds_dane;
+        /// <summary>
+        /// Identyfikatory dokumentów wydruku seryjnego (DrukujS), z konstruktora (string ids, ...).
+        /// </summary>
+        private string[] IDSeryjne;
+        private cDok dokumentKorekta;
+        /// <summary>
+        /// Pierwszy dokument łańcucha korekt; null, gdy dokument nie jest korektą.
+        /// </summary>
+        private cDok dokumentPierwszyKorygowany;
+        private cPozycja poz;
+        private cPozycja pozycjeKorekty;
+        private cVat pozycjeVatRazem;
+        private bool _Rabat = false;
+        private bool _Pkwiu = false;
+        /// <summary>
+        /// Kurs dokumentu; 1 oznacza kwoty w PLN.
+        /// </summary>
+        private decimal kurs = 1;
+        /// <summary>
+        /// Kurs dokumentu korygowanego (pozycje przed korektą).
+        /// </summary>
+        private decimal kursNaKorekcie = 1;
+        private string mWaluta = "";
+
+        /// <summary>
+        /// Okno wydruku dokumentu sprzedaży o podanym id. Kolejność jak w wDokumentZakupWPF:
+        /// listy języka i szablonu muszą istnieć przed ich wypełnieniem, język przed tłumaczeniem,
+        /// szablon przed poWczytaniu. Parametr wydruk nie jest tu używany.
+        /// </summary>
+        internal wDokumentWPF(int id, string nazwa_Formy, bool wydruk = false)
+            : base(nazwa_Formy)
+        {
+            PrzygotujOkno();
+
+            dok = new cDok();
+            poz = new cPozycja();
+            pozycjeVatRazem = new cVat();
+            dok.CzyJestDokumentPoId(id);
+            cTypDok typ = new cTypDok(dok.typ);
+
+            pozycjeVatRazem.CzyJest(dok.id.ToString());
+            poz.nrDok = dok.id;
+            poz.CzyJest();
+            poz.pierwszyRekord();
+            while (!poz.czyPoczatek())
+            {
+                if (poz.rabat != 0)
+                {
+                    _Rabat = true;
+                }
+                if (!string.IsNullOrEmpty(poz.pkwiu))
+                {
+                    _Pkwiu = true;
+                }
+                poz.nastepnyRekord();
+            }
+            poz.pierwszyRekord();
+            dokumentKorekta = new cDok();
+            pozycjeKorekty = new cPozycja();
+            if (typ.Skrot == "KFV" || typ.Skrot == "KWDT" || typ.Skrot == "KFVW" || typ.Skrot == "KFVWOSS" || typ.Skrot == "KRU" || typ.Skrot == "KRA" || typ.Skrot == "KRAW" || typ.Skrot == "KFM" || typ.Skrot == "KZAL")
+            {
+                dokumentKorekta.CzyJestDokumentPoId(dok.skorygowany);
+                dokumentPierwszyKorygowany = new cDok();
+                dokumentPierwszyKorygowany.CzyJestDokumentPoId(dok.PierwszyDokKorygowany(dok.skorygowany));
+                pozycjeKorekty.nrDok = dokumentKorekta.id;
+                pozycjeKorekty.CzyJest();
+            }
+
+            if (typ.Skrot == "KWDT" || typ.Skrot == "WDT" || typ.Skrot == "FVW" || typ.Skrot == "FVWOSS" || typ.Skrot == "OFW" || typ.Skrot == "KFVW" || typ.Skrot == "KFVWOSS" || typ.Skrot == "PFW")
+            {
+                kurs = dok.kurs;
+                kursNaKorekcie = dokumentKorekta.kurs;
+                mWaluta = dok.waluta;
+            }
+        }
+
+        /// <summary>
+        /// Okno wydruku seryjnego: ids to identyfikatory rozdzielone ';' (np. "12;15;40"),
+        /// dokumenty wczytuje po kolei DrukujS.
+        /// </summary>
+        internal wDokumentWPF(string ids, string nazwa_Formy)
+            : base(nazwa_Formy)
+        {
+            IDSeryjne = ids.Split(';');
+            PrzygotujOkno();
+        }
+
+        /// <summary>
+        /// Część wspólna konstruktorów: podgląd, drugi raport (kopia), listy języka i szablonu,
+        /// wczytany szablon i liczba kopii.
+        /// </summary>
+        private void PrzygotujOkno()
+        {
+            InitializeComponent();
+            OnLoaded();
+            DodajPolaZJezykiemISzablonem();
+            Report2 = new FastReport.Report();
+            this.Firma = new cFirma();
+            Jezyki();
+            SzblonyWydruku();
+            ZmienJezykWComboBox();
+            tlumaczenie = new Translate.Tlumaczenie { jezyk = this.jezyk };
+            ZmienSzablonWComboBox();
+            WczytajSzablon();
+            poWczytaniu = true;
+            iloscKopii = mDanePodstawowe.mParametry.CzyJestCalkowita("kopii", 0);
+        }
+
+        /// <summary>
+        /// Dodaje listy języka i szablonu (etykiety nad nimi) w kolumnie 7 siatki paska narzędzi.
+        /// </summary>
+        private void DodajPolaZJezykiemISzablonem()
+        {
+            if (this.FindName("toolbar") is System.Windows.Controls.Grid toolbar && toolbar.Children.Count > 0 && toolbar.Children[0] is System.Windows.Controls.Grid otherGrid)
+            {
+                var panel = new System.Windows.Controls.Grid();
+                System.Windows.Controls.Grid.SetColumn(panel, 7);
+                panel.ColumnDefinitions.Add(new System.Windows.Controls.ColumnDefinition { Width = GridLength.Auto });
+                panel.ColumnDefinitions.Add(new System.Windows.Controls.ColumnDefinition { Width = GridLength.Auto });
+                panel.RowDefinitions.Add(new System.Windows.Controls.RowDefinition { Height = GridLength.Auto });
+                panel.RowDefinitions.Add(new System.Windows.Controls.RowDefinition { Height = GridLength.Auto });
+
+                var labelJezyk = new System.Windows.Controls.Label { Content = "Wybierz język", Margin = new Thickness(8, 0, 0, 0), FontSize = 9 };
+                System.Windows.Controls.Grid.SetColumn(labelJezyk, 0);
+                panel.Children.Add(labelJezyk);
+                var labelSzablon = new System.Windows.Controls.Label { Content = "Wybierz szablon", Margin = new Thickness(8, 0, 8, 0), FontSize = 9 };
+                System.Windows.Controls.Grid.SetColumn(labelSzablon, 1);
+                panel.Children.Add(labelSzablon);
+
+                cbJezyk = new System.Windows.Controls.ComboBox { Name = "cbJezyk", Margin = new Thickness(8, 0, 0, 0), Height = 23 };
+                cbJezyk.SelectionChanged += cbJezyk_SelectionChanged;
+                System.Windows.Controls.Grid.SetColumn(cbJezyk, 0);
+                System.Windows.Controls.Grid.SetRow(cbJezyk, 1);
+                panel.Children.Add(cbJezyk);
+
+                cbSzablon = new System.Windows.Controls.ComboBox { Name = "cbSzablon", Margin = new Thickness(8, 0, 8, 0), Height = 23 };
+                cbSzablon.SelectionChanged += cbSzablon_SelectionChanged;
+                System.Windows.Controls.Grid.SetColumn(cbSzablon, 1);
+                System.Windows.Controls.Grid.SetRow(cbSzablon, 1);
+                panel.Children.Add(cbSzablon);
+
+                otherGrid.Children.Add(panel);
+            }
+        }
+
+        private int FindStringExactInComboBox(System.Windows.Controls.ComboBox comboBox, string value)
+        {
+            for (int i = 0; i < comboBox.Items.Count; i++)
+            {
+                if (comboBox.Items[i]?.ToString() == value)
+                    return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Wybiera w liście szablon zapisany w parametrach użytkownika (druk_szablon); nieznany
+        /// zostawia szablon domyślny.
+        /// </summary>
+        private void ZmienSzablonWComboBox()
+        {
+            cbSzablon.SelectedIndex = 0;
+            szablonDok = "Wydruk podstawowy A";
+            try
+            {
+                string szablon_druk = mDanePodstawowe.mParametry.CzyJest("druk_szablon", mDanePodstawowe.idUzytkownik);
+                int index = FindStringExactInComboBox(cbSzablon, szablon_druk);
+                if (index != -1)
+                {
+                    cbSzablon.SelectedIndex = index;
+                    szablonDok = szablon_druk;
+                }
+            }
+            catch
+            {
+                cbSzablon.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Wybiera w liście język zapisany w parametrach użytkownika (druk_jezyk).
+        /// </summary>
+        private void ZmienJezykWComboBox()
+        {
+            cbJezyk.SelectedIndex = 0;
+            jezyk = "pl";
+            try
+            {
+                string szablon_jezyk = mDanePodstawowe.mParametry.CzyJest("druk_jezyk", mDanePodstawowe.idUzytkownik);
+                int index = FindStringExactInComboBox(cbJezyk, szablon_jezyk);
+                if (index != -1)
+                {
+                    cbJezyk.SelectedIndex = index;
+                    jezyk = szablon_jezyk;
+                }
+            }
+            catch
+            {
+                cbJezyk.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
+        /// Wypełnia listę języków wydruku; w wersji podstawowej tylko "pl".
+        /// </summary>
+        protected virtual void Jezyki()
+        {
+            cbJezyk.Items.Add("pl");
+            if (mDanePodstawowe.PRO == 0)
+            {
+                cbJezyk.IsEnabled = false;
+                return;
+            }
+            cbJezyk.Items.Add("en");
+            cbJezyk.Items.Add("en-pl");
+            cbJezyk.Items.Add("de");
+            cbJezyk.Items.Add("de-pl");
+            cbJezyk.Items.Add("fr");
+            cbJezyk.Items.Add("fr-pl");
+            cbJezyk.Items.Add("ru");
+            cbJezyk.Items.Add("ru-pl");
+            cbJezyk.Items.Add("it");
+            cbJezyk.Items.Add("it-pl");
+        }
+
+        /// <summary>
+        /// Wypełnia listę szablonów: wbudowane (nazwy rozpoznaje WczytajSzablon) i, w PRO 1, pliki
+        /// .frx z folderu raporty/faktury.
+        /// </summary>
+        protected virtual void SzblonyWydruku()
+        {
+            if (mDanePodstawowe.PRO == 0)
+            {
+                cbJezyk.IsEnabled = false;
+            }
+            cbSzablon.Items.Add("Wydruk podstawowy A");
+            if (mDanePodstawowe.PRO > 0)
+            {
+                cbSzablon.Items.Add("Wydruk podstawowy B");
+                cbSzablon.Items.Add("Wydruk DL prawy");
+                cbSzablon.Items.Add("Wydruk DL lewy");
+                cbSzablon.Items.Add("Wydruk krótki");
+                cbSzablon.Items.Add("Wydruk przelew");
+            }
+            if (mDanePodstawowe.PRO == 1 && Directory.Exists(mDanePodstawowe.SciezkaDoPlikow() + "/raporty/faktury"))
+            {
+                DirectoryInfo d = new DirectoryInfo(mDanePodstawowe.SciezkaDoPlikow() + "/raporty/faktury");
+                foreach (var file in d.GetFiles("*.frx"))
+                {
+                    cbSzablon.Items.Add(file.Name.Replace(".frx", ""));
+                }
+            }
+        }
+
         /// <summary>
         /// Fills the layout parameters shared by both reports. Report1 gets sLang 1 and Report2
         /// gets sLang 2, and every other value is written identically to both, so a new parameter

@@ -1,6 +1,5 @@
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
-using ZaldeVel.VisualConverters;
 using System;
 using System.Data;
 

@@ -1,8 +1,5 @@
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
-using ZaldeVel.OperacjeNa;
-using ZaldeVel.ViewModels.Structure;
-using ZaldeVel.VisualConverters;
 using System;
 using System.Data;
 

@@ -1,7 +1,5 @@
 using FastReport;
-using FastReport.Data;
 using ZaldeVel.Class;
-using FastReport.Wpf;
 using System;
 using System.Data.OleDb;
 using FastReport.Utils;

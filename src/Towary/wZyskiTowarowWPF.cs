@@ -5,8 +5,6 @@ using System.Data.SqlTypes;
 using System.Windows.Forms;
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
-using Operacje;
-using ProcesyBiznesowe.Services;
 
 namespace ZaldeVel.Towary {
     /// <summary>
@@ -182,11 +180,11 @@ namespace ZaldeVel.Towary {
             {
                 // Convert.ToDateTime throws on a date string it cannot parse, so callers must pass
                 // valid dates or empty strings.
-                sod_dnia = ZaldeVel.Instrukcje.OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(this.od_dnia));
+                sod_dnia = ZaldeVel.OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(this.od_dnia));
             }
             if (!string.IsNullOrEmpty(this.do_dnia))
             {
-                sdo_dnia = ZaldeVel.Instrukcje.OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(this.do_dnia));
+                sdo_dnia = ZaldeVel.OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(this.do_dnia));
             }
 
 

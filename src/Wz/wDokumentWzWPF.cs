@@ -1,6 +1,4 @@
-using Devart.Data.MySql;
 using System.Windows.Controls;
-using wPos;
 
 using System.Windows;
 

@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms.Integration;
 using System.Windows.Interop;
 using ZaldeVel.Class;
-using ZaldeVel.Edycja;
 using ZaldeVel.Properties;
 using ZaldeVel.Sprzedaz;
 using System.Windows.Forms;
@@ -306,7 +305,7 @@ internal class fListaDokumentowZakupowych : Form
 
         fDokument fDokument = new fDokument();
         fDokument.Wywolanie = 1;
-        fDokument.Wywolanie_dokzak = (Form)(object)this;
+        fDokument.Wywolanie_dokzak = this;
         fDokument.Typ = id;
         fDokument.MdiParent = mDanePodstawowe._MDI;
         fDokument.Show();
@@ -392,7 +391,7 @@ internal class fListaDokumentowZakupowych : Form
         {
             fKorekta fKorekta = new fKorekta();
             fKorekta.Wywolanie = 1;
-            fKorekta.Wywolanie_dokzak = (Form)(object)this;
+            fKorekta.Wywolanie_dokzak = this;
             fKorekta.MdiParent = mDanePodstawowe._MDI;
             fKorekta.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
             fKorekta fKorekta2 = fKorekta;
@@ -404,7 +403,7 @@ internal class fListaDokumentowZakupowych : Form
         {
             fDokument fDokument = new fDokument();
             fDokument.Wywolanie = 1;
-            fDokument.Wywolanie_dokzak = (Form)(object)this;
+            fDokument.Wywolanie_dokzak = this;
             fDokument.MdiParent = mDanePodstawowe._MDI;
             fDokument.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
             fDokument fDokument2 = fDokument;
@@ -574,7 +573,7 @@ internal class fListaDokumentowZakupowych : Form
 
         fKorekta fKorekta = new fKorekta();
         fKorekta.Wywolanie = 1;
-        fKorekta.Wywolanie_dokzak = (Form)(object)this;
+        fKorekta.Wywolanie_dokzak = this;
         fKorekta.MdiParent = mDanePodstawowe._MDI;
         fKorekta.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
         fKorekta fKorekta2 = fKorekta;

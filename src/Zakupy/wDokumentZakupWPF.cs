@@ -7,7 +7,6 @@ using FastReport;
 using ZaldeVel.Class;
 using ZaldeVel.Class.Zasoby;
 using System.IO;
-using ZaldeVel.Data;
 using Image = System.Drawing.Image;
 using FastReport.Preview;
 

@@ -1,7 +1,6 @@
 using ZaldeVel.Ksef;
 using ZaldeVel.Ksef.Response;
 using ZaldeVel.Ksef.Type;
-using eFaktura2;
 using System;
 using System.Text;
 

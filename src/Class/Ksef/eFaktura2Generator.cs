@@ -1823,17 +1823,16 @@ namespace ZaldeVel.Class.Ksef
         }
 
         /// <summary>
-        /// Znak dodawany do pliku. Zamiana znaków, np. & na &amp;
+        /// Znak dodawany do pliku, najwyżej 256 znaków (encje dodaje XmlSerializer)
         /// </summary>
         /// <param name="tekst"></param>
         /// <returns></returns>
         public string Znak(string tekst)
         {
-            // The characters &, < and > are replaced with entities, and the result is then cut to
-            // 256 characters. The limit applies to the escaped text, so each "&" uses 5 of the 256
-            // characters.
+            // The text is cut to 256 characters. The characters &, < and > are escaped once, by
+            // XmlSerializer.
             String tekst_ = "";
-            tekst_ = tekst.Replace("&", "&amp;").Replace(">", "&gt;").Replace("<", "&lt;");
+            tekst_ = tekst;
             if (tekst_.Length > 256) //Moduł obsługi zapisu plików XML - nieobsługiwane kody znaków lub
                                 //dokument>nagłówek>systemInfo ma maksymalna ilość znaków = 256
             {

@@ -2298,13 +2298,13 @@ namespace ZaldeVel.Class.Ksef2
         }
 
         /// <summary>
-        /// Replaces &amp;, &gt; and &lt; with entities, then cuts the result to 256 characters. The
-        /// escaped form counts toward the limit. A null argument throws.
+        /// Cuts the text to 256 characters. The characters &amp;, &gt; and &lt; are escaped once, by
+        /// XmlSerializer. A null argument throws.
         /// </summary>
         public string Znak(string tekst)
         {
             string _tekst = "";
-            _tekst = tekst.Replace("&", "&amp;").Replace(">", "&gt;").Replace("<", "&lt;");
+            _tekst = tekst;
             if (_tekst.Length > 256)
             {
                 _tekst = _tekst.Substring(0, 256);

@@ -1,4 +1,3 @@
-using Devart.Data.MySql;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +8,17 @@ namespace ZaldeVel.Operacje.EPP
 {
     class cEpp
     {
+        // EDI++ version written as the first field of [INFO]; cEpp106/109/111 override it.
+        protected virtual string Wersja => "1.05.3";
+        // Number of fields of a KONTRAHENCI record; from 1.11 on field 31 repeats the ISO code.
+        protected virtual int PolaKontrahenta => 30;
+
+        /// <summary>
+        /// Sections a later version adds after DATYZAKONCZENIA, over the same document queries.
+        /// </summary>
+        protected virtual void DodajSekcje(List<String> linie, string select1, string select2, bool Zakupowe)
+        {
+        }
 
         /// <summary>
         /// Writes one EDI++ file: [INFO], then a [NAGLOWEK]/[ZAWARTOSC] pair per sales document
@@ -180,7 +190,6 @@ namespace ZaldeVel.Operacje.EPP
             cVat cVat;
             cKontrahent cKontrahent = new cKontrahent();
 
-            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
 
             fProgresBar ipb = new fProgresBar();
             // FileMode.Create truncates an existing file at once. If the export then fails, the
@@ -191,8 +200,7 @@ namespace ZaldeVel.Operacje.EPP
             {
 
 
-                // The windows-1250 writer needs the code-page provider registered above, because
-                // .NET 9 ships only the Unicode encodings by default. The [INFO] line declares
+                // The writer uses windows-1250 (built into .NET Framework). The [INFO] line declares
                 // code page 1250 too, so the two must agree.
                 var file = new StreamWriter(stream, Encoding.GetEncoding(1250));
                 try
@@ -220,7 +228,7 @@ namespace ZaldeVel.Operacje.EPP
                     // an open range still prints two dates. The tax id loses spaces, dashes and
                     // "PL", and quotes are removed from the text fields. The last field is 1 when
                     // the company has an EU VAT prefix.
-                    linie.Add("\"1.05.3\",0,1250,\"ZaldeVel\",\"DF\",\"\",\"" + cFirma.nazwa.Replace("\"", "") + "\",\"" + cFirma.miejscowosc.Replace("\"", "") + "\",\"" + cFirma.kodPocztowy + "\",\"" + cFirma.ulicaPelna.Replace("\"", "") + "\",\"" + cFirma.nip.Replace(" ", "").Replace("-", "").Replace("PL", "") + "\",\"\",,,,0," + DateOd.ToString("yyyyMMdd000000") + "," + DateDo.ToString("yyyyMMdd000000") + "," + "\"\"" + "," + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "," + "\"" + "Polska" + "\"" + "," + "\"" + "PL" + "\"" + ",," + (cFirma.nipPrefixUE != "" ? "1" : "0"));
+                    linie.Add("\"" + Wersja + "\",0,1250,\"ZaldeVel\",\"DF\",\"\",\"" + cFirma.nazwa.Replace("\"", "") + "\",\"" + cFirma.miejscowosc.Replace("\"", "") + "\",\"" + cFirma.kodPocztowy + "\",\"" + cFirma.ulicaPelna.Replace("\"", "") + "\",\"" + cFirma.nip.Replace(" ", "").Replace("-", "").Replace("PL", "") + "\",\"\",,,,0," + DateOd.ToString("yyyyMMdd000000") + "," + DateDo.ToString("yyyyMMdd000000") + "," + "\"\"" + "," + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "," + "\"" + "Polska" + "\"" + "," + "\"" + "PL" + "\"" + ",," + (cFirma.nipPrefixUE != "" ? "1" : "0"));
 
 
 
@@ -987,7 +995,7 @@ namespace ZaldeVel.Operacje.EPP
                     zestaw = new ZestawRekordowService(SelectKontrahenci);
                     zestaw.pierwszyRekord();
                     // Contractor records have 30 fields, indexed from 1 like the headers.
-                    int[] KontrahenciNaglowek = new int[31];
+                    int[] KontrahenciNaglowek = new int[PolaKontrahenta + 1];
                     KontrahenciNaglowek[1] = 1;
                     KontrahenciNaglowek[30] = 1;
                     while (!zestaw.czyKoniec())
@@ -996,7 +1004,7 @@ namespace ZaldeVel.Operacje.EPP
                         cKontrahent.id = zestaw.wartoscCalkowita("idkontr");
                         cKontrahent.CzyJest();
                         var RodzajKontrahenta = "0";
-                        string[] poleKontrahent = new string[31];
+                        string[] poleKontrahent = new string[PolaKontrahenta + 1];
                         poleKontrahent[1]= RodzajKontrahenta;
                         poleKontrahent[2] = cKontrahent.id.ToString();
                         poleKontrahent[3] = cRozszerzenia.PrzytnijTekst(cKontrahent.nazwa, 40);
@@ -1040,8 +1048,9 @@ namespace ZaldeVel.Operacje.EPP
                         poleKontrahent[28] = cRozszerzenia.PrzytnijTekst(kraj_nazwa, 50);
                         poleKontrahent[29] = cRozszerzenia.PrzytnijTekst(kraj_iso, 2);
                         poleKontrahent[30] = towarzagr;
+                        if (PolaKontrahenta > 30) poleKontrahent[31] = poleKontrahent[29];
                         var String = "";
-                        for (int i = 1; i < 31; i++)
+                        for (int i = 1; i <= PolaKontrahenta; i++)
                         {
                             // In the contractor rows the flag works the other way round: every
                             // field is quoted except those marked 1. Field 1 is the kind and field
@@ -1064,7 +1073,7 @@ namespace ZaldeVel.Operacje.EPP
                             cKontrahent.id = zestaw.wartoscCalkowita("idkontr");
                             cKontrahent.CzyJest();
                             var RodzajKontrahenta = "0";
-                            string[] poleKontrahent = new string[31];
+                            string[] poleKontrahent = new string[PolaKontrahenta + 1];
                             poleKontrahent[1] = RodzajKontrahenta;
                             poleKontrahent[2] = cKontrahent.id.ToString();
                             poleKontrahent[3] = cRozszerzenia.PrzytnijTekst(cKontrahent.nazwa, 40);
@@ -1104,8 +1113,9 @@ namespace ZaldeVel.Operacje.EPP
                             poleKontrahent[28] = cRozszerzenia.PrzytnijTekst(kraj_nazwa, 50);
                             poleKontrahent[29] = cRozszerzenia.PrzytnijTekst(kraj_iso, 2);
                             poleKontrahent[30] = towarzagr;
+                            if (PolaKontrahenta > 30) poleKontrahent[31] = poleKontrahent[29];
                             var String = "";
-                            for (int i = 1; i < 31; i++)
+                            for (int i = 1; i <= PolaKontrahenta; i++)
                             {
                                 String = String + (String != "" ? "," : "") + (KontrahenciNaglowek[i] == 0 ? "\"" : "") + poleKontrahent[i].Replace("\"", "") + (KontrahenciNaglowek[i] == 0 ? "\"" : "");
                             }
@@ -1154,6 +1164,7 @@ namespace ZaldeVel.Operacje.EPP
                         }
                     }
 
+                    DodajSekcje(linie, select1, select2, Zakupowe);
 
                     // Nothing reaches the disk until all sections are built. An exception anywhere
                     // above lands in the catch and leaves the file without content.

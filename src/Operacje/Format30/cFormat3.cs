@@ -127,9 +127,6 @@ namespace ZaldeVel.Operacje.Format30
             cVat vat;
             string finanseZapytanie = "";
 
-            // The code-page provider has to be registered before Windows-1250 is requested.
-            // Without it, .NET throws for that encoding name.
-            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 
             var fP = new fProgresBar();
             // FileMode.Create overwrites an existing file. The file is created even when both

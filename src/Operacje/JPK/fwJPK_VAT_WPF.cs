@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using ZaldeVel.RO.Urzedy;
 using ZaldeVel.Sprzedaz.JPKVAT;
 
 namespace ZaldeVel.Operacje.JPK

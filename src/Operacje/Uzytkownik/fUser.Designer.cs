@@ -26,8 +26,8 @@ namespace ZaldeVel.Operacje.Uzytkownik {
         private void InitializeComponent() {
             this.btAnuluj = new global::System.Windows.Forms.Button();
             this.btZapisz = new global::System.Windows.Forms.Button();
-            this.txtNazwisko = new global::ZaldeVel.Operacje.TextBoxPlaceholder();
-            this.txtNazwa = new global::ZaldeVel.Operacje.TextBoxPlaceholder();
+            this.txtNazwisko = new global::TextBoxPlaceholder();
+            this.txtNazwa = new global::TextBoxPlaceholder();
             this.Label1 = new global::System.Windows.Forms.Label();
             this.Label2 = new global::System.Windows.Forms.Label();
             this.lblOpis = new global::System.Windows.Forms.Label();
@@ -1849,8 +1849,8 @@ namespace ZaldeVel.Operacje.Uzytkownik {
         internal global::System.Windows.Forms.Label Label1;
         internal global::System.Windows.Forms.Label Label2;
         internal global::System.Windows.Forms.Label lblOpis;
-        internal global::ZaldeVel.Operacje.TextBoxPlaceholder txtNazwisko;
-        internal global::ZaldeVel.Operacje.TextBoxPlaceholder txtNazwa;
+        internal global::TextBoxPlaceholder txtNazwisko;
+        internal global::TextBoxPlaceholder txtNazwa;
         internal global::System.Windows.Forms.Label lblAdministror;
         internal global::System.Windows.Forms.CheckBox cbAdmin;
         internal global::System.Windows.Forms.Label Label3;

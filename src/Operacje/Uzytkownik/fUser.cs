@@ -8,8 +8,7 @@ using System.Windows;
 using System.Windows.Forms;
 using ZaldeVel.Properties;
 using ZaldeVel.Class;
-using static ZaldeVel.Operacje.mDaneFirmy;
-using static ZaldeVel.Operacje.mDanePodstawowe;
+using static ZaldeVel.mDanePodstawowe;
 using static ZaldeVel.Class.cFunkcje;
 using Devart.Data.MySql;
 
@@ -134,7 +133,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         // "Certyfikat dla" label stays blank.
                         try
                         {
-                            string nazwa = X509Certificate2.CreateFromEncryptedPem(Uzytkownik.KsefCert.AsSpan(), Uzytkownik.KsefCertKey.AsSpan(), Uzytkownik.KsefCertPass.AsSpan()).GetNameInfo(X509NameType.SimpleName, false);
+                            string nazwa = CreateFromEncryptedPem(Uzytkownik.KsefCert, Uzytkownik.KsefCertKey, Uzytkownik.KsefCertPass).GetNameInfo(X509NameType.SimpleName, false);
                             lblCertDla.Text = "Certyfikat dla: " + nazwa;
                         }
                         catch(Exception ex) 
@@ -150,7 +149,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         ksefCertOffline = Uzytkownik.KsefCertOffline;
                         try
                         {
-                            string nazwa = X509Certificate2.CreateFromEncryptedPem(Uzytkownik.KsefCertOffline.AsSpan(), Uzytkownik.KsefCertOfflineKey.AsSpan(), Uzytkownik.KsefCertOfflinePass.AsSpan()).GetNameInfo(X509NameType.SimpleName, false);
+                            string nazwa = CreateFromEncryptedPem(Uzytkownik.KsefCertOffline, Uzytkownik.KsefCertOfflineKey, Uzytkownik.KsefCertOfflinePass).GetNameInfo(X509NameType.SimpleName, false);
                             lblCertOfflineDla.Text = "Certyfikat dla: " + nazwa;
                         }
                         catch (Exception ex) 
@@ -1420,7 +1419,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         // When editing the logged-in user with KSeF access, the session's KSeF
                         // credentials are reloaded so that later calls use the new token or
                         // certificate.
-                        if ((ZaldeVel.Operacje.mDanePodstawowe.CzyMaDostepDoKSeF()) && ZaldeVel.Operacje.mDanePodstawowe.idUzytkownik == ID)
+                        if ((mDanePodstawowe.CzyMaDostepDoKSeF()) && mDanePodstawowe.idUzytkownik == ID)
                         {
                             Uzytkownik.CzyJestID(ID);
                             mDanePodstawowe.dostepKsef = Uzytkownik.PobierzDaneDostepoweDoKsef();
@@ -1438,18 +1437,18 @@ namespace ZaldeVel.Operacje.Uzytkownik
 
                     //zapis zmienne w ustawieniach programu
 
-                    if (ZaldeVel.Operacje.mDanePodstawowe.idUzytkownik == ID)
+                    if (mDanePodstawowe.idUzytkownik == ID)
                     {
-                        ZaldeVel.Operacje.mDanePodstawowe.KolowaniePrzeterminowane = cbKolowaniePrzeterminowane.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.KolowanieTabeli = cbKolorowanieTabeli.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.SprawdzanieNoweWersji = cbSprawdzanieNoweWersji.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.TabelkaRazemSprzedaz = cbTabelkaRazemSprzedaz.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.NotatkiNaLiscieKlienci = cbNotatkiNaLiscieKlienci.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.NotatkiNaLiscieSprzedazy = cbNotatkiNaLiscieSprzedazy.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.NotatkiNaLiscieTowary = cbNotatkiNaLiscieTowary.Checked;
-                        ZaldeVel.Operacje.mDanePodstawowe.NotatkiNaLiscieZakupy = cbNotatkiNaLiscieZakupy.Checked;
+                        mDanePodstawowe.KolowaniePrzeterminowane = cbKolowaniePrzeterminowane.Checked;
+                        mDanePodstawowe.KolowanieTabeli = cbKolorowanieTabeli.Checked;
+                        mDanePodstawowe.SprawdzanieNoweWersji = cbSprawdzanieNoweWersji.Checked;
+                        mDanePodstawowe.TabelkaRazemSprzedaz = cbTabelkaRazemSprzedaz.Checked;
+                        mDanePodstawowe.NotatkiNaLiscieKlienci = cbNotatkiNaLiscieKlienci.Checked;
+                        mDanePodstawowe.NotatkiNaLiscieSprzedazy = cbNotatkiNaLiscieSprzedazy.Checked;
+                        mDanePodstawowe.NotatkiNaLiscieTowary = cbNotatkiNaLiscieTowary.Checked;
+                        mDanePodstawowe.NotatkiNaLiscieZakupy = cbNotatkiNaLiscieZakupy.Checked;
                         if(modulWZ > 0)
-                            ZaldeVel.Operacje.mDanePodstawowe.NotatkiNaLiscieWZ = cbNotatkiNaLiscieWZ.Checked;
+                            mDanePodstawowe.NotatkiNaLiscieWZ = cbNotatkiNaLiscieWZ.Checked;
 
                     }
 
@@ -1470,11 +1469,11 @@ namespace ZaldeVel.Operacje.Uzytkownik
                     // them disabled and unchecked.
                     if (LAN > 0)
                     {
-                        if (ZaldeVel.Operacje.mDanePodstawowe.idUzytkownik == ID)
+                        if (mDanePodstawowe.idUzytkownik == ID)
                         {
-                            ZaldeVel.Operacje.mDanePodstawowe.AutoDodajTowar = cbAutoDodajTowar.Checked;
-                            ZaldeVel.Operacje.mDanePodstawowe.AutoOtworzDadajTowar = cbAutoOtworzDadajTowar.Checked;
-                            ZaldeVel.Operacje.mDanePodstawowe.AutoSumujTowar = cbAutoSumujTowar.Checked;
+                            mDanePodstawowe.AutoDodajTowar = cbAutoDodajTowar.Checked;
+                            mDanePodstawowe.AutoOtworzDadajTowar = cbAutoOtworzDadajTowar.Checked;
+                            mDanePodstawowe.AutoSumujTowar = cbAutoSumujTowar.Checked;
                         }
 
                         mParametry.Zapisz("AutoDodajTowar", cbAutoDodajTowar.Checked, ID);
@@ -1707,7 +1706,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
                     {
                         // The encrypted-PEM path is tried first. Only this path records the
                         // password for saving.
-                        cert = X509Certificate2.CreateFromEncryptedPem(ksefCert, ksefCertKey, txtKsefCertPass.Text);
+                        cert = CreateFromEncryptedPem(ksefCert, ksefCertKey, txtKsefCertPass.Text);
                         ksefCertPass = txtKsefCertPass.Text;
                     }
                     catch
@@ -1865,7 +1864,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
 
                     try
                     {
-                        cert = X509Certificate2.CreateFromEncryptedPem(ksefCertOffline, ksefCertOfflineKey, txtKsefCertOfflinePass.Text);
+                        cert = CreateFromEncryptedPem(ksefCertOffline, ksefCertOfflineKey, txtKsefCertOfflinePass.Text);
                         ksefCertOfflinePass = txtKsefCertOfflinePass.Text;
                     }
                     catch
@@ -1942,6 +1941,24 @@ namespace ZaldeVel.Operacje.Uzytkownik
         private void chkShowPassword2_CheckedChanged(object sender, EventArgs e)
         {
             txtHaslo2.UseSystemPasswordChar = !chkShowPassword2.Checked;
+        }
+
+        /// <summary>
+        /// net48 stand-in for X509Certificate2.CreateFromEncryptedPem: the PEM certificate and its
+        /// encrypted PKCS#8 key are joined through BouncyCastle into a PKCS#12 that net48 can open.
+        /// </summary>
+        private static X509Certificate2 CreateFromEncryptedPem(string certPem, string keyPem, string haslo)
+        {
+            var klucz = Org.BouncyCastle.Security.PrivateKeyFactory.DecryptKey(haslo.ToCharArray(),
+                new Org.BouncyCastle.Utilities.IO.Pem.PemReader(new StringReader(keyPem)).ReadPemObject().Content);
+            var cert = new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(System.Text.Encoding.ASCII.GetBytes(certPem));
+            var pkcs12 = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build();
+            pkcs12.SetKeyEntry("ksef", new Org.BouncyCastle.Pkcs.AsymmetricKeyEntry(klucz), new[] { new Org.BouncyCastle.Pkcs.X509CertificateEntry(cert) });
+            using (var ms = new MemoryStream())
+            {
+                pkcs12.Save(ms, haslo.ToCharArray(), new Org.BouncyCastle.Security.SecureRandom());
+                return new X509Certificate2(ms.ToArray(), haslo, X509KeyStorageFlags.Exportable);
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using Devart.Data.MySql;
 using System.IO;
 
 namespace ZaldeVel.Sprzedaz.JPKFA

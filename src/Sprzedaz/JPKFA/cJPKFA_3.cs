@@ -11,6 +11,12 @@ namespace ZaldeVel.Sprzedaz.JPKFA
 {
     class cJPKFA_3
     {
+        // Schema namespace and form variant written in the header; cJPKFA_4 overrides them.
+        protected virtual string Wzor => "http://jpk.mf.gov.pl/wzor/2019/09/27/09271/";
+        protected virtual string Wariant => "3";
+        // Namespace prefix of the NIP and PelnaNazwa elements of IdentyfikatorPodmiotu.
+        protected virtual string Identyfikator => "etd";
+
         /// <summary>
         /// Escapes the five XML special characters so free text can go inside an element. "&amp;"
         /// is replaced first; otherwise the "&amp;" of the entities added later would be escaped
@@ -147,12 +153,12 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                     // therefore gathered in poz and zam while the invoices are read, and appended
                     // after the invoice control section.
                     plik.Add("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"no\" ?>");
-                    plik.Add("<tns:JPK xmlns:etd=\"http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/\"  xmlns:tns=\"http://jpk.mf.gov.pl/wzor/2019/09/27/09271/\" >");
+                    plik.Add("<tns:JPK xmlns:etd=\"http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2018/08/24/eD/DefinicjeTypy/\"  xmlns:tns=\"" + Wzor + "\" >");
 
                     plik.Add("<tns:Naglowek>");
 
-                    plik.Add("<tns:KodFormularza kodSystemowy=\"JPK_FA (3)\" wersjaSchemy=\"1-0\">JPK_FA</tns:KodFormularza>");
-                    plik.Add("<tns:WariantFormularza>3</tns:WariantFormularza>");
+                    plik.Add("<tns:KodFormularza kodSystemowy=\"JPK_FA (" + Wariant + ")\" wersjaSchemy=\"1-0\">JPK_FA</tns:KodFormularza>");
+                    plik.Add("<tns:WariantFormularza>" + Wariant + "</tns:WariantFormularza>");
 
                     plik.Add("<tns:CelZlozenia>" + cel.ToString() + "</tns:CelZlozenia>");
 
@@ -173,10 +179,10 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                     {
                         // The company NIP is written with spaces, hyphens and the "PL" prefix
                         // removed. The element is skipped when the NIP is empty.
-                        plik.Add("<etd:NIP>" + firma.nip.Replace(" ", "").Replace("-", "").Replace("PL", "") + "</etd:NIP>");
+                        plik.Add("<" + Identyfikator + ":NIP>" + firma.nip.Replace(" ", "").Replace("-", "").Replace("PL", "") + "</" + Identyfikator + ":NIP>");
                     }
 
-                    plik.Add("<etd:PelnaNazwa>" + Znak(firma.nazwa) + "</etd:PelnaNazwa>");
+                    plik.Add("<" + Identyfikator + ":PelnaNazwa>" + Znak(firma.nazwa) + "</" + Identyfikator + ":PelnaNazwa>");
                     plik.Add("</tns:IdentyfikatorPodmiotu>");
 
                     plik.Add("<tns:AdresPodmiotu> ");
@@ -963,12 +969,12 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                 }
 
                 // The success message is shown only after the file has been written and closed.
-                cFunkcje.OknoWiadomosciInformacyjne("Plik JPK-FA (3) wygenerowany i zapisany w " + nazwaPliku);
+                cFunkcje.OknoWiadomosciInformacyjne("Plik JPK-FA (" + Wariant + ") wygenerowany i zapisany w " + nazwaPliku);
 
             }
             catch
             {
-                cFunkcje.OknoWiadomosciBlad("Nie można wygenerować pliku JPK-FA (3).");
+                cFunkcje.OknoWiadomosciBlad("Nie można wygenerować pliku JPK-FA (" + Wariant + ").");
             }
 
         }

@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Forms;
-using ZaldeVel.OObsluga_bazy_danych;
-using Devart.Data.MySql;
 using Newtonsoft.Json.Linq;
 using FolderBrowserDialog = System.Windows.Forms.FolderBrowserDialog;
 
@@ -29,6 +27,29 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
         {
 
 
+        }
+
+        // Values of the schema version written in the header; cJPK_V7M_2 overrides them.
+        protected virtual string WzorM => "http://crd.gov.pl/wzor/2020/05/08/9393/";
+        protected virtual string WzorK => "http://crd.gov.pl/wzor/2020/05/08/9394/";
+        protected virtual string DefinicjeTypy => "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2020/03/11/eD/DefinicjeTypy/";
+        protected virtual string Wariant => "1";
+        protected virtual string WersjaSchemy => "1-2E";
+        protected virtual bool MPPWZakupach => true;
+
+        /// <summary>
+        /// Procedure markers written in a sales row between the GTU codes and TP.
+        /// </summary>
+        protected virtual void DodajOznaczeniaSprzedazy(List<string> listaPlik, string[] tPom)
+        {
+            if (tPom[mDanePodstawowe.jpk_SW] == "1")
+            {
+                listaPlik.Add("<tns:SW>1</tns:SW>");
+            }
+            if (tPom[mDanePodstawowe.jpk_EE] == "1")
+            {
+                listaPlik.Add("<tns:EE>1</tns:EE>");
+            }
         }
 
         /// <summary>
@@ -216,22 +237,22 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
                 {
                     // Monthly and quarterly files differ only in the namespace URI here and in
                     // kodSystemowy below; the rest of the structure is shared.
-                    listaPlik.Add("<tns:JPK xmlns:etd=\"http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2020/03/11/eD/DefinicjeTypy/\" xmlns:tns=\"http://crd.gov.pl/wzor/2020/05/08/9393/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
+                    listaPlik.Add("<tns:JPK xmlns:etd=\"" + DefinicjeTypy + "\" xmlns:tns=\"" + WzorM + "\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
                 }
                 else
                 {
-                    listaPlik.Add("<tns:JPK xmlns:etd=\"http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2020/03/11/eD/DefinicjeTypy/\" xmlns:tns=\"http://crd.gov.pl/wzor/2020/05/08/9394/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
+                    listaPlik.Add("<tns:JPK xmlns:etd=\"" + DefinicjeTypy + "\" xmlns:tns=\"" + WzorK + "\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">");
                 }   
                 listaPlik.Add("<tns:Naglowek>");
                 if (!kwartalny)
                 {
-                    listaPlik.Add("<tns:KodFormularza kodSystemowy=\"JPK_V7M (1)\" wersjaSchemy=\"1-2E\">JPK_VAT</tns:KodFormularza>");
+                    listaPlik.Add("<tns:KodFormularza kodSystemowy=\"JPK_V7M (" + Wariant + ")\" wersjaSchemy=\"" + WersjaSchemy + "\">JPK_VAT</tns:KodFormularza>");
                 }
                 else
                 {
-                    listaPlik.Add("<tns:KodFormularza kodSystemowy=\"JPK_V7K (1)\" wersjaSchemy=\"1-2E\">JPK_VAT</tns:KodFormularza>");
+                    listaPlik.Add("<tns:KodFormularza kodSystemowy=\"JPK_V7K (" + Wariant + ")\" wersjaSchemy=\"" + WersjaSchemy + "\">JPK_VAT</tns:KodFormularza>");
                 }
-                listaPlik.Add("<tns:WariantFormularza>1</tns:WariantFormularza>");
+                listaPlik.Add("<tns:WariantFormularza>" + Wariant + "</tns:WariantFormularza>");
                 // Local time is written with a literal Z suffix, which marks it as UTC without any
                 // conversion.
                 listaPlik.Add("<tns:DataWytworzeniaJPK>"+DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ")+"</tns:DataWytworzeniaJPK>");
@@ -404,14 +425,7 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
                     {
                         listaPlik.Add("<tns:GTU_13>1</tns:GTU_13>");
                     }
-                    if (tPom[mDanePodstawowe.jpk_SW] == "1")
-                    {
-                        listaPlik.Add("<tns:SW>1</tns:SW>");
-                    }
-                    if (tPom[mDanePodstawowe.jpk_EE] == "1")
-                    {
-                        listaPlik.Add("<tns:EE>1</tns:EE>");
-                    }
+                    DodajOznaczeniaSprzedazy(listaPlik, tPom);
                     if (tPom[mDanePodstawowe.jpk_TP] == "1")
                     {
                         listaPlik.Add("<tns:TP>1</tns:TP>");
@@ -909,7 +923,7 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
                             string[] tPom = mDanePodstawowe.Oznaczenie_jpk_vat_odczyt(doc.oznaczenieJpkVAT);
 
 
-                            if (tPom[mDanePodstawowe.jpk_MPP] == "1")
+                            if (MPPWZakupach && tPom[mDanePodstawowe.jpk_MPP] == "1")
                             {
                                 listaPlik.Add("<tns:MPP>1</tns:MPP>");
                             }

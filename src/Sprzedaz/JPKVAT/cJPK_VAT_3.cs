@@ -1,10 +1,8 @@
 #nullable disable                   //warning CS8632
 
-using Devart.Data.MySql;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Ksef.cyBezposrednioNaFakture;
 
 namespace ZaldeVel.Sprzedaz.JPKVAT
 {

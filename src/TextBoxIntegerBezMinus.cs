@@ -1,0 +1,81 @@
+using System;
+using System.Windows.Forms;
+
+[System.ComponentModel.ToolboxItem(true)]
+[System.ComponentModel.Description("TextBox akceptujący tylko liczby całkowite bez wartości ujemnych")]
+public class TextBoxIntegerBezMinus : TextBoxPlaceholder
+{
+    /// <summary>
+    /// Text that is not a whole number of at least 0 becomes 0 on leave.
+    /// </summary>
+    protected override void OnLeave(EventArgs e)
+    {
+        int val;
+        if (int.TryParse(Text, out val) == true && val >= 0)
+        {
+            Text = val.ToString();
+        }
+        else
+        {
+            Text = "0";
+        }
+        base.OnLeave(e);
+    }
+
+    /// <summary>
+    /// Digits and backspace pass; Enter moves to the next control; anything else, the minus
+    /// included, is dropped.
+    /// </summary>
+    protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
+    {
+        base.OnKeyPress(e);
+
+        string chr = e.KeyChar.ToString();
+
+        if (char.IsDigit(chr, 0))
+            return;
+
+        if (e.KeyChar == (char)13)
+        {
+            SendKeys.Send("{TAB}");
+            e.Handled = true;
+        }
+
+        //paste
+        if (e.KeyChar == (char)22 || e.KeyChar == (char)3)
+        {
+            if ((ModifierKeys & Keys.Control) == Keys.Control)
+            {
+                return;
+            }
+        }
+
+        if (e.KeyChar == (char)8)
+            return;
+
+        e.Handled = true;
+    }
+
+    /// <summary>
+    /// Pastes are accepted only when the clipboard holds a whole int of at least 0.
+    /// </summary>
+    protected override void WndProc(ref System.Windows.Forms.Message m)
+    {
+        if (m.Msg == 0x302)
+        {
+            //Checking paste
+            string txt = Clipboard.GetText();
+
+            if (string.IsNullOrEmpty(txt))
+                return;
+
+            int val;
+            if (!int.TryParse(txt, out val))
+                return;
+
+            if (val < 0)
+                return;
+        }
+        base.WndProc(ref m);
+    }
+}
