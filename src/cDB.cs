@@ -640,6 +640,21 @@ namespace ZaldeVel
 
 
         /// <summary>
+        /// The WPF window of the MySQL settings, kept apart from OpenDB so that opening the
+        /// database does not need WPF (Mono has none).
+        /// </summary>
+        private static void OknoParametrowSql()
+        {
+                            fParamertySqlWPF okno = new fParamertySqlWPF();
+                            WindowInteropHelper helper = new WindowInteropHelper(okno);//to daje się oknu wpf handle
+                            helper.Owner = mDanePodstawowe._MDI.Handle;
+
+
+                            ElementHost.EnableModelessKeyboardInterop(okno);
+                            okno.ShowDialog();
+        }
+
+        /// <summary>
         /// tworzy polaczenie wynik -1 brak bazy = 0 jest baza =1 
         /// </summary>
         /// <returns></returns>
@@ -673,13 +688,7 @@ namespace ZaldeVel
 
 
 
-                            fParamertySqlWPF okno = new fParamertySqlWPF();
-                            WindowInteropHelper helper = new WindowInteropHelper(okno);//to daje się oknu wpf handle
-                            helper.Owner = mDanePodstawowe._MDI.Handle;
-
-
-                            ElementHost.EnableModelessKeyboardInterop(okno);
-                            okno.ShowDialog();
+                            OknoParametrowSql();
 
 
 

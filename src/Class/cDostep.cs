@@ -481,6 +481,19 @@ class cDostep
 
     }
 
+    /// <summary>
+    /// The WPF choice of a local file or a server. Kept apart from SerwerMySql, which runs on
+    /// every start, so that the MySQL path does not need WPF (Mono has none).
+    /// </summary>
+    private static void WyborSerwera()
+    {
+        Operacje.fServerWPF f = new Operacje.fServerWPF();
+            
+        new System.Windows.Interop.WindowInteropHelper(f).Owner = mDanePodstawowe._MDI.Handle;
+        System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(f);
+        f.ShowDialog();
+    }
+
     internal static void SerwerMySql()
     {
         string sciezka = "";
@@ -605,11 +618,7 @@ class cDostep
         }
         if (String.IsNullOrEmpty(sciezka))
         {
-            Operacje.fServerWPF f = new Operacje.fServerWPF();
-            
-            new System.Windows.Interop.WindowInteropHelper(f).Owner = mDanePodstawowe._MDI.Handle;
-            System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(f);
-            f.ShowDialog();
+            WyborSerwera();
             if (mDanePodstawowe.Serwer == 0)
             {
                 System.Windows.Forms.OpenFileDialog w = new System.Windows.Forms.OpenFileDialog();

@@ -14,7 +14,7 @@ namespace ZaldeVel.Tests
             long uzytkownicy = Convert.ToInt64(BazaFixture.Wartosc("select count(*) from uzytkownik"));
             long typy = Convert.ToInt64(BazaFixture.Wartosc("select count(*) from typdok"));
             Assert.True(uzytkownicy >= 1);
-            Assert.True(Convert.ToInt64(BazaFixture.Wartosc("select count(*) from typdok where kod='FV'")) == 1);
+            Assert.True(Convert.ToInt64(BazaFixture.Wartosc("select count(*) from typdok where skrot='FV'")) == 1);
 
             BazaFixture.Uruchom();
 
