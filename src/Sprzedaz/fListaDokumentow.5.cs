@@ -522,7 +522,7 @@ namespace ZaldeVel.Sprzedaz
             zapisSzerokoscKolumny.Add("colCzyDruk:" + Grid.Columns["colCzyDruk"].Width.ToString());
             zapisSzerokoscKolumny.Add("colCzyEmail:" + Grid.Columns["colCzyEmail"].Width.ToString());
             zapisSzerokoscKolumny.Add("colCzyNota:" + Grid.Columns["colCzyNota"].Width.ToString());
-            zapisSzerokoscKolumny.Add("colOpisKsef:" + Grid.Columns["colOpisKsef"].Width.ToString());
+            zapisSzerokoscKolumny.Add("colOpisKsef:" + Grid.Columns["colOpisKSeF"].Width.ToString());
             zapisSzerokoscKolumny.Add("colDataZapisu:" + Grid.Columns["colDataZapisu"].Width.ToString());
             mDanePodstawowe.mParametry.Zapisz(nazwaFormy + "_columns", string.Join(";", zapisSzerokoscKolumny.ToArray()), mDanePodstawowe.idUzytkownik);
 

@@ -103,7 +103,7 @@ namespace ZaldeVel.Sprzedaz
             czyJestem.CzyJestDokumentPoId(Id);
 
             Grid.Rows[Grid.CurrentRow.Index].Cells["colDataWysylkiKSeF"].Value = czyJestem.ksefDataWysylki;
-            Grid.Rows[Grid.CurrentRow.Index].Cells["colOpisKsef"].Value = "Wysłano do KSeF";
+            Grid.Rows[Grid.CurrentRow.Index].Cells["colOpisKSeF"].Value = "Wysłano do KSeF";
             Grid.Rows[Grid.CurrentRow.Index].Cells["colStatusCode"].Value = "50";
             try
             {

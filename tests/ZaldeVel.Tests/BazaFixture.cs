@@ -15,9 +15,12 @@ namespace ZaldeVel.Tests
     /// </summary>
     public sealed class BazaFixture
     {
-        internal const string Baza = "zaldevel", Uzytkownik = "zaldevel", Haslo = "zaldevel";
+        internal const string Uzytkownik = "zaldevel", Haslo = "zaldevel";
+        internal static readonly string Baza = Environment.GetEnvironmentVariable("ZALDEVEL_DB") ?? "zaldevel";
 
-        public BazaFixture()
+        public BazaFixture() => Watek.Wykonaj(Przygotuj);
+
+        static void Przygotuj()
         {
             using (var polaczenie = new MySqlConnection($"Host=localhost;user id={Uzytkownik};PWD={Haslo};port=3306"))
             {
@@ -48,6 +51,8 @@ namespace ZaldeVel.Tests
             mDanePodstawowe.PRO = 1;
             if (mDanePodstawowe.mDB.OpenDB(0) == 0)
                 new TworzenieBazy().SprawdzBazeNowa(true);
+            else
+                mDanePodstawowe.mParametry = new cParametry();
             mDanePodstawowe.start();
         }
 

@@ -8,7 +8,7 @@ namespace ZaldeVel.Tests
     public class StartTests
     {
         [Fact]
-        public void SchematMaAdministratoraITypyDokumentowIDrugiStartNicNieDubluje()
+        public void SchematMaAdministratoraITypyDokumentowIDrugiStartNicNieDubluje() => Watek.Wykonaj(() =>
         {
             Assert.Equal("localhost", mDanePodstawowe.MySql_Server);
             long uzytkownicy = Convert.ToInt64(BazaFixture.Wartosc("select count(*) from uzytkownik"));
@@ -20,15 +20,25 @@ namespace ZaldeVel.Tests
 
             Assert.Equal(uzytkownicy, Convert.ToInt64(BazaFixture.Wartosc("select count(*) from uzytkownik")));
             Assert.Equal(typy, Convert.ToInt64(BazaFixture.Wartosc("select count(*) from typdok")));
-        }
+        });
 
         [Fact]
-        public void ListaDokumentowPokazujeDokumentyZBazy()
+        public void KomunikatTymczasowy() => Watek.Wykonaj(() =>
+        {
+            var t = Komunikaty.Odpowiadaj(() => ZaldeVel.Class.cFunkcje.OknoWiadomosciInformacyjne("Ala ma kota"));
+            Assert.Contains(t, x => x.Contains("Ala ma kota"));
+            var r = DialogResult.None;
+            Komunikaty.Odpowiadaj(() => r = ZaldeVel.Class.cFunkcje.OknoWiadomosciPytanie("Czy?"), DialogResult.Yes);
+            Assert.Equal(DialogResult.Yes, r);
+        });
+
+        [Fact]
+        public void ListaDokumentowPokazujeDokumentyZBazy() => Watek.Wykonaj(() =>
         {
             var lista = new fListaDokumentow();
             lista.Show();
             Application.DoEvents();
             lista.Close();
-        }
+        });
     }
 }
