@@ -529,15 +529,24 @@ internal static class mDanePodstawowe
         cDok cDok = new cDok();
         if (MF == 2 && Trial == 1 && ZaldeVel.Class.cTrial.PozostaloDni() <= 0 && cDok.IleDokumentowWDanymMiesiacu(id, data) >= 5)
         {
-            fKupFPWPF fKupFPWPF = new fKupFPWPF();
-            WindowInteropHelper windowInteropHelper = new(fKupFPWPF);
-            windowInteropHelper.Owner = _MDI.Handle;
-            ElementHost.EnableModelessKeyboardInterop(fKupFPWPF);
-            fKupFPWPF.ShowDialog();
+            OknoKupFP();
             return true;
         }
 
         return false;
+    }
+
+    /// <summary>
+    /// The WPF purchase window of CzyJestZaDuzoDokumentow, kept apart so that the check runs
+    /// without WPF (Mono has none) while under the limit.
+    /// </summary>
+    private static void OknoKupFP()
+    {
+        fKupFPWPF fKupFPWPF = new fKupFPWPF();
+        WindowInteropHelper windowInteropHelper = new(fKupFPWPF);
+        windowInteropHelper.Owner = _MDI.Handle;
+        ElementHost.EnableModelessKeyboardInterop(fKupFPWPF);
+        fKupFPWPF.ShowDialog();
     }
 
     internal static byte[] EncryptStringToBytes_Aes(string plainText)

@@ -1018,6 +1018,8 @@ namespace ZaldeVel.CMR
             catch
             {
             }
+            if (e.Value == DBNull.Value && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
         }
 
         private void btReload_Click(object sender, EventArgs e)

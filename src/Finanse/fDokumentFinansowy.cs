@@ -772,12 +772,7 @@ namespace ZaldeVel.Finanse
                                                                 // preview after being saved as new.
                                                                 if (clTypDok.typ_Dok == 4)
                                                                 {
-                                                                        wFinanseWPF WydrukKP = new wFinanseWPF(idD, "KP");
-                                                                        bool NieByloBledu = WydrukKP.Podglad();
-                                                                        if (NieByloBledu == true)
-                                                                        {
-                                                                                new WpfChildForm(WydrukKP, "Wydruk", "fin", null) { MdiParent = mDanePodstawowe._MDI }.Show();
-                                                                        }
+                                                                        PodgladKP();
                                                                 }
                                                         }
 
@@ -805,6 +800,16 @@ namespace ZaldeVel.Finanse
                         // The button is re-enabled on every path, which undoes the disabling done
                         // in btZapisz_Click.
                         btZapisz.Enabled = true;
+                }
+
+                private void PodgladKP()
+                {
+                        wFinanseWPF WydrukKP = new wFinanseWPF(idD, "KP");
+                        bool NieByloBledu = WydrukKP.Podglad();
+                        if (NieByloBledu == true)
+                        {
+                                new WpfChildForm(WydrukKP, "Wydruk", "fin", null) { MdiParent = mDanePodstawowe._MDI }.Show();
+                        }
                 }
 
                 private void btZapisz_Click(object sender, EventArgs e)

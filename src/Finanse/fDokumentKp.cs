@@ -619,13 +619,7 @@ namespace ZaldeVel.Finanse
                         this.ZapiszNowy();
 
                         // The print preview uses idD, which ZapiszNowy sets from the inserted row.
-                        wKPWPF raport = new wKPWPF(this.idD, "KP");
-
-                        if (raport.Podglad())
-                        {
-                            Form f = new WpfChildForm(raport, "Wydruk", "fin") { MdiParent = mDanePodstawowe._MDI };
-                            f.Show();
-                        }
+                        PodgladKP();
                     }
                     // The window is closed before the list is refreshed. mWywolanie must be set by
                     // the caller, or this throws after the save has already been committed.
@@ -641,6 +635,17 @@ namespace ZaldeVel.Finanse
             // btZapisz_Click disables it first to block double clicks. F12 calls this method
             // without disabling it.
             this.btZapisz.Enabled = true;
+        }
+
+        private void PodgladKP()
+        {
+            wKPWPF raport = new wKPWPF(this.idD, "KP");
+
+            if (raport.Podglad())
+            {
+                Form f = new WpfChildForm(raport, "Wydruk", "fin") { MdiParent = mDanePodstawowe._MDI };
+                f.Show();
+            }
         }
 
         protected void btZapisz_Click(object sender, EventArgs e)

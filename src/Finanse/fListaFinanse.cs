@@ -41,7 +41,7 @@ namespace ZaldeVel.Finanse
             cTypDok typDok = new cTypDok();
             typDok.OdswiezZWarunkiem("rodzaj=3", "");
             typDok.pierwszyRekord();
-            while (!typDok.czyKoniec())
+            while (!typDok.czyPoczatek())
             {
                 string nazwa = string.IsNullOrEmpty(typDok.nazwa) ? typDok.Skrot : typDok.nazwa;
                 typy.Rows.Add(typDok.id, nazwa);

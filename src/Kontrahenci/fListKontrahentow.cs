@@ -1859,6 +1859,8 @@ namespace ZaldeVel.Kontrahenci
 					e.Value = cFunkcje.ZmianaRozmiaruIkonyNaMala("icon_notatka_edit");
 
 				}
+				else if (e.Value == DBNull.Value)
+					e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
 			}
 		}
 

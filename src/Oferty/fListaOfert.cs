@@ -1195,6 +1195,8 @@ namespace ZaldeVel.Oferty
             {
                 
             }
+            if ( e.Value == DBNull.Value && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn )
+                e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
         }
 
         private void btReload_Click( object sender, EventArgs e )

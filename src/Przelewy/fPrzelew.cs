@@ -105,12 +105,7 @@ namespace ZaldeVel.Przelewy
                 mPrzelew.Dodaj();
                 try
                 {
-                    wPrzelewWPF wnd = new wPrzelewWPF(mPrzelew.id_insert, "przelew");
-                    wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
-                    new WpfChildForm(wnd, "Wydruk", "przelew", null)
-                    {
-                        MdiParent = mDanePodstawowe._MDI
-                    }.Show();
+                    Podglad(mPrzelew.id_insert);
                 }
                 catch (Exception ex)
                 {
@@ -119,6 +114,16 @@ namespace ZaldeVel.Przelewy
             }
             btDrukuj.Enabled = true;
             Close();
+        }
+
+        private static void Podglad(int id)
+        {
+            wPrzelewWPF wnd = new wPrzelewWPF(id, "przelew");
+            wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
+            new WpfChildForm(wnd, "Wydruk", "przelew", null)
+            {
+                MdiParent = mDanePodstawowe._MDI
+            }.Show();
         }
 
         private void btAnuluj_Click(object sender, EventArgs e)

@@ -267,12 +267,7 @@ internal class fPrzelewUrzad : Form
 			mId_insert = mPrzelew.id_insert;
 			try
 			{
-				wPrzelewUrzadWPF wnd = new wPrzelewUrzadWPF(mId_insert, "przelew");
-				wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
-				new WpfChildForm(wnd, "Wydruk", "przelew", null)
-				{
-					MdiParent = mDanePodstawowe._MDI
-				}.Show();
+				Podglad(mId_insert);
 			}
 			catch (Exception ex)
 			{
@@ -281,6 +276,16 @@ internal class fPrzelewUrzad : Form
 		}
 		btDrukuj.Enabled = true;
 		Close();
+	}
+
+	private static void Podglad(int id)
+	{
+		wPrzelewUrzadWPF wnd = new wPrzelewUrzadWPF(id, "przelew");
+		wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
+		new WpfChildForm(wnd, "Wydruk", "przelew", null)
+		{
+			MdiParent = mDanePodstawowe._MDI
+		}.Show();
 	}
 
 	private void btAnuluj_Click(object sender, EventArgs e)

@@ -154,12 +154,7 @@ namespace ZaldeVel.Przelewy
                 mPrzelew.Dodaj();
                 try
                 {
-                    wPrzelewZUSWPF wnd = new wPrzelewZUSWPF(mPrzelew.id_insert, "przelew");
-                    wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
-                    new WpfChildForm(wnd, "Wydruk", "przelew", null)
-                    {
-                        MdiParent = mDanePodstawowe._MDI
-                    }.Show();
+                    Podglad(mPrzelew.id_insert);
                 }
                 catch (Exception ex)
                 {
@@ -168,6 +163,16 @@ namespace ZaldeVel.Przelewy
             }
             btDrukuj.Enabled = true;
             Close();
+        }
+
+        private static void Podglad(int id)
+        {
+            wPrzelewZUSWPF wnd = new wPrzelewZUSWPF(id, "przelew");
+            wnd.Drukuj(cWydrukTyp.TYP_PODGLAD);
+            new WpfChildForm(wnd, "Wydruk", "przelew", null)
+            {
+                MdiParent = mDanePodstawowe._MDI
+            }.Show();
         }
 
         private void btAnuluj_Click(object sender, EventArgs e)

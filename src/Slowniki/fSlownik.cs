@@ -132,7 +132,7 @@ namespace ZaldeVel.Slowniki
 
 			// These columns stay in the table for the selection handler to read even though they
 			// are hidden.
-			Grid.Columns["colCzyUsunac"].Visible = false;
+			Grid.Columns["colCzyusunac"].Visible = false;
 			Grid.Columns["colKod"].Visible = false;
 		}
 		public void NoweDane()

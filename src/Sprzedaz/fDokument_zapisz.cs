@@ -5,6 +5,127 @@ namespace ZaldeVel.Sprzedaz
 {
     internal partial class fDokument
     {
+        /// <summary>
+        /// The WPF payment dialog of a new document. Kept apart from ZapiszKlik so that the save
+        /// path without it (fRozlicz) does not need WPF (Mono has none).
+        /// </summary>
+        private void OknoZaplacono(ref decimal Zaplacono, ref decimal PoZaplacie, ref decimal DoZaplaty)
+        {
+            // okno do wpisywania kwoty zapłaty
+            fZaplaconoWPF fs = new(this);
+
+            // The gross total is shown without its currency suffix so it can
+            // be parsed as a decimal.
+            if (mCzyWalutowy == false)
+            { fs.lDo.Text = txtBrutto.Text.Replace(" zł", ""); }
+            else
+            { fs.lDo.Text = txtBrutto.Text.Replace(" " + cbWaluta.Text, ""); }
+            fs.lPo.Text = txtPozostalo.Text;
+
+            // An amount already typed on the form is carried into the dialog;
+            // otherwise cash counts as fully paid with nothing remaining.
+            if (Convert.ToDecimal(txtZaplacono.Text) != 0)
+            { fs.txtZaplacono.Text = txtZaplacono.Text; }
+            else
+            {
+                // jeżeli gotówka to ustawia się za zapłacone
+                if (cbPlatnosc.Text.ToLower() == "gotówka")
+                {
+                    if (mCzyWalutowy == false)
+                    { fs.txtZaplacono.Text = txtBrutto.Text.Replace(" zł", ""); }
+                    else
+                    { fs.txtZaplacono.Text = txtBrutto.Text.Replace(" " + cbWaluta.Text, ""); }
+                    txtZaplacono.Text = "0"; fs.lPo.Text = "0";
+                }
+                else
+                    fs.txtZaplacono.Text = Convert.ToString(0);
+            }
+
+            // Orders, offers and WZ skip the dialog, so their amounts stay 0.
+            if (typ_Dok.Skrot != "ZAM" && typ_Dok.Skrot != "OFE" && typ_Dok.Skrot != "OFW" && typ_Dok.Skrot != "WZ")
+            {
+                // The WPF dialog is owned by this WinForms window and gets
+                // keyboard interop so typing works while it is modal.
+                new WindowInteropHelper(fs).Owner = Handle;
+                System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(fs);
+                fs.ShowDialog();
+                Zaplacono = Convert.ToDecimal(fs.txtZaplacono.Text);
+                PoZaplacie = Convert.ToDecimal(fs.lPo.Text);
+                DoZaplaty = Convert.ToDecimal(fs.lDo.Text);
+                // Overpayment is capped: the form stores the amount due and 0
+                // remaining. For example, 120 paid on 100 due stores 100 paid
+                // and 0 remaining.
+                if (Zaplacono > DoZaplaty)
+                {
+                    txtPozostalo.Text = "0";
+                    if (!string.IsNullOrEmpty(fs.lDo.Text))
+                        txtZaplacono.Text = fs.lDo.Text;
+                }
+                else
+                {
+                    txtPozostalo.Text = fs.lPo.Text;
+                    if(!string.IsNullOrEmpty(fs.txtZaplacono.Text))
+                        txtZaplacono.Text = fs.txtZaplacono.Text;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The WPF preview or printout after saving; kept apart from ZapiszKlik like OknoZaplacono.
+        /// </summary>
+        private void PodgladDokumentu()
+        {
+            if (mDanePodstawowe.PodgladD == false)
+            {
+                switch (Wywolanie)
+                {
+                    case 3:
+                        {
+                            ZaldeVel.Wz.wDokumentWzWPF nw = new ZaldeVel.Wz.wDokumentWzWPF(idDdok, "wz", false);
+                            // If the preview cannot be prepared, no window is
+                            // opened.
+                            if (nw.Podglad() == false) { break; }
+                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "wz");
+                            wcf.MdiParent = mDanePodstawowe._MDI;
+                            wcf.Show();
+                            break;
+                        }
+                    case 1:
+                        {
+                            ZaldeVel.Zakupy.wDokumentZakupWPF nw = new ZaldeVel.Zakupy.wDokumentZakupWPF(idDdok, "zakupy", false);
+                            if (nw.Podglad() == false) { break; }
+                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "zakupy");
+                            wcf.MdiParent = mDanePodstawowe._MDI;
+                            wcf.Show();
+                            break;
+                        }
+                    case 2:
+                        {
+                            ZaldeVel.Oferty.wDokumentOfertaWPF nw = new ZaldeVel.Oferty.wDokumentOfertaWPF(idDdok, "oferty", false);
+                            if (nw.Podglad() == false) { break; }
+                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "oferty");
+                            wcf.MdiParent = mDanePodstawowe._MDI;
+                            wcf.Show();
+                            break;
+                        }
+                    default:
+                        {
+                            wDokumentWPF nw = new wDokumentWPF(idDdok, "dok", false);
+                            if (nw.Podglad() == false) { break; }
+                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "dok");
+                            wcf.MdiParent = mDanePodstawowe._MDI;
+                            wcf.Show();
+                            break;
+                        }
+                }
+            }
+            else
+            {
+                wDokumentWPF nw = new wDokumentWPF(idDdok, "dok", false);
+                nw.Drukuj();
+            }
+        }
+
         // Kolejność operacji przy zapisie dokumentu:
         // 1. Zapisz dokument w bazie danych
         // 2. Wydrukuj na drukarce fiskalnej (jeżeli jest to włączone w ustawieniach)
@@ -82,63 +203,7 @@ namespace ZaldeVel.Sprzedaz
                             // insert.
                             if (mDanePodstawowe.PROPLUS != 1 || typ_Dok.finanse != 1 || mDanePodstawowe.WlaczFinanse == false )
                             {
-                                // okno do wpisywania kwoty zapłaty
-                                fZaplaconoWPF fs = new(this);
-                                 
-                                // The gross total is shown without its currency suffix so it can
-                                // be parsed as a decimal.
-                                if (mCzyWalutowy == false)
-                                { fs.lDo.Text = txtBrutto.Text.Replace(" zł", ""); }
-                                else
-                                { fs.lDo.Text = txtBrutto.Text.Replace(" " + cbWaluta.Text, ""); }
-                                fs.lPo.Text = txtPozostalo.Text;
-
-                                // An amount already typed on the form is carried into the dialog;
-                                // otherwise cash counts as fully paid with nothing remaining.
-                                if (Convert.ToDecimal(txtZaplacono.Text) != 0)
-                                { fs.txtZaplacono.Text = txtZaplacono.Text; }
-                                else
-                                {
-                                    // jeżeli gotówka to ustawia się za zapłacone
-                                    if (cbPlatnosc.Text.ToLower() == "gotówka")
-                                    {
-                                        if (mCzyWalutowy == false)
-                                        { fs.txtZaplacono.Text = txtBrutto.Text.Replace(" zł", ""); }
-                                        else
-                                        { fs.txtZaplacono.Text = txtBrutto.Text.Replace(" " + cbWaluta.Text, ""); }
-                                        txtZaplacono.Text = "0"; fs.lPo.Text = "0";
-                                    }
-                                    else
-                                        fs.txtZaplacono.Text = Convert.ToString(0);
-                                }
-
-                                // Orders, offers and WZ skip the dialog, so their amounts stay 0.
-                                if (typ_Dok.Skrot != "ZAM" && typ_Dok.Skrot != "OFE" && typ_Dok.Skrot != "OFW" && typ_Dok.Skrot != "WZ")
-                                {
-                                    // The WPF dialog is owned by this WinForms window and gets
-                                    // keyboard interop so typing works while it is modal.
-                                    new WindowInteropHelper(fs).Owner = Handle;
-                                    System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(fs);
-                                    fs.ShowDialog();
-                                    Zaplacono = Convert.ToDecimal(fs.txtZaplacono.Text);
-                                    PoZaplacie = Convert.ToDecimal(fs.lPo.Text);
-                                    DoZaplaty = Convert.ToDecimal(fs.lDo.Text);
-                                    // Overpayment is capped: the form stores the amount due and 0
-                                    // remaining. For example, 120 paid on 100 due stores 100 paid
-                                    // and 0 remaining.
-                                    if (Zaplacono > DoZaplaty)
-                                    {
-                                        txtPozostalo.Text = "0";
-                                        if (!string.IsNullOrEmpty(fs.lDo.Text))
-                                            txtZaplacono.Text = fs.lDo.Text;
-                                    }
-                                    else
-                                    {
-                                        txtPozostalo.Text = fs.lPo.Text;
-                                        if(!string.IsNullOrEmpty(fs.txtZaplacono.Text))
-                                            txtZaplacono.Text = fs.txtZaplacono.Text;
-                                    }
-                                }
+                                OknoZaplacono(ref Zaplacono, ref PoZaplacie, ref DoZaplaty);
                             }
                             // The insert must return a new id; 0 aborts through the catch before
                             // any payment or printing.
@@ -216,55 +281,7 @@ namespace ZaldeVel.Sprzedaz
                                             // The PodgladD setting chooses between a preview
                                             // window and direct printing; Wywolanie selects the
                                             // preview class.
-                                            if (mDanePodstawowe.PodgladD == false)
-                                            {
-                                                switch (Wywolanie)
-                                                {
-                                                    case 3:
-                                                        {
-                                                            ZaldeVel.Wz.wDokumentWzWPF nw = new ZaldeVel.Wz.wDokumentWzWPF(idDdok, "wz", false);
-                                                            // If the preview cannot be prepared, no window is
-                                                            // opened.
-                                                            if (nw.Podglad() == false) { break; }
-                                                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "wz");
-                                                            wcf.MdiParent = mDanePodstawowe._MDI;
-                                                            wcf.Show();
-                                                            break;
-                                                        }
-                                                    case 1:
-                                                        {
-                                                            ZaldeVel.Zakupy.wDokumentZakupWPF nw = new ZaldeVel.Zakupy.wDokumentZakupWPF(idDdok, "zakupy", false);
-                                                            if (nw.Podglad() == false) { break; }
-                                                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "zakupy");
-                                                            wcf.MdiParent = mDanePodstawowe._MDI;
-                                                            wcf.Show();
-                                                            break;
-                                                        }
-                                                    case 2:
-                                                        {
-                                                            ZaldeVel.Oferty.wDokumentOfertaWPF nw = new ZaldeVel.Oferty.wDokumentOfertaWPF(idDdok, "oferty", false);
-                                                            if (nw.Podglad() == false) { break; }
-                                                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "oferty");
-                                                            wcf.MdiParent = mDanePodstawowe._MDI;
-                                                            wcf.Show();
-                                                            break;
-                                                        }
-                                                    default:
-                                                        {
-                                                            wDokumentWPF nw = new wDokumentWPF(idDdok, "dok", false);
-                                                            if (nw.Podglad() == false) { break; }
-                                                            ZaldeVel.Class.WpfChildForm wcf = new ZaldeVel.Class.WpfChildForm(nw, "Wydruk", "dok");
-                                                            wcf.MdiParent = mDanePodstawowe._MDI;
-                                                            wcf.Show();
-                                                            break;
-                                                        }
-                                                }
-                                            }
-                                            else
-                                            {
-                                                wDokumentWPF nw = new wDokumentWPF(idDdok, "dok", false);
-                                                nw.Drukuj();
-                                            }
+                                            PodgladDokumentu();
                                         }
                                 }
                             }

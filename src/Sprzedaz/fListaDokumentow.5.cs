@@ -404,24 +404,33 @@ namespace ZaldeVel.Sprzedaz
             }
             else 
             {
-                if (fTypDok.Skrot == "ZAM")
-                {
-                    fPoprawWplateWPF f = new fPoprawWplateWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
-                    WindowInteropHelper fHelper = new WindowInteropHelper(f) { Owner = mDanePodstawowe._MDI.Handle };
-                    ElementHost.EnableModelessKeyboardInterop(f);
-                    f.ShowDialog();
-                }
-                else
-                {
-                    fOplacWPF f = new fOplacWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
-                    WindowInteropHelper fHelper=new WindowInteropHelper(f) { Owner = mDanePodstawowe._MDI.Handle };
-                    ElementHost.EnableModelessKeyboardInterop(f);
-
-                    f.ShowDialog();
-                }
+                OknoOplaty(fTypDok);
             }
 
             Odswiez();
+        }
+
+        /// <summary>
+        /// The WPF payment windows of mnuOplac_Click (orders, and documents without the finance
+        /// module); kept apart so that the fRozlicz path does not need WPF (Mono has none).
+        /// </summary>
+        private void OknoOplaty(cTypDok fTypDok)
+        {
+            if (fTypDok.Skrot == "ZAM")
+            {
+                fPoprawWplateWPF f = new fPoprawWplateWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
+                WindowInteropHelper fHelper = new WindowInteropHelper(f) { Owner = mDanePodstawowe._MDI.Handle };
+                ElementHost.EnableModelessKeyboardInterop(f);
+                f.ShowDialog();
+            }
+            else
+            {
+                fOplacWPF f = new fOplacWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
+                WindowInteropHelper fHelper=new WindowInteropHelper(f) { Owner = mDanePodstawowe._MDI.Handle };
+                ElementHost.EnableModelessKeyboardInterop(f);
+
+                f.ShowDialog();
+            }
         }
 
         private void mnuZamowienie_Click(object sender, EventArgs e)
@@ -793,6 +802,14 @@ namespace ZaldeVel.Sprzedaz
             catch
             {
                 
+            }
+
+            // An icon cell with no icon (DBNull or the flag text) shows nothing; Mono would
+            // otherwise try to convert the value to an Image while painting.
+            if (e.RowIndex >= 0 && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn && !(e.Value is Image))
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
             }
         }
         #endregion

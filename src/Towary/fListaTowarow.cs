@@ -356,6 +356,8 @@ namespace ZaldeVel.Towary
             {
                 e.Value = cFunkcje.ZmianaRozmiaruIkonyNaMala("icon_notatka_edit");
             }
+            else if (e.RowIndex >= 0 && Grid.Columns[e.ColumnIndex].Name == "colCzyNota" && e.Value == DBNull.Value)
+                e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
         }
 
         #endregion

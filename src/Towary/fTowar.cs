@@ -100,7 +100,7 @@ namespace ZaldeVel.Towary
         }
 
         /// <summary>
-        /// Stawka VAT w procentach dla wybranej pozycji; stawki opisowe (zw, np) mają 0.
+        /// Stawka VAT wybranej pozycji jako ułamek (slownik.wartosc, 0.23 dla 23%); stawki opisowe (zw, np) mają 0.
         /// </summary>
         private decimal StawkaVat()
         {
@@ -120,7 +120,7 @@ namespace ZaldeVel.Towary
         {
             if (mWczytywanie) return;
             mWczytywanie = true;
-            brutto.Text = Math.Round(Liczba(netto.Text) * (100 + StawkaVat()) / 100, 2).ToString("0.00");
+            brutto.Text = Math.Round(Liczba(netto.Text) * (1 + StawkaVat()), 2).ToString("0.00");
             mWczytywanie = false;
         }
 
@@ -128,7 +128,7 @@ namespace ZaldeVel.Towary
         {
             if (mWczytywanie) return;
             mWczytywanie = true;
-            netto.Text = Math.Round(Liczba(brutto.Text) * 100 / (100 + StawkaVat()), 2).ToString("0.00");
+            netto.Text = Math.Round(Liczba(brutto.Text) / (1 + StawkaVat()), 2).ToString("0.00");
             mWczytywanie = false;
         }
 

@@ -1150,6 +1150,8 @@ internal partial class fListaWZ : System.Windows.Forms.Form
 		catch
 		{
 		}
+		if (e.Value == System.DBNull.Value && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+			e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
 	}
 
 	private void btReload_Click(object sender, System.EventArgs e)

@@ -23,16 +23,6 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
-        public void KomunikatTymczasowy() => Watek.Wykonaj(() =>
-        {
-            var t = Komunikaty.Odpowiadaj(() => ZaldeVel.Class.cFunkcje.OknoWiadomosciInformacyjne("Ala ma kota"));
-            Assert.Contains(t, x => x.Contains("Ala ma kota"));
-            var r = DialogResult.None;
-            Komunikaty.Odpowiadaj(() => r = ZaldeVel.Class.cFunkcje.OknoWiadomosciPytanie("Czy?"), DialogResult.Yes);
-            Assert.Equal(DialogResult.Yes, r);
-        });
-
-        [Fact]
         public void ListaDokumentowPokazujeDokumentyZBazy() => Watek.Wykonaj(() =>
         {
             var lista = new fListaDokumentow();

@@ -1452,18 +1452,17 @@ namespace ZaldeVel.Operacje.Uzytkownik
 
                     }
 
-                    // Preferences are keyed by ID. For a newly added user that is still 0, not the
-                    // key returned in mIDinsert.
-                    mParametry.Zapisz("KolowaniePrzeterminowane", cbKolowaniePrzeterminowane.Checked, ID);
-                    mParametry.Zapisz("KolowanieTabeli", cbKolorowanieTabeli.Checked, ID);
-                    mParametry.Zapisz("SprawdzanieNoweWersji", cbSprawdzanieNoweWersji.Checked, ID);
-                    mParametry.Zapisz("TabelkaRazemSprzedaz", cbTabelkaRazemSprzedaz.Checked, ID);
-                    mParametry.Zapisz("NotatkiNaLiscieKlienci", cbNotatkiNaLiscieKlienci.Checked, ID);
-                    mParametry.Zapisz("NotatkiNaLiscieSprzedazy", cbNotatkiNaLiscieSprzedazy.Checked, ID);
-                    mParametry.Zapisz("NotatkiNaLiscieTowary", cbNotatkiNaLiscieTowary.Checked, ID);
-                    mParametry.Zapisz("NotatkiNaLiscieZakupy", cbNotatkiNaLiscieZakupy.Checked, ID);
+                    // Preferences are keyed by mIDinsert: the edited ID, or the new user's key.
+                    mParametry.Zapisz("KolowaniePrzeterminowane", cbKolowaniePrzeterminowane.Checked, mIDinsert);
+                    mParametry.Zapisz("KolowanieTabeli", cbKolorowanieTabeli.Checked, mIDinsert);
+                    mParametry.Zapisz("SprawdzanieNoweWersji", cbSprawdzanieNoweWersji.Checked, mIDinsert);
+                    mParametry.Zapisz("TabelkaRazemSprzedaz", cbTabelkaRazemSprzedaz.Checked, mIDinsert);
+                    mParametry.Zapisz("NotatkiNaLiscieKlienci", cbNotatkiNaLiscieKlienci.Checked, mIDinsert);
+                    mParametry.Zapisz("NotatkiNaLiscieSprzedazy", cbNotatkiNaLiscieSprzedazy.Checked, mIDinsert);
+                    mParametry.Zapisz("NotatkiNaLiscieTowary", cbNotatkiNaLiscieTowary.Checked, mIDinsert);
+                    mParametry.Zapisz("NotatkiNaLiscieZakupy", cbNotatkiNaLiscieZakupy.Checked, mIDinsert);
                     if(modulWZ > 0)
-                        mParametry.Zapisz("NotatkiNaLiscieWZ", cbNotatkiNaLiscieWZ.Checked, ID);
+                        mParametry.Zapisz("NotatkiNaLiscieWZ", cbNotatkiNaLiscieWZ.Checked, mIDinsert);
 
                     // The barcode options are stored for any LAN edition, even when the form left
                     // them disabled and unchecked.
@@ -1476,9 +1475,9 @@ namespace ZaldeVel.Operacje.Uzytkownik
                             mDanePodstawowe.AutoSumujTowar = cbAutoSumujTowar.Checked;
                         }
 
-                        mParametry.Zapisz("AutoDodajTowar", cbAutoDodajTowar.Checked, ID);
-                        mParametry.Zapisz("AutoOtworzDadajTowar", cbAutoOtworzDadajTowar.Checked, ID);
-                        mParametry.Zapisz("AutoSumujTowar", cbAutoSumujTowar.Checked, ID);
+                        mParametry.Zapisz("AutoDodajTowar", cbAutoDodajTowar.Checked, mIDinsert);
+                        mParametry.Zapisz("AutoOtworzDadajTowar", cbAutoOtworzDadajTowar.Checked, mIDinsert);
+                        mParametry.Zapisz("AutoSumujTowar", cbAutoSumujTowar.Checked, mIDinsert);
                     }
                 }
                 else

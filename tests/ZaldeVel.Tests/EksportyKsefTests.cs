@@ -1,0 +1,349 @@
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+using ZaldeVel.Class;
+using ZaldeVel.Operacje.EPP;
+using ZaldeVel.Sprzedaz.JPKFA;
+using ZaldeVel.Sprzedaz.JPKVAT;
+
+namespace ZaldeVel.Tests
+{
+    /// <summary>
+    /// The tax and accounting exports (JPK_VAT, JPK_FA, JPK_V7M, EDI++, Format 3.0) and the KSeF
+    /// e-invoice path, on documents saved the way the document editor saves them. The export
+    /// windows are WPF, so each test calls the generator the window's Drukuj calls, with the
+    /// arguments it builds (dates as the pickers' text).
+    /// </summary>
+    [Collection("Baza")]
+    public class EksportyKsefTests
+    {
+        const string NipNabywcy = "5261040828";
+        static readonly string Katalog = Path.Combine(Path.GetTempPath(), "zaldevel_t5_eksporty");
+
+        /// <summary>
+        /// A sales (or purchase) document saved as fDokument.ZapiszNowy saves it: the header by
+        /// cDok.Dodaj, one line by cPozycja.Dodaj and the VAT table by cZapiszVat.ZapiszVat.
+        /// One line at 23 % (net 123.45, VAT 28.39 by default).
+        /// </summary>
+        static int ZapiszDokument(string skrot, string nazwa, DateTime data, decimal netto = 123.45m)
+        {
+            var typ = new cTypDok(skrot);
+            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = 1 };
+            k.Dodaj();
+            k.id = k.id_insert;
+            k.CzyJest();
+            decimal vat = Math.Round(netto * 0.23m, 2), brutto = netto + vat;
+            var dok = new cDok
+            {
+                Nr = 1, nazwa = nazwa, typ = typ.id, idKontrahent = k.id_insert, nazwaKontrahent = k.nazwa, nip = NipNabywcy,
+                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = 1,
+                netto = netto, vat = vat, brutto = brutto, wyst = data, sprz = data, termin = data.AddDays(14), platnosc = "przelew",
+                wystawil = "Test", miejsce = "Warszawa", nettoCalkowite = netto, bruttoCalkowiete = brutto
+            };
+            if (typ.rodzaj == 1) { dok.dataOtrzymania = data; dok.nrDokDostawcy = "D/" + nazwa; }
+            dok.Dodaj();
+            int id = dok.id_insert;
+            var poz = new cPozycja
+            {
+                nazwa = "Usługa " + nazwa, indeks = "U1", ilosc = 1, jm = "szt.", ean = "", vatStawka = "23", vatStawkaWartosc = 0.23m,
+                cena = netto, netto = netto, cenaBrutto = brutto, brutto = brutto, nrDok = id, pkwiu = "", zakupowy = typ.rodzaj == 1
+            };
+            poz.Dodaj(typ.rodzaj, typ.stan, 0);
+            new cZapiszVat().ZapiszVat(id, typ.id, 1);
+            return id;
+        }
+
+        /// <summary>The number the document got from the numbering when it was saved.</summary>
+        static string Numer(int id)
+        {
+            var dok = new cDok();
+            dok.CzyJestDokumentPoId(id);
+            return dok.nazwa;
+        }
+
+        static string Dzien(int rok, int miesiac, int dzien) => new DateTime(rok, miesiac, dzien).ToShortDateString();
+
+        static string Plik(string nazwa)
+        {
+            Directory.CreateDirectory(Katalog);
+            string plik = Path.Combine(Katalog, nazwa);
+            File.Delete(plik);
+            return plik;
+        }
+
+        [Fact]
+        public void JpkVatZawieraFaktureZKwotami() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 JPKVAT", new DateTime(2030, 1, 15)));
+            string plik = Plik("jpkvat.xml");
+
+            var teksty = Komunikaty.Odpowiadaj(() => new cJPK_VAT_3().Generuj(plik, Dzien(2030, 1, 1), Dzien(2030, 1, 31), false, false, "0", 0));
+
+            string xml = File.ReadAllText(plik);
+            Assert.Contains(teksty, t => t.Contains(plik));
+            Assert.Contains("xmlns:tns=\"http://jpk.mf.gov.pl/wzor/2017/11/13/1113/\"", xml);
+            Assert.Contains("kodSystemowy=\"JPK_VAT (3)\"", xml);
+            Assert.Contains("<tns:DowodSprzedazy>" + numer + "</tns:DowodSprzedazy>", xml);
+            Assert.Contains("<tns:K_19>123.45</tns:K_19>", xml);
+            Assert.Contains("<tns:K_20>28.39</tns:K_20>", xml);
+        });
+
+        [Fact]
+        public void JpkFa4ZawieraFaktureZKwotami() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 JPKFA", new DateTime(2030, 2, 15)));
+            string plik = Plik("jpkfa.xml");
+            string urzad = ((ListValues)ZaldeVel.Operacje.JPK.cListaUrzedow3.Lista()[1]).ShortName;
+
+            var teksty = Komunikaty.Odpowiadaj(() => new cJPKFA_4().Generuj(plik, Dzien(2030, 2, 1), Dzien(2030, 2, 28), "0", urzad, 1));
+
+            string xml = File.ReadAllText(plik);
+            Assert.Contains(teksty, t => t.Contains(plik));
+            Assert.Contains("http://jpk.mf.gov.pl/wzor/2022/02/17/02171/", xml);
+            Assert.Contains("kodSystemowy=\"JPK_FA (4)\"", xml);
+            Assert.Contains("<tns:KodUrzedu>" + urzad + "</tns:KodUrzedu>", xml);
+            Assert.Contains("<tns:P_2A>" + numer + "</tns:P_2A>", xml);
+            Assert.Contains("<tns:P_13_1>123.45</tns:P_13_1>", xml);
+            Assert.Contains("<tns:P_14_1>28.39</tns:P_14_1>", xml);
+            Assert.Contains("<tns:P_15>151.84</tns:P_15>", xml);
+        });
+
+        [Fact]
+        public void JpkV7m2ZawieraSprzedazIZakup() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 V7M", new DateTime(2030, 3, 15)));
+            ZapiszDokument("FZ", "T5 V7M zakup", new DateTime(2030, 3, 16), 50m);
+            string plik = Plik("jpkv7m.xml");
+            string urzad = ((ListValues)ZaldeVel.Operacje.JPK.cListaUrzedow7.Lista()[1]).ShortName;
+
+            var teksty = Komunikaty.Odpowiadaj(() => new cJPK_V7M_2().Generuj(plik, 2030, 3, urzad, true, false, false, false, 1));
+
+            string xml = File.ReadAllText(plik);
+            Assert.Contains(teksty, t => t.Contains(plik));
+            Assert.Contains("http://crd.gov.pl/wzor/2021/12/27/11148/", xml);
+            Assert.Contains("kodSystemowy=\"JPK_V7M (2)\"", xml);
+            Assert.Contains("<tns:DowodSprzedazy>" + numer + "</tns:DowodSprzedazy>", xml);
+            Assert.Contains("<tns:K_19>123.45</tns:K_19>", xml);
+            Assert.Contains("<tns:K_20>28.39</tns:K_20>", xml);
+            Assert.Contains("<tns:K_42>50.00</tns:K_42>", xml);
+            Assert.Contains("<tns:K_43>11.50</tns:K_43>", xml);
+        });
+
+        [Fact]
+        public void Epp111ZawieraFaktureWCp1250() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 EPP Zażółć", new DateTime(2030, 4, 15)));
+            string plik = Plik("faktury.epp");
+
+            var teksty = Komunikaty.Odpowiadaj(() => new cEpp111().Generuj(plik, Dzien(2030, 4, 1), Dzien(2030, 4, 30), false, true));
+
+            string epp = File.ReadAllText(plik, Encoding.GetEncoding(1250));
+            Assert.Contains(teksty, t => t.Contains(plik));
+            Assert.StartsWith("[INFO]" + Environment.NewLine + "\"1.11\",0,1250,", epp);
+            Assert.Contains("\"" + numer + "\",,,,,\"", epp);
+            Assert.Contains("\"Nabywca T5 EPP Zażółć\"", epp);
+            Assert.Contains("\"23\",23.000000,123.450000,28.390000,151.840000", epp);
+        });
+
+        [Fact]
+        public void Format3ZawieraFaktureWCp1250() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 F3 Zażółć", new DateTime(2030, 5, 15)));
+            string plik = Plik("dokumenty.txt");
+
+            var teksty = Komunikaty.Odpowiadaj(() => new ZaldeVel.Operacje.Format30.cFormat3().Generuj(plik, Dzien(2030, 5, 1), Dzien(2030, 5, 31), false, true, true));
+
+            string txt = File.ReadAllText(plik, Encoding.GetEncoding(1250));
+            Assert.Contains(teksty, t => t.Contains(plik));
+            Assert.Contains("kod =" + numer, txt);
+            Assert.Contains("nazwa=Nabywca T5 F3 Zażółć", txt);
+            Assert.Contains("netto=123.450000", txt);
+            Assert.Contains("vat=28.390000", txt);
+        });
+
+        const string NipFirmy = "7740001454";
+
+        /// <summary>
+        /// KSeF as a licensed user with the KSeF module has it after logging in: the company with
+        /// a valid NIP (the licence's NIP), KSeF switched on in the test environment, a KSeF token
+        /// saved on the user (as fUser saves it) and read at login into dostepKsef. The KSeF
+        /// stand-in keeps its store in the test folder.
+        /// </summary>
+        /// <summary>
+        /// The company data the e-invoice needs, saved as fFirma saves them (Dodaj when there is
+        /// no company yet, else Zapisz).
+        /// </summary>
+        static cFirma Firma()
+        {
+            var firma = new cFirma();
+            firma.nazwa = "Firma T5 Sp. z o.o."; firma.nip = NipFirmy; firma.ulica = "Długa"; firma.nrDomu = "5";
+            firma.kodPocztowy = "00-002"; firma.miejscowosc = "Kraków"; firma.kraj = "Polska"; firma.kraj_id = 1;
+            if (firma.czyPoczatek()) firma.Dodaj(); else firma.Zapisz();
+            firma.Odswiez();
+            return firma;
+        }
+
+        static int WlaczKsef()
+        {
+            Ksef.cMagazynKsef.KatalogGlowny = Path.Combine(Katalog, "ksef" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            var firma = Firma();
+            mDanePodstawowe.licNIP = firma.nip.Replace("-", "");
+            mDanePodstawowe.modulKSeF = 1;
+            mDanePodstawowe.czyWlaczonyKSeF = true;
+            mDanePodstawowe.SrodowiskoKSeF = 1;
+            int poprzedni = mDanePodstawowe.idUzytkownik;
+            mDanePodstawowe.idUzytkownik = Convert.ToInt32(BazaFixture.Wartosc("select min(id) from uzytkownik"));
+            var u = new cUzytkownik();
+            u.CzyJestID(mDanePodstawowe.idUzytkownik);
+            u.tokenKsef = "token-t5";
+            u.ZapiszToken(mDanePodstawowe.idUzytkownik);
+            u.CzyJestID(mDanePodstawowe.idUzytkownik);
+            mDanePodstawowe.dostepKsef = u.PobierzDaneDostepoweDoKsef();
+            return poprzedni;
+        }
+
+        static void WylaczKsef(int uzytkownik)
+        {
+            mDanePodstawowe.czyWlaczonyKSeF = false;
+            mDanePodstawowe.modulKSeF = 0;
+            mDanePodstawowe.dostepKsef = null;
+            mDanePodstawowe.idUzytkownik = uzytkownik;
+        }
+
+        static DataGridViewRow Wiersz(DataGridView grid, int id) =>
+            grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["colId"].Value) == id);
+
+        /// <summary>
+        /// The send of fListaDokumentow.WyslijDoKsef (FA(3) path): the document marked as sent,
+        /// its e-invoice XML from eFaktura3Generator, cZarzadzanieKSef2.wyslijDokument. The list's
+        /// own method can't run here: its status-bar update loads MDIGlowna, whose fFlashWPF field
+        /// needs WPF.
+        /// </summary>
+        [Fact]
+        public void WyslanieDoKsefZapisujeNumerKsefIDrugiRazOdmawia() => Watek.Wykonaj(() =>
+        {
+            int uzytkownik = WlaczKsef();
+            try
+            {
+                int id = ZapiszDokument("FV", "T5 KSeF", DateTime.Today);
+                var dok = new cDok();
+                dok.ZapiszWysylkeDoKSeF(id);
+                bool wyslano = false;
+
+                var teksty = Komunikaty.Odpowiadaj(() => wyslano = new Class.Ksef2.cZarzadzanieKSef2().wyslijDokument(id, new Class.Ksef2.eFaktura3Generator(id).Generuj()));
+
+                Assert.True(wyslano, string.Join(" | ", teksty));
+                dok.CzyJestDokumentPoId(id);
+                Assert.Matches(@"^" + NipFirmy + @"-\d{8}-[0-9A-F]{6}-[0-9A-F]{6}-[0-9A-F]{2}$", dok.ksefNr);
+                Assert.Equal(200, dok.ksefStatus);
+
+                teksty = Komunikaty.Odpowiadaj(() => wyslano = new Class.Ksef2.cZarzadzanieKSef2().wyslijDokument(id, new Class.Ksef2.eFaktura3Generator(id).Generuj()));
+                Assert.False(wyslano);
+                Assert.Contains(teksty, t => t.Contains("Dokument został już wysłany do KSeF"));
+            }
+            finally { WylaczKsef(uzytkownik); }
+        });
+
+        static T Pole<T>(object obiekt, string nazwa) => (T)obiekt.GetType().GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(obiekt);
+
+        static T PoleBazowe<T>(Type typ, object obiekt, string nazwa) => (T)typ.GetField(nazwa, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(obiekt);
+
+        /// <summary>
+        /// Runs the action and answers the save dialog it opens as a user would: types the full
+        /// file name into Mono's file-name box and presses Save.
+        /// </summary>
+        static void ZapiszJako(SaveFileDialog dialog, string plik, Action akcja)
+        {
+            using (var zegar = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                zegar.Tick += (s, e) =>
+                {
+                    var okno = PoleBazowe<Form>(typeof(FileDialog), dialog, "form");
+                    if (okno == null || !okno.Visible) return;
+                    PoleBazowe<ComboBox>(typeof(FileDialog), dialog, "fileNameComboBox").Text = plik;
+                    PoleBazowe<Button>(typeof(FileDialog), dialog, "openSaveButton").PerformClick();
+                };
+                zegar.Start();
+                akcja();
+            }
+        }
+
+        [Fact]
+        public void EFakturaFa3ZListyZapisujePlikXml() => Watek.Wykonaj(() =>
+        {
+            Firma();
+            int id = ZapiszDokument("FV", "T5 eFaktura & <Zażółć>", DateTime.Today);
+            string numer = Numer(id);
+            string plik = Plik("efaktura3.xml");
+            var lista = new Sprzedaz.fListaDokumentow();
+            try
+            {
+                lista.Show();
+                lista.Odswiez(id);
+                Application.DoEvents();
+                var grid = Pole<DataGridView>(lista, "Grid");
+                grid.CurrentCell = Wiersz(grid, id).Cells["colNazwa"];
+
+                var teksty = Komunikaty.Odpowiadaj(() => ZapiszJako(Pole<SaveFileDialog>(lista, "saveFileDialog"), plik,
+                    () => Pole<ToolStripMenuItem>(lista, "mnueFaktura3").PerformClick()));
+
+                Assert.Contains(teksty, t => t.Contains("eFaktura została zapisana na dysku"));
+                var xml = System.Xml.Linq.XDocument.Load(plik).Root;
+                System.Xml.Linq.XNamespace ns = "http://crd.gov.pl/wzor/2025/06/25/13775/";
+                Assert.Equal(ns + "Faktura", xml.Name);
+                Assert.Equal("FA (3)", (string)xml.Element(ns + "Naglowek").Element(ns + "KodFormularza").Attribute("kodSystemowy"));
+                var fa = xml.Element(ns + "Fa");
+                Assert.Equal(numer, (string)fa.Element(ns + "P_2"));
+                Assert.Equal("123.45", (string)fa.Element(ns + "P_13_1"));
+                Assert.Equal("28.39", (string)fa.Element(ns + "P_14_1"));
+                Assert.Equal("151.84", (string)fa.Element(ns + "P_15"));
+                Assert.Equal("Nabywca T5 eFaktura & <Zażółć>", (string)xml.Element(ns + "Podmiot2").Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa"));
+            }
+            finally { lista.Close(); }
+        });
+
+        [Fact]
+        public void ZakupZKsefZapisujeSieRazJakoDokumentZakupu() => Watek.Wykonaj(() =>
+        {
+            int uzytkownik = WlaczKsef();
+            try
+            {
+                // A supplier's invoice in KSeF (sent through the program's own KSeF flow) and its
+                // record as the KSeF purchase list stores it from the metadata, without the XML.
+                int idFaktury = ZapiszDokument("FV", "T5 zakup KSeF", DateTime.Today, 200m);
+                Komunikaty.Odpowiadaj(() => new Class.Ksef2.cZarzadzanieKSef2().wyslijDokument(idFaktury, new Class.Ksef2.eFaktura3Generator(idFaktury).Generuj()));
+                var faktura = new cDok();
+                faktura.CzyJestDokumentPoId(idFaktury);
+                Assert.NotEqual("", faktura.ksefNr);
+                var dk = new cKsefDokument
+                {
+                    typ = 2, ksefNumber = faktura.ksefNr, invoiceNumber = faktura.nazwa, issueDate = DateTime.Today, invoicingDate = DateTime.Today,
+                    acquisitionDate = DateTime.Now, permanentStorageDate = DateTime.Now, nip = NipFirmy, nazwa = "Firma T5 Sp. z o.o.",
+                    netAmount = 200m, vatAmount = 46m, grossAmount = 246m, currency = "PLN", invoicingMode = "Online", invoiceType = "VAT",
+                    systemCode = "FA (3)", schemaVersion = "1-0E"
+                };
+                dk.Dodaj();
+                int idKsef = dk.id_insert;
+
+                Assert.True(Zakupy.cZakupZapisz.Zapisz(idKsef));
+
+                var zapisany = new cKsefDokument();
+                zapisany.CzyJestDokumentPoId(idKsef);
+                var zakup = new cDok();
+                zakup.CzyJestDokumentPoId(zapisany.idDok);
+                Assert.Equal(new cTypDok("FZ").id, zakup.typ);
+                Assert.Equal(faktura.nazwa, zakup.nrObcy);
+                Assert.Equal(faktura.ksefNr, zakup.nrDokDostawcy);
+                Assert.Equal(246m, zakup.brutto);
+                Assert.Equal(46m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(vat) from vat where iddok=" + zakup.id)));
+                Assert.Equal(zakup.nazwa, zapisany.numerDok);
+
+                bool drugi = true;
+                var teksty = Komunikaty.Odpowiadaj(() => drugi = Zakupy.cZakupZapisz.Zapisz(idKsef));
+                Assert.False(drugi);
+                Assert.Contains(teksty, t => t.Contains("już zapisana jako dokument zakupu"));
+            }
+            finally { WylaczKsef(uzytkownik); }
+        });
+    }
+}

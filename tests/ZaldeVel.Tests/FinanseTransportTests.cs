@@ -1,0 +1,191 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using ZaldeVel.Class;
+using ZaldeVel.Finanse;
+
+namespace ZaldeVel.Tests
+{
+    [Collection("Baza")]
+    public class FinanseTransportTests
+    {
+        static readonly string znak = DateTime.Now.Ticks.ToString().Substring(10);
+
+        // A control or field the program keeps protected/private, by its designer name.
+        static T Pole<T>(object okno, string nazwa)
+        {
+            for (var t = okno.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(okno);
+            }
+            throw new MissingFieldException(okno.GetType().Name, nazwa);
+        }
+
+        static void Klik(object okno, string przycisk) => Pole<Button>(okno, przycisk).PerformClick();
+
+        // Runs the action; every modal window of a given type that opens meanwhile is handed to its handler once.
+        static void ZOknami(Action akcja, params (Type typ, Action<Form> obsluga)[] okna)
+        {
+            var obsluzone = new HashSet<Form>();
+            using (var zegar = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                zegar.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
+                        foreach (var o in okna)
+                            if (okno.GetType() == o.typ && okno.Visible && obsluzone.Add(okno))
+                            {
+                                // Outside the tick, so a handler may open a further modal window.
+                                var obsluga = o.obsluga;
+                                okno.BeginInvoke(new Action(() => obsluga(okno)));
+                            }
+                };
+                zegar.Start();
+                akcja();
+            }
+        }
+
+        // Picks the row with the given id in a list window's grid and clicks its "use" button.
+        static void Wybierz(Form lista, int id, string przycisk = "btUzyj")
+        {
+            var grid = Pole<DataGridView>(lista, "Grid");
+            foreach (DataGridViewRow w in grid.Rows)
+                if (Convert.ToInt32(w.Cells["colId"].Value) == id)
+                    grid.CurrentCell = w.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Klik(lista, przycisk);
+        }
+
+        static int Kontrahent(string nazwa)
+        {
+            new cKontrahent { nazwa = nazwa, nip = "5260250274", miejscowosc = "Warszawa", KodPocztowy = "00-001", ulica = "Prosta" }.Dodaj();
+            return Convert.ToInt32(BazaFixture.Wartosc($"select id from klienci where nazwa='{nazwa}'"));
+        }
+
+        [Fact]
+        public void DokumentKPZListyZapisujeKontrahentaPozycjeIKwote() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "KP klient " + znak;
+            int idK = Kontrahent(nazwa);
+            var lista = new fListKP();
+            lista.Show();
+            fDokumentKp dok = null;
+            var komunikaty = Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            {
+                lista.btDodaj.PerformClick();
+                dok = Application.OpenForms.OfType<fDokumentKp>().Single();
+                Klik(dok, "btDodaj");
+                Klik(dok, "btZapisz");
+            },
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idK)),
+            (typeof(Sprzedaz.Faktura.fAddKP), f =>
+            {
+                var kp = (Sprzedaz.Faktura.fAddKP)f;
+                kp.Nazwa = "Wpłata zaliczki";
+                kp.txtKwota.Text = 123.45m.ToString();
+                kp.btZapisz.PerformClick();
+            })));
+            lista.Close();
+
+            Assert.Equal(1L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from dok where nazwak='{nazwa}' and typ in (select id from typdok where rodzaj=3)")));
+            Assert.Equal(123.45m, Convert.ToDecimal(BazaFixture.Wartosc($"select brutto from dok where nazwak='{nazwa}'")));
+            Assert.Equal("Wpłata zaliczki", BazaFixture.Wartosc($"select p.nazwa from dane p join dok d on d.id=p.nrdok where d.nazwak='{nazwa}'"));
+        });
+        static void Wywolaj(object okno, string metoda, params object[] argumenty) =>
+            okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(okno, argumenty);
+
+        [Fact]
+        public void DokumentBankowyZListyFinansowRozliczaOtwartaFaktureZOdsetkami() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "BP klient " + znak;
+            int idK = Kontrahent(nazwa);
+            new cDok
+            {
+                typ = new cTypDok("FV").id, nazwa = "FV/BP/" + znak, idKontrahent = idK, nazwaKontrahent = nazwa, brutto = 200m,
+                wyst = DateTime.Today.AddDays(-60), sprz = DateTime.Today.AddDays(-60), termin = DateTime.Today.AddDays(-30)
+            }.Dodaj();
+            var lista = new fListaFinanse();
+            lista.Show();
+            Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            {
+                Pole<ContextMenuStrip>(lista, "menuDodaj").Items.Cast<ToolStripItem>().First(i => i.Text == "Bank przyjmie").PerformClick();
+                var dok = Application.OpenForms.OfType<fDokumentFinansowy>().Single();
+                var tabelka = Pole<DataGridView>(dok, "Tabelka");
+                Assert.Equal(1, tabelka.Rows.Count);
+                Pole<TextBoxWartosc>(dok, "txtKwota").Text = 200m.ToString();
+                Wywolaj(dok, "txtKwota_KeyUp", null, null);
+                Wywolaj(dok, "Tabelka_CellMouseDown", tabelka, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Klik(dok, "btZapisz");
+            },
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idK))));
+
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colKontrahent"].Value) == nazwa);
+            lista.Close();
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from finanse where nazwak='{nazwa}'")));
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where nazwak='{nazwa}'")));
+            decimal odsetki = Convert.ToDecimal(BazaFixture.Wartosc($"select p.poz_suma_odsetek from finanse_poz p join finanse f on f.id=p.poz_f_id where f.nazwak='{nazwa}'"));
+            Assert.Equal(cOdsetkiUstawowe.ObliczOdsetki(200m, DateTime.Today, DateTime.Today.AddDays(-30)), odsetki);
+            Assert.True(odsetki > 0);
+        });
+        [Fact]
+        public void PrzelewZwyklyIDoUrzeduZapisaneZListPrzelewow() => Watek.Wykonaj(() =>
+        {
+            string odbiorca = "Odbiorca " + znak;
+            var zwykle = new Przelewy.fListaPrzelwow(1);
+            zwykle.Show();
+            var komunikaty = Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(zwykle, "btDodaj"),
+            (typeof(Przelewy.fPrzelew), f =>
+            {
+                Pole<Control>(f, "txtOdbiorca").Text = odbiorca;
+                Pole<Control>(f, "txtNrOdbiorca").Text = "12345678901234567890123456";
+                Pole<Control>(f, "txtKwota").Text = 99.5m.ToString();
+                Pole<Control>(f, "txtTytulem").Text = "Za fakturę " + znak;
+                Klik(f, "btFirma");
+                Klik(f, "btDrukuj");
+            })));
+            Assert.Contains(Pole<DataGridView>(zwykle, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNazwa"].Value) == odbiorca);
+            zwykle.Close();
+            Assert.Equal(99.5m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from przelew where typ=1 and nazwa='{odbiorca}'")));
+
+            var urzad = new Przelewy.fListaPrzelwow(2);
+            urzad.Show();
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(urzad, "btDodaj"),
+            (typeof(Przelewy.fPrzelewUrzad), f =>
+            {
+                Pole<Control>(f, "txtOdbiorca").Text = "US " + odbiorca;
+                Pole<Control>(f, "txtKwota").Text = "250";
+                Pole<ComboBox>(f, "cbSymbol").SelectedValue = "VAT7";
+                Klik(f, "btDrukuj");
+            })));
+            urzad.Close();
+            Assert.Equal("VAT7", BazaFixture.Wartosc($"select symbol from przelew where typ=2 and nazwa='US {odbiorca}'"));
+            Assert.Equal(250m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from przelew where typ=2 and nazwa='US {odbiorca}'")));
+        });
+        [Fact]
+        public void NotaKorygujacaZListyNotDostajeKolejnyNumerISprzedawce() => Watek.Wykonaj(() =>
+        {
+            string sprzedawca = "Sprzedawca noty " + znak;
+            int idK = Kontrahent(sprzedawca);
+            var lista = new Noty.fListaNot();
+            lista.Show();
+            string numer = null;
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(lista, "btDodaj"),
+            (typeof(Noty.fNota), f =>
+            {
+                var nota = (Noty.fNota)f;
+                numer = nota.txtNrDok.Text;
+                nota.btSprzedawca.PerformClick();
+                nota.txtNumer.Text = "FV/77/" + znak;
+                nota.txtTrescK.Text = "Nazwa towaru: Stół";
+                nota.btZapisz.PerformClick();
+            }),
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idK))));
+
+            Assert.Matches(@"^N/\d+/" + DateTime.Today.ToString("yy") + "$", numer);
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNumer"].Value) == "FV/77/" + znak);
+            lista.Close();
+            Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from nota where sprzedawca='{sprzedawca}'"));
+            Assert.Equal("5260250274", BazaFixture.Wartosc($"select nips from nota where sprzedawca='{sprzedawca}'"));
+        });
+    }
+}

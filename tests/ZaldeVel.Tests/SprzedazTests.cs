@@ -1,0 +1,250 @@
+using System.Windows.Forms;
+using Xunit;
+using ZaldeVel.Class;
+using ZaldeVel.Sprzedaz;
+
+namespace ZaldeVel.Tests
+{
+    [Collection("Baza")]
+    public class SprzedazTests
+    {
+        // Runs akcja while a timer on the UI thread drives the program's own dialogs: each step is
+        // called on every open form of its type name until it returns true (once per form).
+        static void ZOknami(Action akcja, params (string typ, Func<Form, bool> krok)[] kroki)
+        {
+            var zrobione = new HashSet<Form>();
+            using (var zegar = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                zegar.Tick += (s, e) =>
+                {
+                    foreach (Form okno in Application.OpenForms.Cast<Form>().ToList())
+                        foreach (var k in kroki)
+                            if (okno.GetType().Name == k.typ && okno.Visible && !zrobione.Contains(okno) && k.krok(okno))
+                                zrobione.Add(okno);
+                };
+                zegar.Start();
+                akcja();
+            }
+        }
+
+        static T Kontrolka<T>(Control okno, string nazwa) where T : Control => (T)okno.Controls.Find(nazwa, true)[0];
+
+        // Picks the row with id in the window's grid and clicks its "use" button.
+        static bool Wybierz(Form okno, int id)
+        {
+            var grid = Kontrolka<DataGridView>(okno, "Grid");
+            var wiersz = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["colId"].Value) == id);
+            if (wiersz == null) return false;
+            grid.CurrentCell = wiersz.Cells["colId"].Visible ? wiersz.Cells["colId"] : wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Kontrolka<Button>(okno, "btUzyj").PerformClick();
+            return true;
+        }
+
+        // Calls a window's own event handler by name, as the user's action would raise it.
+        static void Obsluz(object okno, string handler) =>
+            okno.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Invoke(okno, new object[] { okno, EventArgs.Empty });
+
+        // The goods dialog: quantity typed (and left), then its add/save button.
+        static bool Ilosc(Form o, decimal ilosc)
+        {
+            var b = Kontrolka<Button>(o, "btDodaj");
+            if (!b.Enabled) return false;
+            Kontrolka<Control>(o, "txtIlosc").Text = ilosc.ToString();
+            Obsluz(o, "txtIlosc_Leave");
+            b.PerformClick();
+            return true;
+        }
+
+        // The editor's save button; the payment window that follows it is accepted as it opens.
+        static void Zapisz(fDokument f) => ZOknami(() => Kontrolka<Button>(f, "btZapisz").PerformClick(),
+            ("fRozlicz", o => { Kontrolka<Button>(o, "btZapisz").PerformClick(); return true; }));
+
+        // The sales list as the main menu opens it, with the row of document id made current.
+        static fListaDokumentow Lista(int id)
+        {
+            var lista = new fListaDokumentow();
+            lista.Show();
+            Application.DoEvents();
+            var grid = Kontrolka<DataGridView>(lista, "Grid");
+            var wiersz = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["colId"].Value) == id);
+            Assert.NotNull(wiersz);
+            grid.CurrentCell = wiersz.Cells["colNazwa"];
+            return lista;
+        }
+
+        static cDok Dokument(int id)
+        {
+            var dok = new cDok();
+            dok.CzyJestDokumentPoId(id);
+            return dok;
+        }
+
+        static int NowyKontrahent()
+        {
+            var k = new cKontrahent { nazwa = "Kontrahent " + Guid.NewGuid().ToString("N").Substring(0, 8), nip = "5260250274", miejscowosc = "Warszawa", KodPocztowy = "00-001", ulica = "Prosta", typ_odbiorca = true };
+            k.Dodaj();
+            return k.mId_insert;
+        }
+
+        static int NowyTowar(decimal cena)
+        {
+            var t = new cTowary { nazwa = "Towar " + Guid.NewGuid().ToString("N").Substring(0, 8), jm = "szt", cena = cena, cenaBrutto = decimal.Round(cena * 1.23m, 2), vat = Convert.ToInt32(BazaFixture.Wartosc("select id from slownik where subtyp=0 and kod='23%'")) };
+            t.Dodaj();
+            return t.mId_insert;
+        }
+
+        // The main menu's Sprzedaż→Faktura steps (MDIGlowna.mnuFaktura_Click), then the buyer and
+        // lines picked in the program's dialogs and the editor's own save button.
+        static (int id, List<string> komunikaty) WystawFakture(int idK, params (int idT, decimal ilosc)[] pozycje) => Wystaw("FV", idK, pozycje);
+
+        static (int id, List<string> komunikaty) Wystaw(string typ, int idK, params (int idT, decimal ilosc)[] pozycje)
+        {
+            // PRO PLUS with the finance module on, as a licensed user has it: payment goes through
+            // fRozlicz (the other payment dialog is WPF).
+            mDanePodstawowe.PROPLUS = 1;
+            mDanePodstawowe.WlaczFinanse = true;
+            mDanePodstawowe.AutoOtworzDadajTowar = false;
+            mDanePodstawowe.AutoDodajTowar = false;
+            long przed = Convert.ToInt64(BazaFixture.Wartosc("select coalesce(max(id),0) from dok"));
+            var komunikaty = Komunikaty.Odpowiadaj(() =>
+            {
+                var f = new fDokument { Typ = new cTypDok(typ).id };
+                f.Show();
+                ZOknami(() => f.Odpal(), ("fListKontrahentow", o => Wybierz(o, idK)));
+                foreach (var p in pozycje)
+                    ZOknami(() => Kontrolka<Button>(f, "btDodaj").PerformClick(),
+                        ("fListaTowarow", o => Wybierz(o, p.idT)),
+                        ("fDodajTowar", o => Ilosc(o, p.ilosc)));
+                Zapisz(f);
+                if (!f.IsDisposed) f.Close();
+            }, DialogResult.No);
+            return (Convert.ToInt32(BazaFixture.Wartosc("select coalesce(max(id),0) from dok where id>" + przed)), komunikaty);
+        }
+
+        [Fact]
+        public void FakturaZMenuZapisujeSieZNumeremZTypuIWidacJaNaLiscie() => Watek.Wykonaj(() =>
+        {
+            int idK = NowyKontrahent();
+            int idT = NowyTowar(100m);
+            var (id, komunikaty) = WystawFakture(idK, (idT, 2));
+
+            Assert.True(id > 0, string.Join(" | ", komunikaty));
+            var dok = Dokument(id);
+            Assert.Equal(200m, dok.netto);
+            Assert.Equal(46m, dok.vat);
+            Assert.Equal(246m, dok.brutto);
+            Assert.Equal(idK, dok.idKontrahent);
+            // typdok FV: "F/#n/#r", and the type's counter moves to the number given.
+            Assert.Equal("F/" + dok.Nr + "/" + DateTime.Now.ToString("yy"), dok.nazwa);
+            Assert.Equal(dok.Nr, Convert.ToInt32(BazaFixture.Wartosc("select nr from typdok where skrot='FV'")));
+            Assert.Equal(2m, Convert.ToDecimal(BazaFixture.Wartosc("select ilosc from dane where nrdok=" + id)));
+
+            var lista = Lista(id);
+            Assert.Equal(dok.nazwa, Kontrolka<DataGridView>(lista, "Grid").CurrentRow.Cells["colNazwa"].Value);
+            lista.Close();
+        });
+
+        [Fact]
+        public void KorektaFakturyZListyZapisujeRozniceIWiazeDokumenty() => Watek.Wykonaj(() =>
+        {
+            var (id, _) = WystawFakture(NowyKontrahent(), (NowyTowar(100m), 2));
+            var lista = Lista(id);
+            var komunikaty = Komunikaty.Odpowiadaj(() =>
+            {
+                Obsluz(lista, "btKorekta_Click");
+                var korekta = Application.OpenForms.OfType<fKorekta>().Single();
+                Kontrolka<Control>(korekta, "txtPrzyczyna").Text = "Zwrot jednej sztuki";
+                var pozycje = Kontrolka<DataGridView>(korekta, "Grid");
+                pozycje.CurrentCell = pozycje.Rows[0].Cells["colNazwa"];
+                ZOknami(() => Kontrolka<Button>(korekta, "btZmien").PerformClick(), ("fDodajTowar", o => Ilosc(o, 1)));
+                Zapisz(korekta);
+            }, DialogResult.No);
+            lista.Close();
+
+            var faktura = Dokument(id);
+            Assert.True(faktura.korekta > 0, string.Join(" | ", komunikaty));
+            var korektaDok = Dokument(faktura.korekta);
+            Assert.Equal(id, korektaDok.skorygowany);
+            Assert.Equal(new cTypDok("KFV").id, korektaDok.typ);
+            Assert.StartsWith("KF/", korektaDok.nazwa);
+            Assert.Equal("Zwrot jednej sztuki", BazaFixture.Wartosc("select przyczyna from dok where id=" + korektaDok.id));
+            // The VAT summary of the correction holds the difference: one piece less.
+            Assert.Equal(-100m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(netto) from vat where iddok=" + korektaDok.id)));
+            Assert.Equal(-23m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(vat) from vat where iddok=" + korektaDok.id)));
+        });
+
+        [Fact]
+        public void RozliczenieWplatyZListyZapisujeKPIZaplate() => Watek.Wykonaj(() =>
+        {
+            var (id, _) = WystawFakture(NowyKontrahent(), (NowyTowar(100m), 1));
+            var lista = Lista(id);
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Obsluz(lista, "mnuOplac_Click"), ("fRozlicz", o =>
+            {
+                Kontrolka<CheckBox>(o, "chkGotowka").Checked = true;
+                Kontrolka<Control>(o, "txtZaplacono").Text = "100";
+                Assert.Equal("23.00", Kontrolka<Control>(o, "lPo").Text);
+                Kontrolka<Button>(o, "btZapisz").PerformClick();
+                return true;
+            })));
+            lista.Close();
+
+            int idF = Convert.ToInt32(BazaFixture.Wartosc("select poz_f_id from finanse_poz where dok_id=" + id));
+            Assert.Equal(new cTypDok("KP").id, Convert.ToInt32(BazaFixture.Wartosc("select typ from finanse where id=" + idF)));
+            Assert.Equal(100m, Convert.ToDecimal(BazaFixture.Wartosc("select kwota from finanse where id=" + idF)));
+            Assert.Equal(100m, Dokument(id).zaplacono);
+        });
+
+        [Fact]
+        public void ParagonPoZapisieIdzieNaDrukarkeFiskalnaElzab() => Watek.Wykonaj(() =>
+        {
+            mDanePodstawowe.TypDrukarkiFiskalnej = "Elzab1";
+            mDanePodstawowe.PolaczeniDrukarkiFiskalnej = 0;
+            mDanePodstawowe.PortDrukarkiFiskalnej = "1";
+            mDanePodstawowe.CzyPARDrukarkiFiskalnej = true;
+            try
+            {
+                var (id, komunikaty) = Wystaw("PAR", 0, (NowyTowar(10m), 3));
+                Assert.True(id > 0, string.Join(" | ", komunikaty));
+                var dok = Dokument(id);
+                Assert.Equal(new cTypDok("PAR").id, dok.typ);
+                Assert.False(string.IsNullOrEmpty(dok.nrFiskalny), string.Join(" | ", komunikaty));
+            }
+            finally
+            {
+                mDanePodstawowe.TypDrukarkiFiskalnej = "";
+                mDanePodstawowe.CzyPARDrukarkiFiskalnej = false;
+            }
+        });
+
+        [Fact]
+        public void NumeracjaWedlugFormulyTypuPomijaZajetyNumer() => Watek.Wykonaj(() =>
+        {
+            var data = new DateTime(2031, 5, 7);
+            int typ = new cTypDok("FV").id;
+            var numer = new ZaldeVel.Sprzedaz.Numeracja.KolejnyNumerDokumentu(typ, data);
+            numer.NowyNumerDokumentu(7);
+            Assert.Equal("F/7/31", numer.NumerDokumentu);
+
+            // The next free number after the type's counter; a number already used is skipped.
+            int nr = Convert.ToInt32(BazaFixture.Wartosc("select nr from typdok where id=" + typ));
+            BazaFixture.Wartosc("insert into dok (nazwa, typ, nr) values ('F/" + (nr + 1) + "/31', " + typ + ", " + (nr + 1) + ")");
+            numer = new ZaldeVel.Sprzedaz.Numeracja.KolejnyNumerDokumentu(typ, data);
+            numer.NowyNumerDokumentu(0);
+            Assert.Equal("F/" + (nr + 2) + "/31", numer.NumerDokumentu);
+            BazaFixture.Wartosc("delete from dok where nazwa='F/" + (nr + 1) + "/31'");
+        });
+
+        [Fact]
+        public void KwotaSlownieJakNaWydruku() => Watek.Wykonaj(() =>
+        {
+            Assert.Equal("sto dwadzieścia trzy złote czterdzieści pięć groszy", Formatowanie.KwotaSlownie(123.45m, "", "pl"));
+            Assert.Equal("jeden złoty zero groszy", Formatowanie.KwotaSlownie(1m, "", "pl"));
+            Assert.Equal("dwanaście złotych dwanaście groszy", Formatowanie.KwotaSlownie(12.12m, "", "pl"));
+            Assert.Equal("jeden tysiąc pięćset dwadzieścia dwa złote jeden grosz", Formatowanie.KwotaSlownie(1522.01m, "", "pl"));
+            Assert.Equal("dwa miliony trzysta tysięcy złotych zero groszy", Formatowanie.KwotaSlownie(2300000m, "", "pl"));
+            Assert.Equal("dziesięć EUR pięć setnych", Formatowanie.KwotaSlownie(10.05m, "EUR", "pl"));
+            Assert.Equal("minus dwadzieścia złotych zero groszy", Formatowanie.KwotaSlownie(-20m, "", "pl"));
+        });
+    }
+}
