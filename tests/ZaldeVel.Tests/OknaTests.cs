@@ -58,8 +58,6 @@ namespace ZaldeVel.Tests
         // Forms for a new item open the goods list to pick from as they load.
         static readonly string[] Wybor = { "fDodajAsortyment", "fDodajAsortymentPotwierdzenieWywozu", "fDodajTowar", "fDodajTowar_marza", "fDodajTowar_waluta", "fDodajTowarNr" };
 
-        static IEnumerable<DataGridView> Siatki(Control c) => c.Controls.Cast<Control>().SelectMany(x => (x is DataGridView g ? new[] { g } : new DataGridView[0]).Concat(Siatki(x)));
-
         static bool JestFormatka(Type typ)
         {
             for (var t = typ.BaseType; t != null; t = t.BaseType)
@@ -113,7 +111,6 @@ namespace ZaldeVel.Tests
                                 okno = sposoby[i]();
                                 okno.Show();
                                 Application.DoEvents();
-                                File.AppendAllText("/tmp/t6grids.txt", biezace + ": " + string.Join(",", Siatki(okno).Select(g => g.Name + "=" + g.RowCount + (g.Visible ? "" : "(hidden)"))) + "\n");
                             }))
                                 bledy.Add(biezace + ": message box: " + t);
                             // Closing may ask whether to drop unsaved data.
