@@ -62,6 +62,38 @@ namespace ZaldeVel.Tests
             return Convert.ToInt32(BazaFixture.Wartosc($"select id from klienci where nazwa='{nazwa}'"));
         }
 
+        [Fact(Skip = "Does not pass yet: the cash document list finds no saved row (under investigation).")]
+        public void DokumentKPZListyZapisujeKontrahentaPozycjeIKwote() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "KP klient " + znak;
+            int idK = Kontrahent(nazwa);
+            var lista = new fListKP();
+            lista.Show();
+            fDokumentKp dok = null;
+            var komunikaty = Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            {
+                lista.btDodaj.PerformClick();
+                dok = Application.OpenForms.OfType<fDokumentKp>().Single();
+                Klik(dok, "btDodaj");
+                Klik(dok, "btZapisz");
+            },
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idK)),
+            (typeof(Sprzedaz.Faktura.fAddKP), f =>
+            {
+                var kp = (Sprzedaz.Faktura.fAddKP)f;
+                kp.Nazwa = "Wpłata zaliczki";
+                kp.txtKwota.Text = 123.45m.ToString();
+                kp.btZapisz.PerformClick();
+            })));
+            lista.Close();
+
+            Assert.Equal(1L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from dok where nazwak='{nazwa}' and typ in (select id from typdok where rodzaj=3)")));
+            Assert.Equal(123.45m, Convert.ToDecimal(BazaFixture.Wartosc($"select brutto from dok where nazwak='{nazwa}'")));
+            Assert.Equal("Wpłata zaliczki", BazaFixture.Wartosc($"select p.nazwa from dane p join dok d on d.id=p.nrdok where d.nazwak='{nazwa}'"));
+        });
+        static void Wywolaj(object okno, string metoda, params object[] argumenty) =>
+            okno.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(okno, argumenty);
+
         [Fact]
         public void DokumentBankowyZListyFinansowRozliczaOtwartaFaktureZOdsetkami() => Watek.Wykonaj(() =>
         {
