@@ -256,10 +256,13 @@ namespace ZaldeVel.Tests
         {
             using (var zegar = new System.Windows.Forms.Timer { Interval = 100 })
             {
+                int proby = 0;
                 zegar.Tick += (s, e) =>
                 {
                     var okno = PoleBazowe<Form>(typeof(FileDialog), dialog, "form");
                     if (okno == null || !okno.Visible) return;
+                    // Pressing Save didn't close it (e.g. an overwrite question): cancel, so the test fails instead of hanging.
+                    if (++proby > 20) { okno.DialogResult = DialogResult.Cancel; okno.Close(); return; }
                     PoleBazowe<ComboBox>(typeof(FileDialog), dialog, "fileNameComboBox").Text = plik;
                     PoleBazowe<Button>(typeof(FileDialog), dialog, "openSaveButton").PerformClick();
                 };
