@@ -169,16 +169,7 @@ namespace ZaldeVel.CMR
             {
                 try
                 {
-                    wCMRWPF podgladWPF = new wCMRWPF(mId_insert, "cmr");
-                    if (!mDanePodstawowe.PodgladD)
-                    {
-                        podgladWPF.Drukuj(cWydrukTyp.TYP_PODGLAD);
-                        new WpfChildForm(podgladWPF, "Wydruk", "cmr") { MdiParent = mDanePodstawowe._MDI }.Show();
-                    }
-                    else
-                    {
-                        podgladWPF.Drukuj(cWydrukTyp.TYP_DRUKUJ);
-                    }
+                    Podglad();
                 }
                 catch (Exception ex)
                 {
@@ -192,6 +183,20 @@ namespace ZaldeVel.CMR
                 mWywolanie_dok.Odswiez(ID > 0 ? ID : mId_insert);
             }
             catch { }
+        }
+
+        private void Podglad()
+        {
+            wCMRWPF podgladWPF = new wCMRWPF(mId_insert, "cmr");
+            if (!mDanePodstawowe.PodgladD)
+            {
+                podgladWPF.Drukuj(cWydrukTyp.TYP_PODGLAD);
+                new WpfChildForm(podgladWPF, "Wydruk", "cmr") { MdiParent = mDanePodstawowe._MDI }.Show();
+            }
+            else
+            {
+                podgladWPF.Drukuj(cWydrukTyp.TYP_DRUKUJ);
+            }
         }
 
         private void btUsun_Click(object sender, EventArgs e)

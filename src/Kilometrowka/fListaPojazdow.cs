@@ -374,6 +374,8 @@ internal class fListaPojazdow : Form
         set
         {
             mUzyj = value;
+            // The pick button shows only in picker mode.
+            btUzyj.Visible = value;
         }
     }
 

@@ -40,6 +40,8 @@ namespace ZaldeVel.Kilometrowka
             set
             {
                 mUzyj = value;
+                // The pick button shows only in picker mode.
+                btUzyj.Visible = value;
             }
         }
 

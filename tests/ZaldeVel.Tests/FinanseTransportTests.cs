@@ -28,6 +28,7 @@ namespace ZaldeVel.Tests
         static void ZOknami(Action akcja, params (Type typ, Action<Form> obsluga)[] okna)
         {
             var obsluzone = new HashSet<Form>();
+            Exception blad = null;
             using (var zegar = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 zegar.Tick += (s, e) =>
@@ -38,21 +39,27 @@ namespace ZaldeVel.Tests
                             {
                                 // Outside the tick, so a handler may open a further modal window.
                                 var obsluga = o.obsluga;
-                                okno.BeginInvoke(new Action(() => obsluga(okno)));
+                                okno.BeginInvoke(new Action(() =>
+                                {
+                                    try { obsluga(okno); }
+                                    catch (Exception ex) { blad = blad ?? ex; okno.Close(); }
+                                }));
                             }
                 };
                 zegar.Start();
                 akcja();
             }
+            if (blad != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(blad).Throw();
         }
 
         // Picks the row with the given id in a list window's grid and clicks its "use" button.
         static void Wybierz(Form lista, int id, string przycisk = "btUzyj")
         {
             var grid = Pole<DataGridView>(lista, "Grid");
-            foreach (DataGridViewRow w in grid.Rows)
-                if (Convert.ToInt32(w.Cells["colId"].Value) == id)
-                    grid.CurrentCell = w.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            var wiersz = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(w => Convert.ToInt32(w.Cells["colId"].Value) == id)
+                ?? throw new InvalidOperationException($"{lista.GetType().Name}: no row {id} of {grid.Rows.Count}");
+            grid.CurrentCell = wiersz.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Klik(lista, przycisk);
         }
 
@@ -186,6 +193,130 @@ namespace ZaldeVel.Tests
             lista.Close();
             Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from nota where sprzedawca='{sprzedawca}'"));
             Assert.Equal("5260250274", BazaFixture.Wartosc($"select nips from nota where sprzedawca='{sprzedawca}'"));
+        });
+        [Fact]
+        public void PrzejazdWEwidencjiPrzebieguZPojazdemITrasaMaWartoscKmRazyStawka() => Watek.Wykonaj(() =>
+        {
+            string nrRej = "WX" + znak;
+            var pojazdy = new Kilometrowka.fListaPojazdow();
+            pojazdy.Show();
+            ZOknami(() => Klik(pojazdy, "btDodaj"),
+            (typeof(Kilometrowka.fPojazd), f =>
+            {
+                var p = (Kilometrowka.fPojazd)f;
+                p.txtWlasciciel.Text = "Firma";
+                Pole<Control>(p, "txtNrRej").Text = nrRej;
+                Pole<Control>(p, "txtMarka").Text = "Skoda";
+                p.txtWartosc.Text = 0.8358m.ToString();
+                Wywolaj(p, "txtWartosc_Leave", null, null);
+                Klik(p, "btZapisz");
+            }));
+            pojazdy.Close();
+            int idSam = Convert.ToInt32(BazaFixture.Wartosc($"select id from samochod where nrrej='{nrRej}'"));
+
+            string opis = "Biuro - klient " + znak;
+            var trasy = new Kilometrowka.fListaTrasy();
+            trasy.Show();
+            ZOknami(() => Klik(trasy, "btDodaj"),
+            (typeof(Kilometrowka.fTrasy), f =>
+            {
+                var t = (Kilometrowka.fTrasy)f;
+                t.txtOpis.Text = opis;
+                t.txtCel.Text = "Spotkanie";
+                t.txtKM.Text = "125";
+                Wywolaj(t, "txtOpis_Leave", null, null);
+                Klik(t, "btZapisz");
+            }));
+            trasy.Close();
+            int idTrasy = Convert.ToInt32(BazaFixture.Wartosc($"select id from trasy where opis='{opis}'"));
+
+            var ewidencja = new Kilometrowka.fListaEwidencjaPrzebiegu();
+            ewidencja.Show();
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(ewidencja, "btDodaj"),
+            (typeof(Kilometrowka.fEwidencjaPrzebiegu), f =>
+            {
+                var e = (Kilometrowka.fEwidencjaPrzebiegu)f;
+                e.btPojazd.PerformClick();
+                e.btTrasa.PerformClick();
+                Klik(e, "btZapisz");
+            }),
+            (typeof(Kilometrowka.fListaPojazdow), f => Wybierz(f, idSam)),
+            (typeof(Kilometrowka.fListaTrasy), f => Wybierz(f, idTrasy))));
+            ewidencja.Close();
+
+            Assert.Equal(104.48m, Convert.ToDecimal(BazaFixture.Wartosc($"select wartosc from kilometry where trasa='{opis}' and idsam={idSam}")));
+            Assert.Equal(125m, Convert.ToDecimal(BazaFixture.Wartosc($"select km from kilometry where trasa='{opis}'")));
+        });
+
+        [Fact]
+        public void KosztEksploatacyjnyPojazduZapisanyZListyKosztow() => Watek.Wykonaj(() =>
+        {
+            string nrRej = "WK" + znak;
+            new Kilometrowka.cPojazd { nrRej = nrRej, marka = "Fiat", nazwa = "Firma", wartosc = 0.5m }.Dodaj();
+            int idSam = Convert.ToInt32(BazaFixture.Wartosc($"select id from samochod where nrrej='{nrRej}'"));
+            string opis = "Paliwo " + znak;
+            var lista = new Kilometrowka.fListaKosztyEksploatacyjne();
+            lista.Show();
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(lista, "btDodaj"),
+            (typeof(Kilometrowka.fKosztyEksploatacyjne), f =>
+            {
+                var k = (Kilometrowka.fKosztyEksploatacyjne)f;
+                k.cbPojazd.SelectedValue = idSam;
+                k.txtOpis.Text = opis;
+                k.txtCena.Text = 250.4m.ToString();
+                Klik(k, "btZapisz");
+            })));
+            lista.Close();
+            Assert.Equal(250.4m, Convert.ToDecimal(BazaFixture.Wartosc($"select cena from paliwo where opis='{opis}' and idsam={idSam}")));
+        });
+        [Fact]
+        public void ListPrzewozowyCMRZapisanyIWidocznyNaLiscieCMR() => Watek.Wykonaj(() =>
+        {
+            string nadawca = "Nadawca CMR " + znak;
+            var cmr = new CMR.fCMR();
+            cmr.Show();
+            cmr.Odpal();
+            string numer = cmr.txtNrDok.Text;
+            cmr.TxtNazwa_1.Text = nadawca;
+            Pole<Control>(cmr, "TxtNazwa_2").Text = "Odbiorca CMR";
+            Komunikaty.Odpowiadaj(() => Klik(cmr, "btZapisz"));
+            Assert.True(cmr.IsDisposed || !cmr.Visible);
+
+            Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from cmr where nazwa_1='{nadawca}'"));
+            var lista = new CMR.fListaCMR();
+            lista.Show();
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNazwa"].Value) == numer);
+            lista.Close();
+        });
+
+        // Numbering of notes, CMR and finance documents: the next number skips one already used, a taken
+        // number moves on to the first free one and raises the type's counter, and the format gives the year.
+        [Fact]
+        public void NumeracjaNotCMRIFinansowPomijaZajeteNumery() => Watek.Wykonaj(() =>
+        {
+            DateTime dzis = DateTime.Today;
+            void Sprawdz(string skrot, Func<int, Sprzedaz.Numeracja.KolejnyNumerDokumentu> numerator, Action<int, int> zapisz)
+            {
+                int typ = new cTypDok(skrot).id;
+                var n = numerator(typ);
+                n.NowyNumerDokumentu(0);
+                int pierwszy = Convert.ToInt32(n.NumerBierzacy);
+                Assert.EndsWith("/" + pierwszy + "/" + dzis.ToString("yy"), n.NumerDokumentu);
+                zapisz(typ, pierwszy);
+
+                n = numerator(typ);
+                n.NowyNumerDokumentu(0);
+                Assert.Equal(pierwszy + 1, Convert.ToInt32(n.NumerBierzacy));
+                n.SprawdzNumer(pierwszy);
+                Assert.Equal(pierwszy + 1, Convert.ToInt32(n.NumerBierzacy));
+                Assert.True(new cTypDok(typ).nr >= pierwszy + 1);
+            }
+            Sprawdz("NOT", t => new Sprzedaz.Numeracja.KolejnyNumerNota(t, dzis),
+                (t, nr) => new cNota { typ = t, nr = nr, data = dzis, wystawienie = dzis, sprzedaz = dzis, sprzedawca = "S" + znak, numer = "X" }.Dodaj());
+            Sprawdz("CMR", t => new Sprzedaz.Numeracja.KolejnyNumerCMR(t, dzis),
+                (t, nr) => new cCMR { typ = t, nr = nr, wyst_21 = dzis, data_4 = dzis, nazwa_1 = "N" + znak }.Dodaj());
+            Sprawdz("KW", t => new Sprzedaz.Numeracja.KolejnyNumerFinanse(t, dzis),
+                (t, nr) => new cFinanse { typ = t, nr = nr, data = dzis, nazwaK = "K" + znak, kwota = 1m }.Dodaj());
         });
     }
 }
