@@ -69,15 +69,19 @@ namespace ZaldeVel.Tests
             return Convert.ToInt32(BazaFixture.Wartosc($"select id from klienci where nazwa='{nazwa}'"));
         }
 
-        [Fact(Skip = "Does not pass yet: the cash document list finds no saved row (under investigation).")]
+        [Fact]
         public void DokumentKPZListyZapisujeKontrahentaPozycjeIKwote() => Watek.Wykonaj(() =>
         {
             string nazwa = "KP klient " + znak;
             int idK = Kontrahent(nazwa);
+            // KP documents are added here when the finance module is off (with PROPLUS it replaces this list).
+            bool finanse = mDanePodstawowe.WlaczFinanse;
+            mDanePodstawowe.WlaczFinanse = false;
             var lista = new fListKP();
             lista.Show();
+            mDanePodstawowe.WlaczFinanse = finanse;
             fDokumentKp dok = null;
-            var komunikaty = Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            Komunikaty.Odpowiadaj(() => ZOknami(() =>
             {
                 lista.btDodaj.PerformClick();
                 dok = Application.OpenForms.OfType<fDokumentKp>().Single();
@@ -140,7 +144,7 @@ namespace ZaldeVel.Tests
             string odbiorca = "Odbiorca " + znak;
             var zwykle = new Przelewy.fListaPrzelwow(1);
             zwykle.Show();
-            var komunikaty = Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(zwykle, "btDodaj"),
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(zwykle, "btDodaj"),
             (typeof(Przelewy.fPrzelew), f =>
             {
                 Pole<Control>(f, "txtOdbiorca").Text = odbiorca;
