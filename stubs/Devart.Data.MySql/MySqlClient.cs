@@ -52,6 +52,12 @@ namespace Devart.Data.MySql
         public override void Close() => Wewnetrzne.Close();
         public override void ChangeDatabase(string databaseName) => Wewnetrzne.ChangeDatabase(databaseName);
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Wewnetrzne.Dispose();
+            base.Dispose(disposing);
+        }
+
         public new MySqlTransaction BeginTransaction() => new MySqlTransaction(this, Wewnetrzne.BeginTransaction());
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new MySqlTransaction(this, Wewnetrzne.BeginTransaction(isolationLevel));
         protected override DbCommand CreateDbCommand() => new MySqlCommand("", this);

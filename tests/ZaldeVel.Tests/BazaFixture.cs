@@ -7,7 +7,7 @@ namespace ZaldeVel.Tests
 {
     /// <summary>
     /// Starts the program's data side once for all database tests, the way MDIGlowna_Load does:
-    /// an empty MariaDB database (made by .ci/run or the README), the settings of the
+    /// the tests' own MariaDB database (zaldevel_testy, or ZALDEVEL_DB; emptied on each run), the settings of the
     /// "Mój komputer" MySQL mode written through Settings and Crypto, cDostep.SerwerMySql,
     /// the schema built by TworzenieBazy, then mDanePodstawowe.start(). The licence check
     /// (cDostep.SprawdzDostep) is not passed: the test sets the edition flag it sets for a
@@ -16,7 +16,7 @@ namespace ZaldeVel.Tests
     public sealed class BazaFixture
     {
         internal const string Uzytkownik = "zaldevel", Haslo = "zaldevel";
-        internal static readonly string Baza = Environment.GetEnvironmentVariable("ZALDEVEL_DB") ?? "zaldevel";
+        internal static readonly string Baza = Environment.GetEnvironmentVariable("ZALDEVEL_DB") ?? "zaldevel_testy";
 
         public BazaFixture() => Watek.Wykonaj(Przygotuj);
 

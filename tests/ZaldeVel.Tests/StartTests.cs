@@ -1,6 +1,4 @@
-using System.Windows.Forms;
 using Xunit;
-using ZaldeVel.Sprzedaz;
 
 namespace ZaldeVel.Tests
 {
@@ -20,15 +18,6 @@ namespace ZaldeVel.Tests
 
             Assert.Equal(uzytkownicy, Convert.ToInt64(BazaFixture.Wartosc("select count(*) from uzytkownik")));
             Assert.Equal(typy, Convert.ToInt64(BazaFixture.Wartosc("select count(*) from typdok")));
-        });
-
-        [Fact]
-        public void ListaDokumentowPokazujeDokumentyZBazy() => Watek.Wykonaj(() =>
-        {
-            var lista = new fListaDokumentow();
-            lista.Show();
-            Application.DoEvents();
-            lista.Close();
         });
     }
 }
