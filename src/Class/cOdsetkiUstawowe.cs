@@ -7,8 +7,8 @@ namespace ZaldeVel.Class
     {
         /// <summary>
         /// Sums interest on doRozliczenia for each rate period that overlaps the span from the day
-        /// before termin to zaplacono. Each period's share is rounded to 2 places before it is
-        /// added. The result is 0 when zaplacono is before termin minus one day.
+        /// after termin to zaplacono. Each period's share is rounded to 2 places before it is
+        /// added. The result is 0 when zaplacono is not after termin.
         /// </summary>
         public static decimal ObliczOdsetki(decimal doRozliczenia, DateTime zaplacono, DateTime termin)
         {
@@ -38,7 +38,6 @@ namespace ZaldeVel.Class
                 (new DateTime(2023, 10, 5), DateTime.MaxValue, 0.0925M)
             };
             decimal naleznosc = 0;
-            DateTime terminminus = termin.AddDays(-1);
             int licznikDni = 0;
             // Iterujemy przez listę stóp procentowych
             foreach (var range in odsetkiUstawowe)
@@ -46,8 +45,8 @@ namespace ZaldeVel.Class
                 DateTime rangeStart = range.Start;
                 DateTime rangeEnd = range.End;
                 decimal rate = range.rate;
-                // Określ efektywny początek okresu, uwzględniając przesunięcie terminu
-                DateTime effectiveStart = terminminus > rangeStart ? terminminus : rangeStart;
+                // Określ efektywny początek okresu; odsetki liczone są od dnia po terminie
+                DateTime effectiveStart = termin > rangeStart ? termin : rangeStart;
 
                 // Określ efektywny koniec okresu
                 DateTime effectiveEnd = zaplacono < rangeEnd ? zaplacono : rangeEnd;
@@ -56,7 +55,7 @@ namespace ZaldeVel.Class
                 if (effectiveStart <= effectiveEnd)
                 {
                     // Oblicz liczbę dni obowiązywania odsetek
-                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (licznikDni > 0 ? 1 : 0);
+                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (effectiveStart > termin ? 1 : 0);
 
                     // Oblicz naliczone odsetki za dany okres
                     naleznosc += Math.Round(doRozliczenia * rate / 365 * licznikDni, 2);

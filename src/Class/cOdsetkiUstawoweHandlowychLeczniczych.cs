@@ -34,7 +34,6 @@ namespace ZaldeVel.Class
                 (new DateTime(2024, 7, 1), DateTime.MaxValue, 0.1375M)
             };
             decimal naleznosc = 0;
-            DateTime terminminus = termin.AddDays(-1);
             int licznikDni = 0;
             // Iterujemy przez listę stóp procentowych
             foreach (var range in odsetkiUstawowe)
@@ -42,8 +41,8 @@ namespace ZaldeVel.Class
                 DateTime rangeStart = range.Start;
                 DateTime rangeEnd = range.End;
                 decimal rate = range.rate;
-                // Określ efektywny początek okresu, uwzględniając przesunięcie terminu
-                DateTime effectiveStart = terminminus > rangeStart ? terminminus : rangeStart;
+                // Określ efektywny początek okresu; odsetki liczone są od dnia po terminie
+                DateTime effectiveStart = termin > rangeStart ? termin : rangeStart;
 
                 // Określ efektywny koniec okresu
                 DateTime effectiveEnd = zaplacono < rangeEnd ? zaplacono : rangeEnd;
@@ -52,7 +51,7 @@ namespace ZaldeVel.Class
                 if (effectiveStart <= effectiveEnd)
                 {
                     // Oblicz liczbę dni obowiązywania odsetek
-                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (licznikDni > 0 ? 1 : 0);
+                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (effectiveStart > termin ? 1 : 0);
 
                     // Oblicz naliczone odsetki za dany okres
                     naleznosc += Math.Round(doRozliczenia * rate / 365 * licznikDni, 2);

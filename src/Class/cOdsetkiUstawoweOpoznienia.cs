@@ -7,7 +7,7 @@ namespace ZaldeVel.Class
     {
         /// <summary>
         /// Late-payment variant. The algorithm is the same as in cOdsetkiUstawowe; only the rate
-        /// table differs. The result is 0 when zaplacono is before termin minus one day.
+        /// table differs. The result is 0 when zaplacono is not after termin.
         /// </summary>
         public static decimal ObliczOdsetki(decimal doRozliczenia, DateTime zaplacono, DateTime termin)
         {
@@ -36,7 +36,6 @@ namespace ZaldeVel.Class
                 (new DateTime(2023, 10, 5), DateTime.MaxValue, 0.1125M)
             };
             decimal naleznosc = 0;
-            DateTime terminminus = termin.AddDays(-1);
             int licznikDni = 0;
             // Iterujemy przez listę stóp procentowych
             foreach (var range in odsetkiUstawowe)
@@ -44,8 +43,8 @@ namespace ZaldeVel.Class
                 DateTime rangeStart = range.Start;
                 DateTime rangeEnd = range.End;
                 decimal rate = range.rate;
-                // Określ efektywny początek okresu, uwzględniając przesunięcie terminu
-                DateTime effectiveStart = terminminus > rangeStart ? terminminus : rangeStart;
+                // Określ efektywny początek okresu; odsetki liczone są od dnia po terminie
+                DateTime effectiveStart = termin > rangeStart ? termin : rangeStart;
 
                 // Określ efektywny koniec okresu
                 DateTime effectiveEnd = zaplacono < rangeEnd ? zaplacono : rangeEnd;
@@ -54,7 +53,7 @@ namespace ZaldeVel.Class
                 if (effectiveStart <= effectiveEnd)
                 {
                     // Oblicz liczbę dni obowiązywania odsetek
-                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (licznikDni > 0 ? 1 : 0);
+                    licznikDni = (int)(effectiveEnd - effectiveStart).TotalDays + (effectiveStart > termin ? 1 : 0);
 
                     // Oblicz naliczone odsetki za dany okres
                     naleznosc += Math.Round(doRozliczenia * rate / 365 * licznikDni, 2);

@@ -21,8 +21,9 @@ namespace ZaldeVel.Sprzedaz
             //
             this.panelPrzyczyna.Controls.Add(this.txtPrzyczyna);
             this.panelPrzyczyna.Controls.Add(this.lblPrzyczyna);
-            this.panelPrzyczyna.Dock = DockStyle.Top;
-            this.panelPrzyczyna.Height = 30;
+            this.panelPrzyczyna.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.panelPrzyczyna.Location = new Point(386, 433);
+            this.panelPrzyczyna.Size = new Size(500, 30);
             this.panelPrzyczyna.Name = "panelPrzyczyna";
             //
             // lblPrzyczyna
@@ -37,7 +38,7 @@ namespace ZaldeVel.Sprzedaz
             this.txtPrzyczyna.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.txtPrzyczyna.Location = new Point(130, 4);
             this.txtPrzyczyna.Name = "txtPrzyczyna";
-            this.txtPrzyczyna.Width = 600;
+            this.txtPrzyczyna.Width = 366;
             //
             // fKorekta
             //

@@ -135,8 +135,8 @@ namespace ZaldeVel.Tests
             Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from finanse where nazwak='{nazwa}'")));
             Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where nazwak='{nazwa}'")));
             decimal odsetki = Convert.ToDecimal(BazaFixture.Wartosc($"select p.poz_suma_odsetek from finanse_poz p join finanse f on f.id=p.poz_f_id where f.nazwak='{nazwa}'"));
-            Assert.Equal(cOdsetkiUstawowe.ObliczOdsetki(200m, DateTime.Today, DateTime.Today.AddDays(-30)), odsetki);
-            Assert.True(odsetki > 0);
+            // Statutory rate 9.25 %, the 30 days after the due date: 200.00 * 0.0925 * 30 / 365 = 1.5205 -> 1.52.
+            Assert.Equal(1.52m, odsetki);
         });
         [Fact]
         public void PrzelewZwyklyIDoUrzeduZapisaneZListPrzelewow() => Watek.Wykonaj(() =>

@@ -155,6 +155,10 @@ namespace ZaldeVel.Tests
                 Obsluz(lista, "btKorekta_Click");
                 var korekta = Application.OpenForms.OfType<fKorekta>().Single();
                 Kontrolka<Control>(korekta, "txtPrzyczyna").Text = "Zwrot jednej sztuki";
+                // The reason panel lies inside the window and no other control of the editor covers it.
+                var panel = Kontrolka<Control>(korekta, "panelPrzyczyna");
+                Assert.True(korekta.ClientRectangle.Contains(panel.Bounds));
+                Assert.DoesNotContain(korekta.Controls.Cast<Control>(), c => c != panel && c.Visible && c.Bounds.IntersectsWith(panel.Bounds));
                 var pozycje = Kontrolka<DataGridView>(korekta, "Grid");
                 pozycje.CurrentCell = pozycje.Rows[0].Cells["colNazwa"];
                 ZOknami(() => Kontrolka<Button>(korekta, "btZmien").PerformClick(), ("fDodajTowar", o => Ilosc(o, 1)));
