@@ -233,6 +233,34 @@ namespace ZaldeVel.Tests
         });
 
         /// <summary>
+        /// Operacje › Ustawienia › Szablon: the page saves a template through cSzablon to table
+        /// szablon and lists it.
+        /// </summary>
+        [Fact]
+        public void SzablonZapisanyZUstawien() => Watek.Wykonaj(() =>
+        {
+            string nazwa = Unikalna("Szablon t1");
+            var okno = new fUstawienia();
+            try
+            {
+                Assert.Empty(Komunikaty.Odpowiadaj(() => okno.Show()));
+                var panel = Pole<Panel>(okno, "Panel");
+                var drzewo = Pole<TreeView>(okno, "Drzewo");
+                Assert.Empty(Komunikaty.Odpowiadaj(() => drzewo.SelectedNode = drzewo.Nodes.Cast<TreeNode>().Single(n => n.Text == "Szablon")));
+                var strona = Assert.IsType<fUstawieniaSzablon>(panel.Controls.Cast<Control>().Single());
+                strona.txtNazwa.Text = nazwa;
+                strona.txtTyp.Text = "7";
+                strona.txtTresc.Text = "Dziękujemy O'Neil";
+                Assert.Contains(Komunikaty.Odpowiadaj(() => strona.btZapisz.PerformClick()), t => t.Contains("Dane zostały zapisane"));
+
+                Assert.Equal("Dziękujemy O'Neil", BazaFixture.Wartosc("select tresc from szablon where typ=7 and nazwa='" + nazwa + "'"));
+                var grid = Pole<DataGridView>(strona, "Grid");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["colNazwa"].Value?.ToString() == nazwa);
+            }
+            finally { okno.Close(); }
+        });
+
+        /// <summary>
         /// Printout labels: a language looks the word up in its table, writes jezyki/&lt;lang&gt;.xml on
         /// demand, and from then on answers from that file; bilingual codes and unknown words too.
         /// </summary>
