@@ -301,11 +301,15 @@ namespace ZaldeVel
 
         /// <summary>
         /// Re-encrypts every credential with the new _pass and empties the haslo column, so the
-        /// password lives only in pass from then on. The credential fields must hold decrypted
-        /// values when this is called.
+        /// password lives only in pass from then on. The credentials are first read from the
+        /// stored row, with the old password still stored in it.
         /// </summary>
         public void PoprawHaslo(int Id)
         {
+            CzyJestID(Id);
+            tokenKsef = tokenKsef; tokenJwt = tokenJwt; tokenJWTRefresh = tokenJWTRefresh;
+            KsefCert = KsefCert; KsefCertKey = KsefCertKey; KsefCertPass = KsefCertPass;
+            KsefCertOffline = KsefCertOffline; KsefCertOfflineKey = KsefCertOfflineKey; KsefCertOfflinePass = KsefCertOfflinePass;
             object[,] pola ={
         {Pole_PASS, _pass},
         {Pole_HASLO, ""},

@@ -105,6 +105,66 @@ namespace ZaldeVel.Tests
         });
 
         /// <summary>
+        /// List › Dodaj, then Edytuj: the list shows its fUser dialog again, and the edit is saved.
+        /// </summary>
+        [Fact]
+        public void UzytkownikEdytowanyZarazPoDodaniu() => Watek.Wykonaj(() =>
+        {
+            int lan = mDanePodstawowe.LAN;
+            mDanePodstawowe.LAN = 1;
+            string login = Unikalna("t1 edycja");
+            var lista = new fListUsers();
+            try
+            {
+                Komunikaty.Odpowiadaj(() => lista.Show());
+                Komunikaty.Odpowiadaj(() => WOknie<fUser>(() => lista.btDodaj.PerformClick(), u =>
+                {
+                    u.txtNazwa.Text = login;
+                    u.txtNazwisko.Text = "Przed edycją";
+                    u.txtHaslo.Text = "tajne";
+                    u.txtHaslo2.Text = "tajne";
+                    Wywolaj(u, "przepiszOpis");
+                    u.btZapisz.PerformClick();
+                }));
+                var grid = Pole<DataGridView>(lista, "Grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colNazwa"].Value?.ToString() == login).Cells["colNazwa"];
+                Komunikaty.Odpowiadaj(() => WOknie<fUser>(() => lista.btEdycja.PerformClick(), u =>
+                {
+                    u.txtNazwisko.Text = "Po edycji";
+                    u.btZapisz.PerformClick();
+                }));
+                Assert.Equal("Po edycji", BazaFixture.Wartosc("select nazwisko from uzytkownik where nazwa='" + login + "'"));
+            }
+            finally
+            {
+                lista.Close();
+                mDanePodstawowe.LAN = lan;
+            }
+        });
+
+        /// <summary>
+        /// Zmiana hasła: the window's steps on cUzytkownik (CzyJest, pass, PoprawHaslo) keep the
+        /// KSeF token, which reads back with the new password.
+        /// </summary>
+        [Fact]
+        public void ZmianaHaslaZostawiaTokenKsef() => Watek.Wykonaj(() =>
+        {
+            string login = Unikalna("t1 haslo");
+            new cUzytkownik { nazwa = login, pass = "stare", tokenKsef = "TOKEN" }.Dodaj();
+
+            var f = new cUzytkownik { nazwa = login };
+            int id = f.CzyJest();
+            Assert.Equal("stare", f.pass);
+            f.pass = "nowe";
+            f.PoprawHaslo(id);
+
+            var u = new cUzytkownik { nazwa = login };
+            u.CzyJest();
+            Assert.Equal("nowe", u.pass);
+            Assert.Equal("TOKEN", u.tokenKsef);
+        });
+
+        /// <summary>
         /// List › Usuń asks first: No keeps the user, Yes deletes it.
         /// </summary>
         [Fact]

@@ -918,7 +918,9 @@ namespace ZaldeVel.Operacje.Uzytkownik
         {
             // SrodowiskoKSeF 2 = demo, 1 = test, anything else = production. Each Links.Add(start,
             // length) marks a character range of the text just set: for example, (58, 38) links
-            // characters 58–95. Rewording the text means recounting both numbers.
+            // characters 58–95. Rewording the text means recounting both numbers. fListUsers
+            // shows the same dialog again, so the links of an earlier Load are cleared first.
+            lblOpisKsef.Links.Clear();
             if(mDanePodstawowe.SrodowiskoKSeF == 2)
             {
                 this.lblOpisKsef.Text = "Aby otrzymać certyfikat lub token należy zalogować się do systemu przedprodukcyjnego KSeF (demo).\n Wygenerować indywidualny odpowiedni certyfikat lub token i dodać do użytkownika.";
@@ -934,7 +936,7 @@ namespace ZaldeVel.Operacje.Uzytkownik
                 this.lblOpisKsef.Text = "Aby otrzymać certyfikat lub token należy zalogować się do systemu produkcyjnego KSeF.\n Wygenerować indywidualny odpowiedni certyfikat lub token i dodać do użytkownika.";
                 lblOpisKsef.Links.Add(58, 26, "https://www.podatki.gov.pl/ksef/aplikacja-podatnika-ksef-i-inne-narzedzia/bezplatne-narzedzie-wersja-produkcyjna/");
             }
-            // The handler is attached on each call. This method is called only once, from Load.
+            // The handler is attached on each call.
             lblOpisKsef.LinkClicked += new LinkLabelLinkClickedEventHandler(lblOpisKsef_LinkClicked);
         }
 
