@@ -369,16 +369,15 @@ namespace ZaldeVel
         /// </summary>
         public bool Usun(int Id)
         {
-            IZestawRekordowService z2 = new ZestawRekordowService("SELECT data,typ FROM " +
+            IZestawRekordowService z2 = new ZestawRekordowService("SELECT data,typ,nr FROM " +
                 " finanse where fir=" + mDanePodstawowe.IDFirmy.ToString() + " and id= " + Id.ToString());
             z2.wartoscData(Pole_DATA);
-            z2.wartoscCalkowita(Pole_TYP);
 
             //usun pozycje z finanse
             cFinansePoz.Usun(Id);
             UsunZTabeli(Id, "finanse");
-            cTypDok j1 = new cTypDok(typ);
-            j1.CofniecieNumeracjio1(nr);
+            cTypDok j1 = new cTypDok(z2.wartoscCalkowita(Pole_TYP));
+            j1.CofniecieNumeracjio1(z2.wartoscCalkowita(Pole_NR));
             return true;
         }
 

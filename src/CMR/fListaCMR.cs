@@ -728,6 +728,8 @@ namespace ZaldeVel.CMR
                 }
             }
             catch { }
+            if (e.Value == DBNull.Value && Grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                e.Value = null; // Mono converts DBNull (and its string NullValue) to Image and throws
 
         }
 

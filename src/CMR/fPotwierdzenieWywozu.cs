@@ -813,9 +813,7 @@ namespace ZaldeVel.CMR
 
                 }
 
-                // Linking to the source and the preview or print happen only for a newly inserted
-                // document. They run inside the transaction, before ZatwierdzTransakcje, so a
-                // failure while printing rolls back the insert as well.
+                // Linking to the source happens only for a newly inserted document.
                 if (mId_insert > 0)
                 {
                     // IdCMR is never set anywhere in this form, so this branch runs only if some
@@ -835,23 +833,6 @@ namespace ZaldeVel.CMR
                         cPowiazanie powiazanie = new cPowiazanie();
                         powiazanie.DOKzDOK(mId_insert, IdDok);
                     }
-
-                    wPotwierdzenieWywozuWPF wPW = new wPotwierdzenieWywozuWPF(mId_insert, "potw", false);
-                    // When PodgladD is true the preview window is skipped and the document goes
-                    // straight to the printer. Otherwise the preview opens as an MDI child, and
-                    // only when Podglad() returns true.
-                    if (!mDanePodstawowe.PodgladD)
-                    {
-                        if (wPW.Podglad())
-                        {
-                            new ZaldeVel.Class.WpfChildForm(wPW, "Wydruk", "potw") { MdiParent = mDanePodstawowe._MDI }.Show();
-                        }
-                    }
-                    else
-                    {
-                        //jeżeli jest włączona opcja bez podglądu wydruków to nie wyświetla okna podgładu tylko drukuj
-                        wPW.Drukuj();
-                    }
                 }
 
                 mDanePodstawowe.mDB.ZatwierdzTransakcje();
@@ -869,6 +850,18 @@ namespace ZaldeVel.CMR
             }
             #endregion
 
+            if (mId_insert > 0)
+            {
+                try
+                {
+                    Podglad();
+                }
+                catch (Exception ex)
+                {
+                    cFunkcje.OknoWiadomosciBlad("Nie można wydrukować. " + ex.Message);
+                }
+            }
+
             // The calling list is refreshed after the save. Any exception is swallowed, including
             // the case where no calling window was assigned, so the save still counts as
             // successful.
@@ -884,6 +877,26 @@ namespace ZaldeVel.CMR
                 }
             }
             catch { }
+        }
+
+        private void Podglad()
+        {
+            wPotwierdzenieWywozuWPF wPW = new wPotwierdzenieWywozuWPF(mId_insert, "potw", false);
+            // When PodgladD is true the preview window is skipped and the document goes
+            // straight to the printer. Otherwise the preview opens as an MDI child, and
+            // only when Podglad() returns true.
+            if (!mDanePodstawowe.PodgladD)
+            {
+                if (wPW.Podglad())
+                {
+                    new ZaldeVel.Class.WpfChildForm(wPW, "Wydruk", "potw") { MdiParent = mDanePodstawowe._MDI }.Show();
+                }
+            }
+            else
+            {
+                //jeżeli jest włączona opcja bez podglądu wydruków to nie wyświetla okna podgładu tylko drukuj
+                wPW.Drukuj();
+            }
         }
 
         private void TxtUlica_KeyPress(object sender, KeyPressEventArgs e)

@@ -467,10 +467,6 @@ namespace ZaldeVel.Przelewy
             }
         }
 
-        /// <summary>
-        /// The edit dialog gets the selected row's id only while its ID is 0. A reused instance
-        /// keeps the ID it already holds.
-        /// </summary>
         private void btEdycja_Click(object sender, EventArgs e)
         {
             if (Grid.Rows.Count < 1)
@@ -487,10 +483,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelew = null;
                             mPrzelew = new fPrzelew();
                         }
-                        if (mPrzelew.ID == 0)
-                        {
-                            mPrzelew.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                        }
+                        mPrzelew.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                         mPrzelew.ShowDialog(this);
                     }
                     catch
@@ -515,10 +508,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelewUrzad = null;
                             mPrzelewUrzad = new fPrzelewUrzad();
                         }
-                        if (mPrzelewUrzad.ID == 0)
-                        {
-                            mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                        }
+                        mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                         mPrzelewUrzad.ShowDialog(this);
                     }
                     catch
@@ -543,10 +533,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelewZUS = null;
                             mPrzelewZUS = new fPrzelewZus();
                         }
-                        if (mPrzelewZUS.ID == 0)
-                        {
-                            mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                        }
+                        mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                         mPrzelewZUS.ShowDialog(this);
                     }
                     catch
@@ -643,9 +630,6 @@ namespace ZaldeVel.Przelewy
                                     mPrzelew = null;
                                     mPrzelew = new fPrzelew();
                                 }
-                                // Double-click always sets the id for ordinary transfers. The
-                                // other two types set it only while ID is 0, as btEdycja_Click
-                                // does.
                                 mPrzelew.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                                 mPrzelew.ShowDialog(this);
                             }
@@ -693,10 +677,7 @@ namespace ZaldeVel.Przelewy
                                     mPrzelewUrzad = null;
                                     mPrzelewUrzad = new fPrzelewUrzad();
                                 }
-                                if (mPrzelewUrzad.ID == 0)
-                                {
-                                    mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                                }
+                                mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                                 mPrzelewUrzad.ShowDialog(this);
                             }
                             catch
@@ -719,10 +700,7 @@ namespace ZaldeVel.Przelewy
                                 mPrzelewUrzad = null;
                                 mPrzelewUrzad = new fPrzelewUrzad();
                             }
-                            if (mPrzelewUrzad.ID == 0)
-                            {
-                                mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                            }
+                            mPrzelewUrzad.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                             mPrzelewUrzad.ShowDialog(this);
                         }
                         catch
@@ -752,10 +730,7 @@ namespace ZaldeVel.Przelewy
                                     mPrzelewZUS = null;
                                     mPrzelewZUS = new fPrzelewZus();
                                 }
-                                if (mPrzelewZUS.ID == 0)
-                                {
-                                    mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                                }
+                                mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                                 mPrzelewZUS.ShowDialog(this);
                             }
                             catch
@@ -778,10 +753,7 @@ namespace ZaldeVel.Przelewy
                                 mPrzelewZUS = null;
                                 mPrzelewZUS = new fPrzelewZus();
                             }
-                            if (mPrzelewZUS.ID == 0)
-                            {
-                                mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
-                            }
+                            mPrzelewZUS.ID = Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value);
                             mPrzelewZUS.ShowDialog(this);
                         }
                         catch

@@ -422,13 +422,8 @@ internal class fPrzelewUrzad : Form
 
 	private void ZmienSymbolWComboBox()
 	{
-		// The lookup compares against the full displayed text, and the selection changes only on
-		// an exact match. Otherwise the symbol chosen above stays.
-		int num = cbSymbol.FindStringExact(mPrzelew.symbol);
-		if (num != -1)
-		{
-			cbSymbol.SelectedIndex = num;
-		}
+		// The stored symbol is the short code, which the list holds as its value.
+		cbSymbol.SelectedValue = mPrzelew.symbol;
 	}
 
 	private void txtData_KeyPress(object sender, KeyPressEventArgs e)

@@ -322,5 +322,85 @@ namespace ZaldeVel.Tests
             Sprawdz("KW", t => new Sprzedaz.Numeracja.KolejnyNumerFinanse(t, dzis),
                 (t, nr) => new cFinanse { typ = t, nr = nr, data = dzis, nazwaK = "K" + znak, kwota = 1m }.Dodaj());
         });
+    
+
+        [Fact]
+        public void DokumentFinansowyUsunietyZListyFinansowOddajeNumer() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "KW usun " + znak;
+            int typ = new cTypDok("KW").id;
+            new cFinanse { typ = typ, data = DateTime.Today, nazwaK = nazwa, kwota = 5m }.Dodaj();
+            int id = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}'"));
+            int nr = Convert.ToInt32(BazaFixture.Wartosc($"select nr from finanse where id={id}"));
+            var lista = new fListaFinanse();
+            lista.Show();
+            Komunikaty.Odpowiadaj(() => Wybierz(lista, id, "btUsun"), DialogResult.Yes);
+            Assert.DoesNotContain(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToInt32(w.Cells["colId"].Value) == id);
+            lista.Close();
+            Assert.Equal(0L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from finanse where id={id}")));
+            Assert.Equal(nr - 1, new cTypDok(typ).nr);
+        });
+
+        [Fact]
+        public void DwaPrzelewyEdytowanePoKoleiZListyPrzelewow() => Watek.Wykonaj(() =>
+        {
+            var id = new List<int>();
+            foreach (string nazwa in new[] { "Pierwszy " + znak, "Drugi " + znak })
+            {
+                var p = new cPrzelew(1) { nazwa = nazwa, data = DateTime.Today, kwota = 1m };
+                p.Dodaj();
+                id.Add(p.id_insert);
+            }
+            var lista = new Przelewy.fListaPrzelwow(1);
+            lista.Show();
+            var widziane = new List<string>();
+            foreach (int i in id)
+                ZOknami(() => Wybierz(lista, i, "btEdycja"),
+                (typeof(Przelewy.fPrzelew), f => { widziane.Add(Pole<Control>(f, "txtOdbiorca").Text); Klik(f, "btAnuluj"); }));
+            lista.Close();
+            Assert.Equal(new[] { "Pierwszy " + znak, "Drugi " + znak }, widziane);
+        });
+
+        [Fact]
+        public void PrzelewDoUrzeduPoEdycjiZachowujeSymbol() => Watek.Wykonaj(() =>
+        {
+            var p = new cPrzelew(2) { nazwa = "US edycja " + znak, data = DateTime.Today, kwota = 300m, symbol = "VAT7", identyfikator = "N", okres = "26M05" };
+            p.Dodaj();
+            var lista = new Przelewy.fListaPrzelwow(2);
+            lista.Show();
+            ZOknami(() => Wybierz(lista, p.id_insert, "btEdycja"),
+            (typeof(Przelewy.fPrzelewUrzad), f => Klik(f, "btDrukuj")));
+            lista.Close();
+            Assert.Equal("VAT7", BazaFixture.Wartosc($"select symbol from przelew where id={p.id_insert}"));
+        });
+
+        [Fact]
+        public void ListCMRUsunietyZListyCMR() => Watek.Wykonaj(() =>
+        {
+            string nadawca = "CMR usun " + znak;
+            new cCMR { typ = new cTypDok("CMR").id, wyst_21 = DateTime.Today, data_4 = DateTime.Today, nazwa_1 = nadawca, nazwa_2 = "Odbiorca" }.Dodaj();
+            int id = Convert.ToInt32(BazaFixture.Wartosc($"select id from cmr where nazwa_1='{nadawca}'"));
+            var lista = new CMR.fListaCMR();
+            lista.Show();
+            Komunikaty.Odpowiadaj(() => Wybierz(lista, id, "btUsun"), DialogResult.Yes);
+            lista.Close();
+            Assert.Equal(0L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from cmr where id={id}")));
+        });
+
+        [Fact]
+        public void PotwierdzenieWywozuZapisaneZListyPotwierdzen() => Watek.Wykonaj(() =>
+        {
+            string nabywca = "Nabywca PW " + znak;
+            var lista = new CMR.fListaPotwiedzenWywozu();
+            lista.Show();
+            Klik(lista, "btDodaj");
+            var pw = Application.OpenForms.OfType<CMR.fPotwierdzenieWywozu>().Single();
+            pw.txtNazwaK.Text = nabywca;
+            Komunikaty.Odpowiadaj(() => Klik(pw, "btZapisz"));
+            Assert.True(pw.IsDisposed || !pw.Visible);
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colKontrahent"].Value) == nabywca);
+            lista.Close();
+            Assert.Equal(1L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from dok where nazwak='{nabywca}' and typ={new cTypDok("PWYT").id}")));
+        });
     }
 }
