@@ -654,7 +654,7 @@ namespace ZaldeVel.Sprzedaz
             // 
             // txtZdnia
             // 
-            this.txtZdnia.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.txtZdnia.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.txtZdnia.Location = new System.Drawing.Point(656, 62);
             this.txtZdnia.Name = "txtZdnia";
             this.txtZdnia.Size = new System.Drawing.Size(80, 23);

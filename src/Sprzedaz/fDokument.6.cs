@@ -278,11 +278,12 @@ namespace ZaldeVel.Sprzedaz
                     _dok.nettoZakup = 0;
                 }
                 _dok.miesieczna = Convert.ToInt32(cbxMc.Checked); _dok.nettoCzyBrutto = _nettoczybrutto.SelectedIndex;
-                // A document raised from an order is recorded as its final invoice and linked back
-                // through idZam.
+                // A document raised from an order is recorded as its final invoice, an advance
+                // invoice (ZAL, from fZaliczka) as an advance, and either is linked back through
+                // idZam.
                 if (IdZamowienie > 0)
                 {
-                    _dok.czyKoncowa = 1;
+                    if (typ_Dok.Skrot == "ZAL") _dok.czyZaliczka = 1; else _dok.czyKoncowa = 1;
                     _dok.idZam = IdZamowienie;
                 }
 
@@ -461,7 +462,7 @@ namespace ZaldeVel.Sprzedaz
                 }
                 catch { }
 
-                if (IdZamowienie > 0)
+                if (IdZamowienie > 0 && typ_Dok.Skrot != "ZAL")
                 {
                     // Marks the source order fully paid and closed by a final invoice. Once
                     // iskoncowa is set, the ZAM check in btZapisz_Click refuses to save that order

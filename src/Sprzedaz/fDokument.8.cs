@@ -465,11 +465,7 @@ namespace ZaldeVel.Sprzedaz
             // without asking; an empty rate becomes "1".
             if (mDanePodstawowe.czyKursAutomatycznieDoFaktury)
             {
-                fWyberzKursWPF wkurs = new fWyberzKursWPF(cbWaluta.Text, Convert.ToDateTime(txtDataSp.Text));
-                wkurs.Wczytaj();
-                wkurs.WybierzPierwszy();
-                string mkurs = (wkurs.Kurs == "" ? "1" : wkurs.Kurs);
-                WpiszKursIPrzelicz(mkurs, wkurs.Data);
+                KursAutomatyczny();
             }
             else
             {
@@ -479,6 +475,19 @@ namespace ZaldeVel.Sprzedaz
                     txtKurs.Text = "1";
                 }
             }
+        }
+
+        /// <summary>
+        /// The WPF rate window of wybierzKurs. Kept apart like OknoZaplacono so that the path
+        /// without automatic rates does not need WPF (Mono has none).
+        /// </summary>
+        private void KursAutomatyczny()
+        {
+            fWyberzKursWPF wkurs = new fWyberzKursWPF(cbWaluta.Text, Convert.ToDateTime(txtDataSp.Text));
+            wkurs.Wczytaj();
+            wkurs.WybierzPierwszy();
+            string mkurs = (wkurs.Kurs == "" ? "1" : wkurs.Kurs);
+            WpiszKursIPrzelicz(mkurs, wkurs.Data);
         }
 
         private void btKurs_Click(object sender, EventArgs e)

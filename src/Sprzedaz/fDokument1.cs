@@ -665,12 +665,18 @@ namespace ZaldeVel.Sprzedaz
 			aOznaczenie_jpk_vat[mDanePodstawowe.jpk_GTU_13] = "0";
 
 			// The loop bound is the ds_dane row count but the index is applied to Grid.Rows, so
-			// the grid must show exactly those rows in the same order.
+			// the grid must show exactly those rows in the same order. Lines copied onto a
+			// VAT-exempt type get rate 0 and "zw", as DodajC gives new lines.
 			for (i = 0; i <= ds_dane.Rows.Count - 1; i++)
 			{
 				mTowary.id = Convert.ToInt32(Grid.Rows[i].Cells["colId"].Value);
 				mTowary.CzyJest();
 				Grid.Rows[i].Cells["colGtu"].Value = mTowary.gtu;
+				if (typ_Dok.Skrot == "RAC" || typ_Dok.Skrot == "PRR" || typ_Dok.Skrot == "RAW" || typ_Dok.Skrot == "KRAW" || mDanePodstawowe.ZwolnienieZVAT)
+				{
+					Grid.Rows[i].Cells["colV"].Value = 0;
+					Grid.Rows[i].Cells["colVat"].Value = "zw";
+				}
 			}
 
 			// VAT is expressed in the foreign currency only for OSS invoices and their

@@ -41,32 +41,28 @@ namespace ZaldeVel.Sprzedaz
                     fs.txtZaplacono.Text = Convert.ToString(0);
             }
 
-            // Orders, offers and WZ skip the dialog, so their amounts stay 0.
-            if (typ_Dok.Skrot != "ZAM" && typ_Dok.Skrot != "OFE" && typ_Dok.Skrot != "OFW" && typ_Dok.Skrot != "WZ")
+            // The WPF dialog is owned by this WinForms window and gets
+            // keyboard interop so typing works while it is modal.
+            new WindowInteropHelper(fs).Owner = Handle;
+            System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(fs);
+            fs.ShowDialog();
+            Zaplacono = Convert.ToDecimal(fs.txtZaplacono.Text);
+            PoZaplacie = Convert.ToDecimal(fs.lPo.Text);
+            DoZaplaty = Convert.ToDecimal(fs.lDo.Text);
+            // Overpayment is capped: the form stores the amount due and 0
+            // remaining. For example, 120 paid on 100 due stores 100 paid
+            // and 0 remaining.
+            if (Zaplacono > DoZaplaty)
             {
-                // The WPF dialog is owned by this WinForms window and gets
-                // keyboard interop so typing works while it is modal.
-                new WindowInteropHelper(fs).Owner = Handle;
-                System.Windows.Forms.Integration.ElementHost.EnableModelessKeyboardInterop(fs);
-                fs.ShowDialog();
-                Zaplacono = Convert.ToDecimal(fs.txtZaplacono.Text);
-                PoZaplacie = Convert.ToDecimal(fs.lPo.Text);
-                DoZaplaty = Convert.ToDecimal(fs.lDo.Text);
-                // Overpayment is capped: the form stores the amount due and 0
-                // remaining. For example, 120 paid on 100 due stores 100 paid
-                // and 0 remaining.
-                if (Zaplacono > DoZaplaty)
-                {
-                    txtPozostalo.Text = "0";
-                    if (!string.IsNullOrEmpty(fs.lDo.Text))
-                        txtZaplacono.Text = fs.lDo.Text;
-                }
-                else
-                {
-                    txtPozostalo.Text = fs.lPo.Text;
-                    if(!string.IsNullOrEmpty(fs.txtZaplacono.Text))
-                        txtZaplacono.Text = fs.txtZaplacono.Text;
-                }
+                txtPozostalo.Text = "0";
+                if (!string.IsNullOrEmpty(fs.lDo.Text))
+                    txtZaplacono.Text = fs.lDo.Text;
+            }
+            else
+            {
+                txtPozostalo.Text = fs.lPo.Text;
+                if(!string.IsNullOrEmpty(fs.txtZaplacono.Text))
+                    txtZaplacono.Text = fs.txtZaplacono.Text;
             }
         }
 
@@ -201,7 +197,8 @@ namespace ZaldeVel.Sprzedaz
                             // The simple payment dialog is used unless full finance (PROPLUS 1,
                             // finance type, finance on) applies; that case uses fRozlicz after the
                             // insert.
-                            if (mDanePodstawowe.PROPLUS != 1 || typ_Dok.finanse != 1 || mDanePodstawowe.WlaczFinanse == false )
+                            // Orders, offers and WZ skip the dialog, so their amounts stay 0.
+                            if ((mDanePodstawowe.PROPLUS != 1 || typ_Dok.finanse != 1 || mDanePodstawowe.WlaczFinanse == false) && typ_Dok.Skrot != "ZAM" && typ_Dok.Skrot != "OFE" && typ_Dok.Skrot != "OFW" && typ_Dok.Skrot != "WZ")
                             {
                                 OknoZaplacono(ref Zaplacono, ref PoZaplacie, ref DoZaplaty);
                             }

@@ -115,7 +115,8 @@ namespace ZaldeVel.Tests
                 foreach (var p in pozycje)
                     ZOknami(() => Kontrolka<Button>(f, "btDodaj").PerformClick(),
                         ("fListaTowarow", o => Wybierz(o, p.idT)),
-                        ("fDodajTowar", o => Ilosc(o, p.ilosc)));
+                        ("fDodajTowar", o => Ilosc(o, p.ilosc)),
+                        ("fDodajTowar_waluta", o => Ilosc(o, p.ilosc)));
                 Zapisz(f);
                 if (!f.IsDisposed) f.Close();
             }, DialogResult.No);
@@ -193,6 +194,92 @@ namespace ZaldeVel.Tests
             Assert.Equal(new cTypDok("KP").id, Convert.ToInt32(BazaFixture.Wartosc("select typ from finanse where id=" + idF)));
             Assert.Equal(100m, Convert.ToDecimal(BazaFixture.Wartosc("select kwota from finanse where id=" + idF)));
             Assert.Equal(100m, Dokument(id).zaplacono);
+        });
+
+        [Fact]
+        public void FakturaWalutowaZMenuZapisujeSieZKursemIDniem() => Watek.Wykonaj(() =>
+        {
+            var (id, komunikaty) = Wystaw("FVW", NowyKontrahent(), (NowyTowar(100m), 2));
+
+            Assert.True(id > 0, string.Join(" | ", komunikaty));
+            var dok = Dokument(id);
+            Assert.Equal(new cTypDok("FVW").id, dok.typ);
+            Assert.Equal("EUR", dok.waluta);
+            Assert.Equal(1m, dok.kurs);
+            Assert.Equal(DateTime.Now.Date, dok.zDnia.Date);
+        });
+
+        [Fact]
+        public void ZamowienieZMenuZapisujeSie() => Watek.Wykonaj(() =>
+        {
+            var (id, komunikaty) = Wystaw("ZAM", NowyKontrahent(), (NowyTowar(100m), 2));
+
+            Assert.True(id > 0, string.Join(" | ", komunikaty));
+            var dok = Dokument(id);
+            Assert.Equal(new cTypDok("ZAM").id, dok.typ);
+            Assert.Equal(246m, dok.brutto);
+        });
+
+        [Fact]
+        public void DwieZaliczkiIFakturaKoncowaDoZamowienia() => Watek.Wykonaj(() =>
+        {
+            var (idZam, _) = Wystaw("ZAM", NowyKontrahent(), (NowyTowar(100m), 10));
+            var lista = Lista(idZam);
+            // An advance from the list's menu: the order's line cut to ilosc pieces, then saved.
+            void Zaliczka(decimal ilosc) => ZOknami(() => Obsluz(lista, "mnuFaktZaliczkowa_Click"), ("fZaliczka", o =>
+            {
+                var pozycje = Kontrolka<DataGridView>(o, "Grid");
+                pozycje.CurrentCell = pozycje.Rows[0].Cells["colNazwa"];
+                ZOknami(() => Kontrolka<Button>(o, "btZmien").PerformClick(), ("fDodajTowar", d => Ilosc(d, ilosc)));
+                Zapisz((fDokument)o);
+                return true;
+            }));
+            var komunikaty = Komunikaty.Odpowiadaj(() =>
+            {
+                Zaliczka(2);
+                Zaliczka(5);
+            }, DialogResult.No);
+
+            string zaliczki = "from dok where iszaliczka=1 and iskoncowa=0 and idzam=" + idZam;
+            Assert.True(2 == Convert.ToInt32(BazaFixture.Wartosc("select count(*) " + zaliczki)), string.Join(" | ", komunikaty));
+            Assert.False(Dokument(idZam).zaplacony);
+            Assert.Equal(0, Dokument(idZam).czyKoncowa);
+
+            long przed = Convert.ToInt64(BazaFixture.Wartosc("select max(id) from dok"));
+            Komunikaty.Odpowiadaj(() =>
+            {
+                Obsluz(lista, "mnuFaktKoncowa_Click");
+                Zapisz(Application.OpenForms.OfType<fDokument>().Last());
+            }, DialogResult.No);
+            lista.Close();
+
+            var koncowa = Dokument(Convert.ToInt32(BazaFixture.Wartosc("select max(id) from dok where id>" + przed)));
+            Assert.Equal(1, koncowa.czyKoncowa);
+            Assert.Equal(idZam, koncowa.idZam);
+            Assert.Equal(1000m - Convert.ToDecimal(BazaFixture.Wartosc("select sum(netto) " + zaliczki)), koncowa.netto);
+            Assert.Equal(1230m - Convert.ToDecimal(BazaFixture.Wartosc("select sum(brutto) " + zaliczki)), koncowa.brutto);
+            Assert.True(Dokument(idZam).zaplacony);
+        });
+
+        [Fact]
+        public void RachunekNaPodstawieParagonuBezVat() => Watek.Wykonaj(() =>
+        {
+            var (idPar, _) = Wystaw("PAR", 0, (NowyTowar(100m), 2));
+            int idK = NowyKontrahent();
+            var lista = Lista(idPar);
+            long przed = Convert.ToInt64(BazaFixture.Wartosc("select max(id) from dok"));
+            var komunikaty = Komunikaty.Odpowiadaj(() =>
+            {
+                ZOknami(() => Obsluz(lista, "menuRachuneknapodstawie_Click"), ("fListKontrahentow", o => Wybierz(o, idK)));
+                Zapisz(Application.OpenForms.OfType<fDokument>().Last());
+            }, DialogResult.No);
+            lista.Close();
+
+            var rachunek = Dokument(Convert.ToInt32(BazaFixture.Wartosc("select coalesce(max(id),0) from dok where id>" + przed)));
+            Assert.True(new cTypDok("RAC").id == rachunek.typ, string.Join(" | ", komunikaty));
+            Assert.Equal(0m, rachunek.vat);
+            Assert.Equal(Dokument(idPar).brutto, rachunek.brutto);
+            Assert.Equal("zw", BazaFixture.Wartosc("select vat from dane where nrdok=" + rachunek.id));
         });
 
         [Fact]
