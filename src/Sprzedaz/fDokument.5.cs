@@ -339,10 +339,10 @@ internal partial class fDokument : Form
 				num4 = num2 + num3;
 			}
 		}
-		// Advance invoices (iszaliczka=1) linked to the same order are deducted, so the totals
-		// show only what is still due. Net, VAT and gross are reduced separately by their stored
-		// sums.
-		if (IdZamowienie > 0)
+		// On the final invoice, advance invoices (iszaliczka=1) linked to the same order are
+		// deducted, so the totals show only what is still due. Net, VAT and gross are reduced
+		// separately by their stored sums. An advance (ZAL) keeps its own totals.
+		if (IdZamowienie > 0 && typ_Dok.Skrot != "ZAL")
 		{
 			IZestawRekordowService obj = new ZestawRekordowService("select sum(netto) as cnetto, sum(vat) as cvat, sum(brutto) as cbrutto from dok where iszaliczka=1 and idzam=" + IdZamowienie.ToString());
 			num2 -= obj.wartoscDziesietna("cnetto");

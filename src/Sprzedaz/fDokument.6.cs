@@ -452,12 +452,12 @@ namespace ZaldeVel.Sprzedaz
 
                 try
                 {
-                    // Adjusts the VAT totals against those of the source order, only for documents
-                    // in the home currency. Any failure here is swallowed so that it cannot roll
-                    // back the document already written.
+                    // Adjusts the VAT totals against those of the source order (an advance by its
+                    // share of the order), only for documents in the home currency. Any failure
+                    // here is swallowed so that it cannot roll back the document already written.
                     if (mCzyWalutowy == false && IdZamowienie > 0)
                     {
-                        _zapVat.PoprawVat(this.idDdok, this.IdZamowienie, Convert.ToDecimal(txtBrutto.Text.Replace(" zł", "")), ds_dane.Rows.Count, 1);
+                        _zapVat.PoprawVat(this.idDdok, this.IdZamowienie, Convert.ToDecimal(txtBrutto.Text.Replace(" zł", "")), ds_dane.Rows.Count, typ_Dok.Skrot == "ZAL" ? 0 : 1);
                     }
                 }
                 catch { }

@@ -178,11 +178,12 @@ namespace ZaldeVel.Sprzedaz
                     dok0.bruttoCalkowiete = mBrutto_cal;
 
                    
-                    // A link to an order marks this document as a final one and records the order
-                    // id. The VAT correction near the end relies on that id.
+                    // A link to an order marks this document as a final one (an advance, ZAL, as
+                    // an advance) and records the order id. The VAT correction near the end
+                    // relies on that id.
                     if (IdZamowienie > 0)
                     {
-                        dok0.czyKoncowa = 1;
+                        if (typ_Dok.Skrot == "ZAL") dok0.czyZaliczka = 1; else dok0.czyKoncowa = 1;
                         dok0.idZam = IdZamowienie;
                     }
 
@@ -386,11 +387,11 @@ namespace ZaldeVel.Sprzedaz
 
                     try
                     {
-                        // For a home-currency final document linked to an order, VAT is adjusted
-                        // against that order using the gross shown on the form.
+                        // For a home-currency final document (or advance) linked to an order, VAT
+                        // is adjusted against that order using the gross shown on the form.
                         if (mCzyWalutowy == false && IdZamowienie > 0)
                         {
-                            vat.PoprawVat(m_Id, IdZamowienie, Convert.ToDecimal(txtBrutto.Text.Replace(" zł", "")), ds_dane.Rows.Count, 1);
+                            vat.PoprawVat(m_Id, IdZamowienie, Convert.ToDecimal(txtBrutto.Text.Replace(" zł", "")), ds_dane.Rows.Count, typ_Dok.Skrot == "ZAL" ? 0 : 1);
                         }
 
                     }

@@ -886,8 +886,8 @@ internal partial class fDokument : Form
             cbMarza.SelectedIndex = Convert.ToInt32(cDok.marza) - 1;
             Oznacznie_jpk_marza();
         }
-        // The order link is kept only when czyKoncowa is 1.
-        if (cDok.czyKoncowa == 1)
+        // The order link is kept only for a final invoice or an advance.
+        if (cDok.czyKoncowa == 1 || cDok.czyZaliczka == 1)
         {
             IdZamowienie = cDok.idZam;
         }

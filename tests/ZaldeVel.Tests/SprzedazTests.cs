@@ -243,9 +243,14 @@ namespace ZaldeVel.Tests
                 Zaliczka(2);
                 Zaliczka(5);
             }, DialogResult.No);
-
             string zaliczki = "from dok where iszaliczka=1 and iskoncowa=0 and idzam=" + idZam;
+            // The second advance edited from the list (F4) stays an advance of the order.
+            var edycja = Lista(Convert.ToInt32(BazaFixture.Wartosc("select max(id) " + zaliczki)));
+            Komunikaty.Odpowiadaj(() => ZOknami(() => Obsluz(edycja, "btEdycja_Click"), ("fZaliczka", o => { Zapisz((fDokument)o); return true; })), DialogResult.No);
+            edycja.Close();
+
             Assert.True(2 == Convert.ToInt32(BazaFixture.Wartosc("select count(*) " + zaliczki)), string.Join(" | ", komunikaty));
+            Assert.Equal(700m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(netto) " + zaliczki)));
             Assert.False(Dokument(idZam).zaplacony);
             Assert.Equal(0, Dokument(idZam).czyKoncowa);
 
@@ -260,8 +265,8 @@ namespace ZaldeVel.Tests
             var koncowa = Dokument(Convert.ToInt32(BazaFixture.Wartosc("select max(id) from dok where id>" + przed)));
             Assert.Equal(1, koncowa.czyKoncowa);
             Assert.Equal(idZam, koncowa.idZam);
-            Assert.Equal(1000m - Convert.ToDecimal(BazaFixture.Wartosc("select sum(netto) " + zaliczki)), koncowa.netto);
-            Assert.Equal(1230m - Convert.ToDecimal(BazaFixture.Wartosc("select sum(brutto) " + zaliczki)), koncowa.brutto);
+            Assert.Equal(300m, koncowa.netto);
+            Assert.Equal(369m, koncowa.brutto);
             Assert.True(Dokument(idZam).zaplacony);
         });
 
