@@ -976,12 +976,21 @@ internal class fListaDokumentowZakupowych : Form
             }
             else
             {
-                fOplacWPF fOplac = new fOplacWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
-                new WindowInteropHelper(fOplac).Owner = mDanePodstawowe._MDI.Handle;
-                ElementHost.EnableModelessKeyboardInterop(fOplac);
-                fOplac.ShowDialog();
+                OknoOplaty();
             }
         }
+    }
+
+    /// <summary>
+    /// The WPF payment window of mnuOplac_Click (without the finance module); kept apart so that
+    /// the fRozlicz path does not need WPF (Mono has none).
+    /// </summary>
+    private void OknoOplaty()
+    {
+        fOplacWPF fOplac = new fOplacWPF(Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colId"].Value));
+        new WindowInteropHelper(fOplac).Owner = mDanePodstawowe._MDI.Handle;
+        ElementHost.EnableModelessKeyboardInterop(fOplac);
+        fOplac.ShowDialog();
     }
 
     private void fListaDokumentowZakupowych_FormClosed(object sender, FormClosedEventArgs e)

@@ -247,6 +247,33 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void OplataZakupuZListyZapisujeZaplate() => Watek.Wykonaj(() =>
+        {
+            int proPlus = mDanePodstawowe.PROPLUS;
+            bool finanse = mDanePodstawowe.WlaczFinanse;
+            // Pro+ with the finance module, as a licensed user has it: payment goes through fRozlicz.
+            mDanePodstawowe.PROPLUS = 1;
+            mDanePodstawowe.WlaczFinanse = true;
+            string nr = Unikalny("FZ/");
+            BazaFixture.Wartosc("insert into dok (typ, nazwa, nrdokdos, nazwak, wyst, termin, netto, brutto, zaplacono) select id, 'Faktura zakupu', '" + nr + "', 'Dostawca t3', curdate(), curdate(), 100, 123, 0 from typdok where skrot='FZ'");
+            var lista = new fListaDokumentowZakupowych();
+            lista.Show();
+            try
+            {
+                K<Control>(lista, "lbSzukaj").Text = nr;
+                Wywolaj(lista, "Szukaj");
+                WOknie<Sprzedaz.fRozlicz>(() => Wywolaj(lista, "mnuOplac_Click"), o =>
+                {
+                    K<CheckBox>(o, "chkGotowka").Checked = true;
+                    K<Control>(o, "txtZaplacono").Text = "123";
+                    K<Button>(o, "btZapisz").PerformClick();
+                });
+                Assert.Equal(123m, Convert.ToDecimal(BazaFixture.Wartosc("select zaplacono from dok where nrdokdos='" + nr + "'")));
+            }
+            finally { lista.Close(); mDanePodstawowe.PROPLUS = proPlus; mDanePodstawowe.WlaczFinanse = finanse; }
+        });
+
+        [Fact]
         public void KontrolaNipIRegon() => Watek.Wykonaj(() =>
         {
             Assert.True(cFirma.PoprawnoscNip("5260250274"));
