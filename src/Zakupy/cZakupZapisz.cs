@@ -1,14 +1,16 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 
 namespace ZaldeVel.Zakupy
 {
     /// <summary>
     /// Zapisuje fakturę zakupową pobraną z KSeF (rekord ksef_dokumenty) jako dokument zakupu (FZ):
-    /// dostawca z Podmiot1 (istniejący kontrahent o tym NIP albo nowy), daty, kwoty i zestawienie VAT
+    /// dostawca z Podmiot1 (wybrany albo dodany w oknie powiązania z KSeF), daty, kwoty i zestawienie VAT
     /// z XML faktury; na końcu rekord KSeF dostaje id i numer dokumentu zakupu.
     /// </summary>
     internal static class cZakupZapisz
@@ -16,8 +18,8 @@ namespace ZaldeVel.Zakupy
         // Pola P_13_x/P_14_x schematu FA i stawki, pod którymi trafiają do zestawienia VAT.
         private static readonly (string netto, string vat, string stawka, decimal wartosc)[] stawki =
         {
-            ("P_13_1", "P_14_1", "23", 23m), ("P_13_2", "P_14_2", "8", 8m), ("P_13_3", "P_14_3", "5", 5m),
-            ("P_13_4", "P_14_4", "4", 4m), ("P_13_5", "P_14_5", "np", 0m), ("P_13_6_1", null, "0", 0m),
+            ("P_13_1", "P_14_1", "23", 0.23m), ("P_13_2", "P_14_2", "8", 0.08m), ("P_13_3", "P_14_3", "5", 0.05m),
+            ("P_13_4", "P_14_4", "4", 0.04m), ("P_13_5", "P_14_5", "np", 0m), ("P_13_6_1", null, "0", 0m),
             ("P_13_6_2", null, "0", 0m), ("P_13_6_3", null, "0", 0m), ("P_13_7", null, "zw", 0m),
             ("P_13_8", null, "np", 0m), ("P_13_9", null, "np", 0m), ("P_13_10", null, "oo", 0m), ("P_13_11", null, "np", 0m)
         };
@@ -50,16 +52,25 @@ namespace ZaldeVel.Zakupy
                 string nip = Regex.Replace((string)sprzedawca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "NIP") ?? "", "[^0-9]", "");
                 string nazwa = (string)sprzedawca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa") ?? "";
 
+                Kontrahenci.fListKontrahentow lista;
+                if (ns == eFaktura3.NameSpaces.FA)
+                    lista = new Kontrahenci.fListaKontrahentowPowiazKSeFv3 { eFaktura = (eFaktura3.Faktura)new XmlSerializer(typeof(eFaktura3.Faktura)).Deserialize(new StringReader(xml)) };
+                else
+                    lista = new Kontrahenci.fListaKontrahentowPowiazKSeF { eFaktura = (eFaktura2.Faktura)new XmlSerializer(typeof(eFaktura2.Faktura)).Deserialize(new StringReader(xml)) };
+                lista.Uzyj = true;
+                lista.ShowDialog();
+                if (lista.mId_ == 0)
+                    return false;
+
                 var dok = new cDok();
                 dok.typ = new cTypDok(cTypDokRodzaje.DokumentZakupu).id;
-                dok.idKontrahent = Kontrahent(nip, nazwa, adres, ns);
+                dok.idKontrahent = lista.mId_;
                 dok.nazwaKontrahent = nazwa;
                 dok.nip = nip;
                 dok.ulica = (string)adres?.Element(ns + "AdresL1") ?? "";
                 dok.miasto = (string)adres?.Element(ns + "AdresL2") ?? "";
                 dok.kraj = (string)adres?.Element(ns + "KodKraju") ?? "PL";
-                dok.nrObcy = (string)fa.Element(ns + "P_2");
-                dok.nrDokDostawcy = dk.ksefNumber;
+                dok.nrDokDostawcy = (string)fa.Element(ns + "P_2");
                 dok.wyst = DateTime.Parse((string)fa.Element(ns + "P_1"), CultureInfo.InvariantCulture);
                 dok.sprz = fa.Element(ns + "P_6") != null ? DateTime.Parse((string)fa.Element(ns + "P_6"), CultureInfo.InvariantCulture) : dok.wyst;
                 dok.dataOtrzymania = dk.acquisitionDate;
@@ -91,28 +102,6 @@ namespace ZaldeVel.Zakupy
                 cFunkcje.OknoWiadomosciBlad("Nie udało się zapisać dokumentu zakupu. " + ex.Message);
                 return false;
             }
-        }
-
-        /// <summary>Id kontrahenta o danym NIP; bez niego dodaje nowego kontrahenta z danych sprzedawcy.</summary>
-        private static int Kontrahent(string nip, string nazwa, XElement adres, XNamespace ns)
-        {
-            if (nip != "")
-            {
-                // nip zawiera wyłącznie cyfry.
-                var wynik = mDanePodstawowe.mDB.rs_datatabel("select id from klienci where nip = '" + nip + "'");
-                if (wynik != null && wynik.Rows.Count > 0)
-                    return Convert.ToInt32(wynik.Rows[0]["id"]);
-            }
-            var k = new cKontrahent
-            {
-                nazwa = nazwa,
-                nip = nip,
-                ulica = (string)adres?.Element(ns + "AdresL1") ?? "",
-                miejscowosc = (string)adres?.Element(ns + "AdresL2") ?? "",
-                kraj = (string)adres?.Element(ns + "KodKraju") ?? "PL"
-            };
-            k.Dodaj();
-            return k.id_insert;
         }
 
         private static decimal Kwota(XElement e)

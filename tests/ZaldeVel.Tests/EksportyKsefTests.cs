@@ -328,17 +328,49 @@ namespace ZaldeVel.Tests
                 dk.Dodaj();
                 int idKsef = dk.id_insert;
 
-                Assert.True(Zakupy.cZakupZapisz.Zapisz(idKsef));
+                // The seller is new: added from the invoice in the link dialog (its Dodaj opens the
+                // contractor card filled from the seller), then saved. Mono does not tick a timer
+                // again while its Tick runs, so the card has a timer of its own. A window left open
+                // (a save that failed) is closed, so the test fails instead of hanging.
+                bool dodano = false, zapisano = false;
+                int proby = 0;
+                using (var zaLista = new System.Windows.Forms.Timer { Interval = 50 })
+                using (var zaKarta = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    zaKarta.Tick += (s, e) =>
+                    {
+                        var karta = Application.OpenForms.OfType<Kontrahenci.fKontrahent>().FirstOrDefault(o => o.Visible);
+                        if (karta == null) return;
+                        if (zapisano) { if (++proby > 40) karta.Close(); return; }
+                        zapisano = true;
+                        // The card asks for a code: typed, and the field left.
+                        karta.Controls.Find("txtIndeks", true)[0].Text = "Dostawca T5";
+                        karta.GetType().GetMethod("txtKod_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(karta, new object[] { null, EventArgs.Empty });
+                        ((Button)karta.Controls.Find("btZapisz", true)[0]).PerformClick();
+                    };
+                    zaLista.Tick += (s, e) =>
+                    {
+                        var lista = Application.OpenForms.OfType<Kontrahenci.fListaKontrahentowPowiazKSeFv3>().FirstOrDefault(o => o.Visible);
+                        if (lista == null) return;
+                        if (!dodano) { dodano = true; ((Button)lista.Controls.Find("btDodaj", true)[0]).PerformClick(); }
+                        else lista.Close();
+                    };
+                    zaLista.Start();
+                    zaKarta.Start();
+                    bool zaksiegowano = false;
+                    var komunikaty = Komunikaty.Odpowiadaj(() => zaksiegowano = Zakupy.cZakupZapisz.Zapisz(idKsef));
+                    Assert.True(zaksiegowano, string.Join(" | ", komunikaty));
+                }
 
                 var zapisany = new cKsefDokument();
                 zapisany.CzyJestDokumentPoId(idKsef);
                 var zakup = new cDok();
                 zakup.CzyJestDokumentPoId(zapisany.idDok);
                 Assert.Equal(new cTypDok("FZ").id, zakup.typ);
-                Assert.Equal(faktura.nazwa, zakup.nrObcy);
-                Assert.Equal(faktura.ksefNr, zakup.nrDokDostawcy);
+                Assert.Equal(faktura.nazwa, zakup.nrDokDostawcy);
+                Assert.Equal(NipFirmy + "|Firma T5 Sp. z o.o.", BazaFixture.Wartosc("select concat_ws('|', nip, nazwa) from klienci where id=" + zakup.idKontrahent));
                 Assert.Equal(246m, zakup.brutto);
-                Assert.Equal(46m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(vat) from vat where iddok=" + zakup.id)));
+                Assert.Equal("0.23|46.00", BazaFixture.Wartosc("select concat_ws('|', round(vatw, 2), round(vat, 2)) from vat where iddok=" + zakup.id));
                 Assert.Equal(zakup.nazwa, zapisany.numerDok);
 
                 bool drugi = true;
