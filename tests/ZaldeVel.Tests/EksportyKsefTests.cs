@@ -20,6 +20,14 @@ namespace ZaldeVel.Tests
         const string NipNabywcy = "5261040828";
         static readonly string Katalog = Path.Combine(Path.GetTempPath(), "zaldevel_t5_eksporty");
 
+        /// <summary>Poland's id in the country dictionary, looked up by its code as fKontrahent.DodajNaPodstawie does.</summary>
+        static int Polska()
+        {
+            var kraj = new cSlownik(6);
+            kraj.CzyJestPoKodziITypie("PL", 6);
+            return kraj.id;
+        }
+
         /// <summary>
         /// A sales (or purchase) document saved as fDokument.ZapiszNowy saves it: the header by
         /// cDok.Dodaj, one line by cPozycja.Dodaj and the VAT table by cZapiszVat.ZapiszVat.
@@ -28,7 +36,7 @@ namespace ZaldeVel.Tests
         static int ZapiszDokument(string skrot, string nazwa, DateTime data, decimal netto = 123.45m)
         {
             var typ = new cTypDok(skrot);
-            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = 1 };
+            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = Polska() };
             k.Dodaj();
             k.id = k.id_insert;
             k.CzyJest();
@@ -36,7 +44,7 @@ namespace ZaldeVel.Tests
             var dok = new cDok
             {
                 Nr = 1, nazwa = nazwa, typ = typ.id, idKontrahent = k.id_insert, nazwaKontrahent = k.nazwa, nip = NipNabywcy,
-                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = 1,
+                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = k.kraj_id,
                 netto = netto, vat = vat, brutto = brutto, wyst = data, sprz = data, termin = data.AddDays(14), platnosc = "przelew",
                 wystawil = "Test", miejsce = "Warszawa", nettoCalkowite = netto, bruttoCalkowiete = brutto
             };
@@ -177,7 +185,7 @@ namespace ZaldeVel.Tests
         {
             var firma = new cFirma();
             firma.nazwa = "Firma T5 Sp. z o.o."; firma.nip = NipFirmy; firma.ulica = "Długa"; firma.nrDomu = "5";
-            firma.kodPocztowy = "00-002"; firma.miejscowosc = "Kraków"; firma.kraj = "Polska"; firma.kraj_id = 1;
+            firma.kodPocztowy = "00-002"; firma.miejscowosc = "Kraków"; firma.kraj = "Polska"; firma.kraj_id = Polska();
             if (firma.czyPoczatek()) firma.Dodaj(); else firma.Zapisz();
             firma.Odswiez();
             return firma;
@@ -234,8 +242,12 @@ namespace ZaldeVel.Tests
 
                 Assert.True(wyslano, string.Join(" | ", teksty));
                 dok.CzyJestDokumentPoId(id);
-                Assert.Matches(@"^" + NipFirmy + @"-\d{8}-[0-9A-F]{6}-[0-9A-F]{6}-[0-9A-F]{2}$", dok.ksefNr);
                 Assert.Equal(200, dok.ksefStatus);
+                Assert.Equal("Sukces", dok.ksefStatusDescription);
+                // The stored number is the one KSeF gave this invoice: KSeF hands this invoice back for it.
+                string zKsef = "";
+                Komunikaty.Odpowiadaj(() => zKsef = new Class.Ksef2.cZarzadzanieKSef2().PobierzDokument(dok.ksefNr));
+                Assert.Contains("<P_2>" + dok.nazwa + "</P_2>", zKsef);
 
                 teksty = Komunikaty.Odpowiadaj(() => wyslano = new Class.Ksef2.cZarzadzanieKSef2().wyslijDokument(id, new Class.Ksef2.eFaktura3Generator(id).Generuj()));
                 Assert.False(wyslano);
@@ -300,7 +312,10 @@ namespace ZaldeVel.Tests
                 Assert.Equal("123.45", (string)fa.Element(ns + "P_13_1"));
                 Assert.Equal("28.39", (string)fa.Element(ns + "P_14_1"));
                 Assert.Equal("151.84", (string)fa.Element(ns + "P_15"));
-                Assert.Equal("Nabywca T5 eFaktura & <Zażółć>", (string)xml.Element(ns + "Podmiot2").Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa"));
+                var nabywca = xml.Element(ns + "Podmiot2");
+                Assert.Equal("Nabywca T5 eFaktura & <Zażółć>", (string)nabywca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa"));
+                Assert.Equal(NipNabywcy, (string)nabywca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "NIP"));
+                Assert.Equal("PL", (string)nabywca.Element(ns + "Adres").Element(ns + "KodKraju"));
             }
             finally { lista.Close(); }
         });
