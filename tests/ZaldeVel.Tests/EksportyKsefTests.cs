@@ -20,6 +20,14 @@ namespace ZaldeVel.Tests
         const string NipNabywcy = "5261040828";
         static readonly string Katalog = Path.Combine(Path.GetTempPath(), "zaldevel_t5_eksporty");
 
+        /// <summary>Poland's id in the country dictionary, looked up by its code as fKontrahent.DodajNaPodstawie does.</summary>
+        static int Polska()
+        {
+            var kraj = new cSlownik(6);
+            kraj.CzyJestPoKodziITypie("PL", 6);
+            return kraj.id;
+        }
+
         /// <summary>
         /// A sales (or purchase) document saved as fDokument.ZapiszNowy saves it: the header by
         /// cDok.Dodaj, one line by cPozycja.Dodaj and the VAT table by cZapiszVat.ZapiszVat.
@@ -28,7 +36,7 @@ namespace ZaldeVel.Tests
         static int ZapiszDokument(string skrot, string nazwa, DateTime data, decimal netto = 123.45m)
         {
             var typ = new cTypDok(skrot);
-            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = 1 };
+            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = Polska() };
             k.Dodaj();
             k.id = k.id_insert;
             k.CzyJest();
@@ -36,7 +44,7 @@ namespace ZaldeVel.Tests
             var dok = new cDok
             {
                 Nr = 1, nazwa = nazwa, typ = typ.id, idKontrahent = k.id_insert, nazwaKontrahent = k.nazwa, nip = NipNabywcy,
-                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = 1,
+                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = k.kraj_id,
                 netto = netto, vat = vat, brutto = brutto, wyst = data, sprz = data, termin = data.AddDays(14), platnosc = "przelew",
                 wystawil = "Test", miejsce = "Warszawa", nettoCalkowite = netto, bruttoCalkowiete = brutto
             };
@@ -177,7 +185,7 @@ namespace ZaldeVel.Tests
         {
             var firma = new cFirma();
             firma.nazwa = "Firma T5 Sp. z o.o."; firma.nip = NipFirmy; firma.ulica = "Długa"; firma.nrDomu = "5";
-            firma.kodPocztowy = "00-002"; firma.miejscowosc = "Kraków"; firma.kraj = "Polska"; firma.kraj_id = 1;
+            firma.kodPocztowy = "00-002"; firma.miejscowosc = "Kraków"; firma.kraj = "Polska"; firma.kraj_id = Polska();
             if (firma.czyPoczatek()) firma.Dodaj(); else firma.Zapisz();
             firma.Odswiez();
             return firma;
@@ -234,8 +242,12 @@ namespace ZaldeVel.Tests
 
                 Assert.True(wyslano, string.Join(" | ", teksty));
                 dok.CzyJestDokumentPoId(id);
-                Assert.Matches(@"^" + NipFirmy + @"-\d{8}-[0-9A-F]{6}-[0-9A-F]{6}-[0-9A-F]{2}$", dok.ksefNr);
                 Assert.Equal(200, dok.ksefStatus);
+                Assert.Equal("Sukces", dok.ksefStatusDescription);
+                // The stored number is the one KSeF gave this invoice: KSeF hands this invoice back for it.
+                string zKsef = "";
+                Komunikaty.Odpowiadaj(() => zKsef = new Class.Ksef2.cZarzadzanieKSef2().PobierzDokument(dok.ksefNr));
+                Assert.Contains("<P_2>" + dok.nazwa + "</P_2>", zKsef);
 
                 teksty = Komunikaty.Odpowiadaj(() => wyslano = new Class.Ksef2.cZarzadzanieKSef2().wyslijDokument(id, new Class.Ksef2.eFaktura3Generator(id).Generuj()));
                 Assert.False(wyslano);
@@ -300,7 +312,10 @@ namespace ZaldeVel.Tests
                 Assert.Equal("123.45", (string)fa.Element(ns + "P_13_1"));
                 Assert.Equal("28.39", (string)fa.Element(ns + "P_14_1"));
                 Assert.Equal("151.84", (string)fa.Element(ns + "P_15"));
-                Assert.Equal("Nabywca T5 eFaktura & <Zażółć>", (string)xml.Element(ns + "Podmiot2").Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa"));
+                var nabywca = xml.Element(ns + "Podmiot2");
+                Assert.Equal("Nabywca T5 eFaktura & <Zażółć>", (string)nabywca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "Nazwa"));
+                Assert.Equal(NipNabywcy, (string)nabywca.Element(ns + "DaneIdentyfikacyjne").Element(ns + "NIP"));
+                Assert.Equal("PL", (string)nabywca.Element(ns + "Adres").Element(ns + "KodKraju"));
             }
             finally { lista.Close(); }
         });
@@ -328,17 +343,49 @@ namespace ZaldeVel.Tests
                 dk.Dodaj();
                 int idKsef = dk.id_insert;
 
-                Assert.True(Zakupy.cZakupZapisz.Zapisz(idKsef));
+                // The seller is new: added from the invoice in the link dialog (its Dodaj opens the
+                // contractor card filled from the seller), then saved. Mono does not tick a timer
+                // again while its Tick runs, so the card has a timer of its own. A window left open
+                // (a save that failed) is closed, so the test fails instead of hanging.
+                bool dodano = false, zapisano = false;
+                int proby = 0;
+                using (var zaLista = new System.Windows.Forms.Timer { Interval = 50 })
+                using (var zaKarta = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    zaKarta.Tick += (s, e) =>
+                    {
+                        var karta = Application.OpenForms.OfType<Kontrahenci.fKontrahent>().FirstOrDefault(o => o.Visible);
+                        if (karta == null) return;
+                        if (zapisano) { if (++proby > 40) karta.Close(); return; }
+                        zapisano = true;
+                        // The card asks for a code: typed, and the field left.
+                        karta.Controls.Find("txtIndeks", true)[0].Text = "Dostawca T5";
+                        karta.GetType().GetMethod("txtKod_Leave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(karta, new object[] { null, EventArgs.Empty });
+                        ((Button)karta.Controls.Find("btZapisz", true)[0]).PerformClick();
+                    };
+                    zaLista.Tick += (s, e) =>
+                    {
+                        var lista = Application.OpenForms.OfType<Kontrahenci.fListaKontrahentowPowiazKSeFv3>().FirstOrDefault(o => o.Visible);
+                        if (lista == null) return;
+                        if (!dodano) { dodano = true; ((Button)lista.Controls.Find("btDodaj", true)[0]).PerformClick(); }
+                        else lista.Close();
+                    };
+                    zaLista.Start();
+                    zaKarta.Start();
+                    bool zaksiegowano = false;
+                    var komunikaty = Komunikaty.Odpowiadaj(() => zaksiegowano = Zakupy.cZakupZapisz.Zapisz(idKsef));
+                    Assert.True(zaksiegowano, string.Join(" | ", komunikaty));
+                }
 
                 var zapisany = new cKsefDokument();
                 zapisany.CzyJestDokumentPoId(idKsef);
                 var zakup = new cDok();
                 zakup.CzyJestDokumentPoId(zapisany.idDok);
                 Assert.Equal(new cTypDok("FZ").id, zakup.typ);
-                Assert.Equal(faktura.nazwa, zakup.nrObcy);
-                Assert.Equal(faktura.ksefNr, zakup.nrDokDostawcy);
+                Assert.Equal(faktura.nazwa, zakup.nrDokDostawcy);
+                Assert.Equal(NipFirmy + "|Firma T5 Sp. z o.o.", BazaFixture.Wartosc("select concat_ws('|', nip, nazwa) from klienci where id=" + zakup.idKontrahent));
                 Assert.Equal(246m, zakup.brutto);
-                Assert.Equal(46m, Convert.ToDecimal(BazaFixture.Wartosc("select sum(vat) from vat where iddok=" + zakup.id)));
+                Assert.Equal("0.23|46.00", BazaFixture.Wartosc("select concat_ws('|', round(vatw, 2), round(vat, 2)) from vat where iddok=" + zakup.id));
                 Assert.Equal(zakup.nazwa, zapisany.numerDok);
 
                 bool drugi = true;
