@@ -226,7 +226,13 @@ namespace ZaldeVel.CMR
         private void btDodaj_Click(object sender, EventArgs e)
         {
             // A zero quantity is refused and the dialog stays open with Zapisane unchanged.
-            Ilosc = Convert.ToDecimal(txtIlosc.Text);
+            decimal pIlosc;
+            if (!decimal.TryParse(txtIlosc.Text, out pIlosc))
+            {
+                cFunkcje.OknoWiadomosciInformacyjne("Ilość asortymentu musi być liczbą.");
+                return;
+            }
+            Ilosc = pIlosc;
             if (Ilosc == 0)
             {
                 cFunkcje.OknoWiadomosciInformacyjne("Ilość asortymentu nie może być zerowa.");
