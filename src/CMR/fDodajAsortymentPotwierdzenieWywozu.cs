@@ -124,7 +124,7 @@ namespace ZaldeVel.CMR
         {
             // Zero is refused so that no line with an empty quantity is saved. The dialog stays
             // open for correction.
-            if (Convert.ToDecimal(txtIlosc.Text) == 0)
+            if (!decimal.TryParse(txtIlosc.Text, out decimal iloscWpisana) || iloscWpisana == 0)
             {
                 cFunkcje.OknoWiadomosciInformacyjne("Ilość asortymentu nie może być zerowa.");
                 return;
@@ -132,7 +132,7 @@ namespace ZaldeVel.CMR
             // The values are read from the text boxes, not from Przepisz, so user edits to the
             // name and unit are kept.
             Nazwa = txtNazwa.Text;
-            Ilosc = Convert.ToDecimal(txtIlosc.Text);
+            Ilosc = iloscWpisana;
             Jm = txtRodzaj.Text;
             mZapisane = true;
             Close();
@@ -198,6 +198,7 @@ namespace ZaldeVel.CMR
                             return;
                         }
                         Nazwa = txtNazwa.Text;
+                        Jm = txtRodzaj.Text;
                         mZapisane = true;
                         Close();
                     }
