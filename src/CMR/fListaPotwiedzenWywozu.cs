@@ -387,7 +387,7 @@ namespace ZaldeVel.CMR
         {
             try
             {
-                ds_dane.DefaultView.RowFilter = " (nazwa_2 like '%" + lbSzukaj.Text + "%' or nazwa_16 like '%" + lbSzukaj.Text + "%'  or nrrej_16 like '%" + lbSzukaj.Text + "%')";
+                ds_dane.DefaultView.RowFilter = " (nazwa like '%" + lbSzukaj.Text + "%' or kontrahent like '%" + lbSzukaj.Text + "%'  or przyczyna like '%" + lbSzukaj.Text + "%')";
             }
             catch
             { }
@@ -684,6 +684,7 @@ namespace ZaldeVel.CMR
                         mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
                     lbSzukaj.Text = mSzukana;
                     Szukaj();
+                    e.Handled = true;
                     return;
                 }
 
@@ -693,6 +694,7 @@ namespace ZaldeVel.CMR
                         mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
                     lbSzukaj.Text = mSzukana;
                     Szukaj();
+                    e.Handled = true;
                     return;
                 }
 
@@ -1274,7 +1276,7 @@ namespace ZaldeVel.CMR
             {
                 if (Convert.ToInt32(r.Cells["colId"].Value) == zaznaczonyIdPrzedSortowaniem)
                 {
-                    Grid.CurrentCell = r.Cells[0];
+                    Grid.CurrentCell = r.Cells["colNazwa"];
                     break;
                 }
             }
