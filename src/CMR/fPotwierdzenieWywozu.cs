@@ -970,8 +970,8 @@ namespace ZaldeVel.CMR
 
         private void UsunC()
         {
-            // Grid.CurrentRow.Index is used directly as the ds_dane row index. This assumes the
-            // grid is not sorted.
+            // The data row bound to Grid.CurrentRow is removed from ds_dane, so the grid sort
+            // order does not matter.
             if (Grid.Rows.Count < 1)
                 return;
 
@@ -980,7 +980,7 @@ namespace ZaldeVel.CMR
 
             if (dialogResult == DialogResult.Yes)
             {
-                ds_dane.Rows.RemoveAt(Grid.CurrentRow.Index);
+                ds_dane.Rows.Remove(((DataRowView)Grid.CurrentRow.DataBoundItem).Row);
             }
         }
 
