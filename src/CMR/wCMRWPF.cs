@@ -103,7 +103,12 @@ internal class wCMRWPF : wPodgladWPF
                         this.PreviewControl1.Report.Export(pdf, Save.FileName);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    // A failed export is reported here, not in the outer handler, so the stored
+                    // print setting is left as it is.
+                    cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message);
+                }
             }
         }
         catch (Exception e)
