@@ -302,12 +302,13 @@ namespace ZaldeVel.Class.Ksef
 				obj.CzyJestSesja(tokenSesji);
 				if (obj.tokenSesji != "")
 				{
-					// The local row is closed first; the remote session is closed only if this
-					// instance already holds a service object.
+					// The local row is closed first and the held service object is dropped; the
+					// remote session for the given token is closed only once the company NIP is known.
 					cKSeF.ZakmnijSesje(obj.id);
-					if (this.ksefSerwis != null)
+					this.ksefSerwis = null;
+					if (!string.IsNullOrEmpty(nip))
 					{
-						this.ksefSerwis.ZamknijAktywnaSesje();
+						new cKsefSerwis(nip, tokenSesji, mDanePodstawowe.SrodowiskoKSeF).ZamknijAktywnaSesje();
 					}
 				}
 			}
