@@ -414,15 +414,15 @@ namespace ZaldeVel.Class.Ksef2
                     }
                 }
 
-                // P_18 and P_19 are reassigned on every record. After the loop they hold the
-                // values taken from the last record read.
+                // P_18 and P_19 are checked on every record. After the loop they are set when any
+                // record read had the matching rate.
                 if (vat.vatStawka.ToLower() == "oo" || vat.vatStawka.ToLower() == "nieop." || vat.vatStawka.ToLower() == "nieop")
                 {
                     P_18 = true;
                 }
                 else
                 {
-                    P_18 = false;
+                    P_18 = P_18 || false;
                 }
 
                 if (vat.vatStawka.ToLower() == "zw")
@@ -431,7 +431,7 @@ namespace ZaldeVel.Class.Ksef2
                 }
                 else
                 {
-                    P_19 = false;
+                    P_19 = P_19 || false;
                 }
 
                 vat.nastepnyRekord();
@@ -1082,7 +1082,7 @@ namespace ZaldeVel.Class.Ksef2
                 wiersz.P_11A = Poz.brutto_waluta.ToString();
             }
 
-            if (dok.marza == 0 && typDok.Skrot != "FVWOSS" && typDok.Skrot != "FVWOSS")
+            if (dok.marza == 0 && typDok.Skrot != "FVWOSS" && typDok.Skrot != "KFVWOSS")
             {
                 // The rate text is normalised: dots and "%" are removed and the "nieop"/"NP"
                 // variants become "np". For example, "23%" becomes "23", and "nieop." becomes
@@ -1127,7 +1127,7 @@ namespace ZaldeVel.Class.Ksef2
 
                 wiersz.P_12 = vat;
             }
-            else if (typDok.Skrot == "FVWOSS" || typDok.Skrot == "FVWOSS")
+            else if (typDok.Skrot == "FVWOSS" || typDok.Skrot == "KFVWOSS")
             {
                 // OSS documents report the numeric rate as a percentage. For example, 0.19 becomes
                 // 19.
@@ -1529,7 +1529,6 @@ namespace ZaldeVel.Class.Ksef2
                         break;
                 }
 
-                eFaktura.Fa.TypKorekty = "2";
                 DaneFaKorygowanej daneFaKorygowanej = new DaneFaKorygowanej();
                 daneFaKorygowanej.DataWystFaKorygowanej = dokumentPierwszyKorygowany.wyst.ToString("yyyy-MM-dd");
                 daneFaKorygowanej.NrFaKorygowanej = Znak(dokumentPierwszyKorygowany.nazwa);
