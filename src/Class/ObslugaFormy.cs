@@ -89,10 +89,13 @@ namespace ZaldeVel.Class
 
         private void ZapiszPozycjiListyJakoOkno()
         {
-            mDanePodstawowe.oSettings.Zapisz("leftokno" + nazwaFormy, forma.Left, mDanePodstawowe.idUzytkownik);
-            mDanePodstawowe.oSettings.Zapisz("topokno" + nazwaFormy, forma.Top, mDanePodstawowe.idUzytkownik);
-            mDanePodstawowe.oSettings.Zapisz("heightokno" + nazwaFormy, forma.Height, mDanePodstawowe.idUzytkownik);
-            mDanePodstawowe.oSettings.Zapisz("widthokno" + nazwaFormy, forma.Width, mDanePodstawowe.idUzytkownik);
+            if (forma.WindowState == FormWindowState.Normal)
+            {
+                mDanePodstawowe.oSettings.Zapisz("leftokno" + nazwaFormy, forma.Left, mDanePodstawowe.idUzytkownik);
+                mDanePodstawowe.oSettings.Zapisz("topokno" + nazwaFormy, forma.Top, mDanePodstawowe.idUzytkownik);
+                mDanePodstawowe.oSettings.Zapisz("heightokno" + nazwaFormy, forma.Height, mDanePodstawowe.idUzytkownik);
+                mDanePodstawowe.oSettings.Zapisz("widthokno" + nazwaFormy, forma.Width, mDanePodstawowe.idUzytkownik);
+            }
             mDanePodstawowe.oSettings.SaveWriter();
         }
 
@@ -194,8 +197,7 @@ namespace ZaldeVel.Class
         /// </summary>
         public void CzyJestWOknie()
         {
-            // Checks only whether the "left" key was stored, even when the position came from the
-            // "okno" keys.
+            // CzyJest returns "" for a missing key, never null, so the check below always runs.
             if (mDanePodstawowe.oSettings.CzyJest("left" + nazwaFormy, mDanePodstawowe.idUzytkownik) != null)
             {
                 if (forma.MdiParent != null)
