@@ -19,12 +19,12 @@ namespace ZaldeVel.Class
 
         public System.Windows.UIElement View
         {
-            // Setting View rewires lifecycle targets but does not wrap a Page in a Frame as the
+            // Setting View rewires lifecycle targets and wraps a Page in a Frame as the
             // constructor does.
             get => _host.Child;
             set
             {
-                _host.Child = value;
+                _host.Child = WrapIfNeeded(value);
                 WireLifecycle(value);
             }
         }
