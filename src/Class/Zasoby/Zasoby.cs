@@ -25,10 +25,12 @@ namespace ZaldeVel.Class.Zasoby
             {
                 // Wyszukaj zasób po nazwie
                 var assembly = Assembly.GetExecutingAssembly();
-                // The first manifest name containing "<name>.frx" wins, so a longer name with the
-                // same ending can match first.
-                string resourceFullName = assembly.GetManifestResourceNames()
-                    .FirstOrDefault(r => r.Contains(nazwaSzablonu + ".frx") || r.EndsWith(nazwaSzablonu + ".frx") || r.EndsWith("." + nazwaSzablonu + ".frx"));
+                // An exact name or a name ending with ".<name>.frx" is preferred; otherwise the first
+                // manifest name containing "<name>.frx" is used.
+                string[] resourceNames = assembly.GetManifestResourceNames();
+                string resourceFullName = resourceNames
+                    .FirstOrDefault(r => r == nazwaSzablonu + ".frx" || r.EndsWith("." + nazwaSzablonu + ".frx"))
+                    ?? resourceNames.FirstOrDefault(r => r.Contains(nazwaSzablonu + ".frx"));
                 if (resourceFullName != null)
                 {
                     using (System.IO.Stream resourceStream = assembly.GetManifestResourceStream(resourceFullName))
