@@ -42,7 +42,10 @@ namespace ZaldeVel.Class
                     {
                         // Blocking on .Result wraps any HTTP failure in an AggregateException,
                         // which is why the filter below checks InnerException.
-                        json = http.GetStringAsync(adres).Result;
+                        HttpResponseMessage odp = http.GetAsync(adres).Result;
+                        json = odp.Content.ReadAsStringAsync().Result;
+                        if (!odp.IsSuccessStatusCode)
+                            throw new AggregateException(new HttpRequestException(odp.ReasonPhrase));
                     }
                     catch (AggregateException aex) when (aex.InnerException is HttpRequestException httpRequestException)
                     {
@@ -53,9 +56,8 @@ namespace ZaldeVel.Class
                             // wyszukanie błąd
                             try
                             {
-                                // The error JSON is parsed from the exception Message, not from a
-                                // response body.
-                                var errorResponse = httpRequestException.Message;
+                                // The error JSON is parsed from the response body.
+                                var errorResponse = json;
                                 try
                                 {
                                     MemoryStream er = new MemoryStream(Encoding.UTF8.GetBytes(errorResponse));
