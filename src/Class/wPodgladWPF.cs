@@ -484,23 +484,33 @@ namespace ZaldeVel.Class
             }
             catch
             {
-                mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
-                mDanePodstawowe.oSettings.SaveWriter();
+                try
+                {
+                    mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
+                    mDanePodstawowe.oSettings.SaveWriter();
 
-                if (mDanePodstawowe.WyborDrukarki) //wybór drukarki do wydrukowania
-                {
-                    Report1.PrintSettings.ShowDialog = false;
-                    if (!Report1.ShowPrintDialog(out var ps))
+                    if (Report1 == null || PreviewControl1 == null) return;
+                    Report1.PrintSettings.Printer = new PrinterSettings().PrinterName;
+
+                    if (mDanePodstawowe.WyborDrukarki) //wybór drukarki do wydrukowania
                     {
-                        return;
+                        Report1.PrintSettings.ShowDialog = false;
+                        if (!Report1.ShowPrintDialog(out var ps))
+                        {
+                            return;
+                        }
+                        Report1.PrintSettings.ShowDialog = false;
                     }
-                    Report1.PrintSettings.ShowDialog = false;
+                    else
+                    {
+                        Report1.PrintSettings.ShowDialog = false;  // nie pytaj się o drukarkę
+                    }
+                    PreviewControl1.Print();
                 }
-                else
+                catch (Exception ex)
                 {
-                    Report1.PrintSettings.ShowDialog = false;  // nie pytaj się o drukarkę
+                    cFunkcje.OknoWiadomosciBlad(ex.Message);
                 }
-                PreviewControl1.Print();
             }
         }
 
