@@ -198,7 +198,8 @@ namespace ZaldeVel.Controls
 
             foreach (var format in formats)
             {
-                if (DateTime.TryParseExact(input, format, 
+                // Day-only formats would default to January; the day-only fallback below keeps the current month.
+                if (format.Length > 2 && DateTime.TryParseExact(input, format, 
                                          System.Globalization.CultureInfo.CurrentCulture, 
                                          System.Globalization.DateTimeStyles.None, out result))
                 {
