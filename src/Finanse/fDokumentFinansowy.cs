@@ -123,6 +123,7 @@ namespace ZaldeVel.Finanse
                         mKodPoczt = dokument.kodPoczt;
                         mMiejscowosc = dokument.miasto;
                         mKraj = dokument.kraj;
+                        mKraj_id = dokument.krajId;
                         mFirmaMiejscowosc = dokument.miejsce;
                         txtNazwa.Text = dokument.nazwaK;
                         // A rejestr 1 document is stored negated, so it is negated back for
@@ -290,7 +291,7 @@ namespace ZaldeVel.Finanse
                         }
                         else
                         {
-                                Kwota = Convert.ToDecimal(txtKwota.Text);
+                                decimal.TryParse(txtKwota.Text, out Kwota);
                         }
 
                         roz = 0;
@@ -708,6 +709,7 @@ namespace ZaldeVel.Finanse
                         idKontrahent = Lista.mId_;
                         if (idKontrahent != 0)
                         {
+                                Przepisz();
                                 txtDataSp.Focus();
                         }
 
@@ -986,6 +988,8 @@ namespace ZaldeVel.Finanse
                                 tempVar.nrDowodu = mNrDowodu;
                                 tempVar.regon = mRegon;
                                 tempVar.ulica = mUlica;
+                                tempVar.nrDomu = mNrDomu;
+                                tempVar.nrLokalu = mNrLokalu;
                                 tempVar.nipPrefixUE = mNIp2;
                                 tempVar.krs = mKrs;
                                 tempVar.nazwaK = txtNazwa.Text;
@@ -1400,7 +1404,7 @@ namespace ZaldeVel.Finanse
 
                         // Column index 1 is id2, the tick column, which is read-only and toggled
                         // only here.
-                        if (e.ColumnIndex == 1)
+                        if (e.ColumnIndex == 1 && e.RowIndex >= 0)
                         {
 
                                 // Ticking a row fills it with the smaller of the remaining amount
