@@ -236,16 +236,15 @@ namespace ZaldeVel.Finanse
                 {
                     arrayList.Add(new ListValues(mDanePodstawowe.pUzytkownik, "0"));
                 }
-                // Splits cFirma.osoba on commas into issuer names. Substring(0, num - 1) drops the
-                // character just before each comma as well, so "Jan, Anna" yields "Ja" and then "
-                // Anna". Names equal to the current user are skipped so that user appears only
-                // once, at the top.
+                // Splits cFirma.osoba on commas into issuer names, so "Jan, Anna" yields "Jan"
+                // and then " Anna". Names equal to the current user are skipped so that user
+                // appears only once, at the top.
                 while (text.IndexOf(",") > -1)
                 {
                     int num = text.IndexOf(",");
-                    if (mDanePodstawowe.pUzytkownik != text.Substring(0, num - 1))
+                    if (mDanePodstawowe.pUzytkownik != text.Substring(0, num))
                     {
-                        arrayList.Add(new ListValues(text.Substring(0, num - 1), "0"));
+                        arrayList.Add(new ListValues(text.Substring(0, num), "0"));
                     }
                     text = text.Substring(num + 1);
                 }
