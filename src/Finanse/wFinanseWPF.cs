@@ -228,6 +228,7 @@ namespace ZaldeVel.Finanse
                     // This runs after Report1 is prepared, so rewriting the shared "dok" row
                     // affects only Report2. A duplicate (4) becomes a duplicate copy (5), and
                     // everything else becomes a plain copy (2).
+                    int oryginalPoprzedni = _Oryginal;
                     if (_Oryginal == 4)
                     {
                         _Oryginal = 5;
@@ -259,6 +260,7 @@ namespace ZaldeVel.Finanse
                             nowy["oryginal"] = "DUPLIKAT KOPIA data: " + DateTime.Now.Date.ToShortDateString();
                             break;
                     }
+                    _Oryginal = oryginalPoprzedni;
                     // The same DataSet is registered again so that Report2 picks up the changed
                     // "oryginal" value.
                     Report2.RegisterData(this.ds_dane);
@@ -654,6 +656,7 @@ namespace ZaldeVel.Finanse
 
         public void Pdf()
         {
+            int kopie = this.iloscKopii;
             try
             {
                 // iloscKopii is set to 0 so only Report1 is built. The PDF then holds just the
@@ -695,10 +698,15 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.SaveWriter();
 
             }
+            finally
+            {
+                this.iloscKopii = kopie;
+            }
 
         }
         public void DrukujKopie()
         {
+            int kopie = this.iloscKopii;
             try
             {
                 // This prints one document labelled "KOPIA" and no separate copy report.
@@ -718,6 +726,10 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
                 mDanePodstawowe.oSettings.SaveWriter();
 
+            }
+            finally
+            {
+                this.iloscKopii = kopie;
             }
         }
         public void Drukuj()
@@ -754,6 +766,7 @@ namespace ZaldeVel.Finanse
 
         public void DrukujOryginalKopie()
         {
+            int kopie = this.iloscKopii;
             try
             {
                 _Oryginal = 3;
@@ -773,6 +786,10 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
                 mDanePodstawowe.oSettings.SaveWriter();
 
+            }
+            finally
+            {
+                this.iloscKopii = kopie;
             }
         }
         public void DrukujDuplikat()
