@@ -567,8 +567,9 @@ namespace ZaldeVel.Finanse
                             PreviewControl1.Report.Export(export, saveFileDialog1.FileName);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        cFunkcje.OknoWiadomosciBlad(ex.Message);
                     }
                 }
             }
@@ -746,8 +747,9 @@ namespace ZaldeVel.Finanse
                     PreviewControl2.Print();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                cFunkcje.OknoWiadomosciBlad("Nie można wydrukować. Kłopoty z drukarką. " + ex.Message);
                 mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
                 mDanePodstawowe.oSettings.SaveWriter();
                 if (mDanePodstawowe.WyborDrukarki)
