@@ -164,6 +164,10 @@ namespace ZaldeVel.Handlowcy
                 e.Handled = true;
                 btZapisz.Focus();
             }
+            else
+            {
+                e.Handled = true;
+            }
         }
 
         private void txtKod_KeyPress(object sender, KeyPressEventArgs e)
