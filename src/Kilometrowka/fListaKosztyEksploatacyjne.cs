@@ -512,6 +512,8 @@ namespace ZaldeVel.Kilometrowka
                 case Keys.F12:
                     {
                         e.Handled = true;
+                        if (mDanePodstawowe.LAN == 1 && mDanePodstawowe.p_ADMIN != 1 && (mDanePodstawowe.p_KLIMETROWKA & 16) != 16)
+                            return;
                         // Without a current row no printout can be chosen.
                         if (Grid.CurrentRow == null)
                             return;
