@@ -309,6 +309,7 @@ namespace ZaldeVel.Kilometrowka
             cbTyp.KeyPress += new KeyPressEventHandler(cbTyp_KeyPress);
             cbTyp.Leave += new EventHandler(cbTyp_Leave);
             txtWlasciciel = new TextBoxPlaceholder();
+            txtWlasciciel.Leave += new EventHandler(txtnrrej_Leave);
             Label5 = new Label();
             SuspendLayout();
             // 
