@@ -79,9 +79,15 @@ namespace ZaldeVel.Kilometrowka
             // refreshed only on load and on leaving the description field.
             if (string.IsNullOrEmpty(lblOpis.Text) && (!string.IsNullOrEmpty(txtKM.Text)))
             {
+                if (!decimal.TryParse(txtKM.Text, out decimal km))
+                {
+                    cFunkcje.OknoWiadomosciOstrzezenie("Nieprawidłowa liczba kilometrów! ");
+                    btZapisz.Enabled = true;
+                    return;
+                }
                 Zapisane = true;
                 // trasy do zapisu
-                Trasy.km = Convert.ToDecimal(txtKM.Text);
+                Trasy.km = km;
                 Trasy.id = ID;
                 Trasy.cel = txtCel.Text;
                 Trasy.opis = txtOpis.Text;
