@@ -532,11 +532,19 @@ namespace ZaldeVel.Kontrahenci
 				// The index, not the text, is stored, to match how the ID setter restores it.
 				Kontrahent.cennik = cbCennik.SelectedIndex.ToString();
 				Kontrahent.jst = chbJST.Checked;
-				// Convert.ToDecimal uses the current culture, so the separator accepted in
+				// decimal.TryParse uses the current culture, so the separator accepted in
 				// txtRabat_KeyPress must be the culture's decimal separator.
 				if (!string.IsNullOrEmpty(txtRabat.Text))
 				{
-					Kontrahent.rabat = Convert.ToDecimal(txtRabat.Text);
+					decimal rabat;
+					if (!decimal.TryParse(txtRabat.Text, out rabat))
+					{
+						mZapisane = false;
+						cFunkcje.OknoWiadomosciOstrzezenie("Niepoprawny format rabatu.");
+						btZapisz.Enabled = true;
+						return;
+					}
+					Kontrahent.rabat = rabat;
 				}
 				else
 				{
