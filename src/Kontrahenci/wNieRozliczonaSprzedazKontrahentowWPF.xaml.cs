@@ -246,7 +246,7 @@ namespace ZaldeVel.Kontrahenci
 
                     if (rekordss.wartoscCalkowita("idkontr") == idkontr[ii - 1])
                     {
-                        idkontr[ii - 1] = idkontr[ii - 1] + rekordss.wartoscCalkowita("idk");
+                        idkontr[ii - 1] = rekordss.wartoscCalkowita("idkontr");
                         doZaplaty[ii - 1] = doZaplaty[ii - 1] + rekordss.wartoscDziesietna("brutto2");
                         czyJuz = true;
                         break;
