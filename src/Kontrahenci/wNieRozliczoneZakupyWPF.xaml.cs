@@ -239,7 +239,7 @@ internal partial class wNieRozliczoneZakupyWPF : wPodgladWPF
             {
                 if (zestawRekordow.wartoscCalkowita("idkontr") == g[i - 1])
                 {
-                    g[i - 1] = g[i - 1] + zestawRekordow.wartoscCalkowita("idk");
+                    g[i - 1] = zestawRekordow.wartoscCalkowita("idkontr");
                     // The amount still due accumulates per supplier id, so a supplier listed under
                     // two names gets a single total under the first name seen.
                     netto[i - 1] = netto[i - 1] + zestawRekordow.wartoscDziesietna("brutto2");
