@@ -13,10 +13,10 @@ namespace ZaldeVel
             {
                 if (!Directory.Exists(mDanePodstawowe.SciezkaDoPlikow() + "/jezyki/"))
                     Directory.CreateDirectory(mDanePodstawowe.SciezkaDoPlikow() + "/jezyki/");
-                // An empty language name falls back to the file pl.xml, while jezyk stays empty;
+                // An empty language name falls back to the file pl.xml and the language pl;
                 // setting FileName loads the items at once.
                 FileName = mDanePodstawowe.SciezkaDoPlikow() + "/jezyki\\" + (fileName == "" ? "pl" : fileName) + ".xml";
-                jezyk = fileName;
+                jezyk = fileName == "" ? "pl" : fileName;
             }
             catch
             {
