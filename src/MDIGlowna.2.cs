@@ -372,7 +372,7 @@ namespace ZaldeVel
                 if ((mDanePodstawowe.p_ZAKUPY & 1) == 1)
                 {
                     this.btZakupy.Enabled = true;
-                    this.mnuNowyZakup.Enabled = true;
+                    this.mnuNowyZakup.Enabled = (mDanePodstawowe.p_ZAKUPY & 2) == 2;
                     this.mnuListaZakupow.Enabled = true;
                     this.mnuInwentaryzacja.Enabled = true;
                 }
