@@ -566,9 +566,9 @@ namespace ZaldeVel
                 najwyzsza_wersja = oWer.nazwa;
                 try
                 {
-                    wn = (Convert.ToInt32(cWersja[0]) * 1000);
-                    wn += (Convert.ToInt32(cWersja[1]) * 100);
-                    wn += (Convert.ToInt32(cWersja[2]) * 10);
+                    wn = (Convert.ToInt32(cWersja[0]) * 1000000);
+                    wn += (Convert.ToInt32(cWersja[1]) * 10000);
+                    wn += (Convert.ToInt32(cWersja[2]) * 100);
                     wn += (Convert.ToInt32(cWersja[3]));
                 }
                 catch
@@ -579,9 +579,9 @@ namespace ZaldeVel
                 try
                 {
                     // wi uses the same weighting as wn, applied to Application.ProductVersion.
-                    wi = (Convert.ToInt32(verName[0]) * 1000);
-                    wi += (Convert.ToInt32(verName[1]) * 100);
-                    wi += (Convert.ToInt32(verName[2]) * 10);
+                    wi = (Convert.ToInt32(verName[0]) * 1000000);
+                    wi += (Convert.ToInt32(verName[1]) * 10000);
+                    wi += (Convert.ToInt32(verName[2]) * 100);
                     wi += (Convert.ToInt32(verName[3]));
                 }
                 catch
@@ -591,9 +591,9 @@ namespace ZaldeVel
                 int wv = 0;
                 try
                 {
-                    wv = (Convert.ToInt32(verName[0]) * 1000);
-                    wv += (Convert.ToInt32(verName[1]) * 100);
-                    wv += (Convert.ToInt32(verName[2]) * 10);
+                    wv = (Convert.ToInt32(verName[0]) * 1000000);
+                    wv += (Convert.ToInt32(verName[1]) * 10000);
+                    wv += (Convert.ToInt32(verName[2]) * 100);
                     wv += (Convert.ToInt32(verName[3]));
                 }
                 catch
