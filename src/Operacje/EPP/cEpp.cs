@@ -441,9 +441,8 @@ namespace ZaldeVel.Operacje.EPP
                             marza_cenaB_zakupu = 0;
                             // For margin documents, purchase prices of items at this rate are
                             // added back into net, VAT and gross. Columns 15–17 keep the original
-                            // amounts. marza_vat grows by the running difference each pass. For
-                            // example, two items of 100 net / 123 gross give 23, then 23 + 46 =
-                            // 69.
+                            // amounts. marza_vat is the summed gross minus the summed net. For
+                            // example, two items of 100 net / 123 gross give 246 - 200 = 46.
                             if (cDok.marza > 0)
                             {
                                 zestawKosztyKursowe = new ZestawRekordowService("select cena_zakup, cenab_zakup from dane where vat ='" + cVat.vatStawka + "' and nrdok= " + cDok.id.ToString());
@@ -453,11 +452,11 @@ namespace ZaldeVel.Operacje.EPP
                                     marza_cena_zakupu += zestawKosztyKursowe.wartoscDziesietna("cenab_zakup");
                                     marza_cenaB_zakupu += zestawKosztyKursowe.wartoscDziesietna("cenab_zakup");
                                     marza_netto += zestawKosztyKursowe.wartoscDziesietna("cena_zakup");
-                                    marza_vat = marza_vat + marza_cenaB_zakupu - marza_netto;
+                                    marza_vat = marza_cenaB_zakupu - marza_netto;
 
                                     // marza_vat_kursowy is not reset per rate, so it accumulates
                                     // over every VAT row of the document. It ends up in field 31.
-                                    marza_vat_kursowy += marza_cenaB_zakupu;
+                                    marza_vat_kursowy += zestawKosztyKursowe.wartoscDziesietna("cenab_zakup");
                                 
                                 
                                     zestawKosztyKursowe.nastepnyRekord();
@@ -770,7 +769,7 @@ namespace ZaldeVel.Operacje.EPP
                                     break;
                                 }
                             }
-                            if (czyNPDok > 0)
+                            if (czyNPDok > 0 && !new ZestawRekordowService("select polowavat from dane where nrdok = (" + cDok.id.ToString() + ") and  polowavat=true ").czyKoniec())
                             {
 
 
@@ -779,8 +778,8 @@ namespace ZaldeVel.Operacje.EPP
                                 var zestawVatnp = new ZestawRekordowService(selectNp);
                                 while (!zestawVatnp.czyKoniec())
                                 {
-                                    // PrzeliczVatKoszty returns parallel arrays. Slot 0 holds VAT,
-                                    // slot 1 net, slot 3 rate names and slot 4 rate values. Eleven
+                                    // PrzeliczVatKoszty returns parallel arrays. Slot 0 holds net,
+                                    // slot 1 VAT, slot 3 rate names and slot 4 rate values. Eleven
                                     // entries are copied, but only indexes 1–8 are read, and rates
                                     // with empty names are skipped.
                                     var FakturyVat = new cZapiszVat();
@@ -806,8 +805,9 @@ namespace ZaldeVel.Operacje.EPP
                                             string[] przypisanie_pol_NP = new string[19];
                                             przypisanie_pol_NP[1] = StawkiKoszty[StKosztow].Replace("%", "");
                                             przypisanie_pol_NP[2] = (StawkiWartosc[StKosztow] * 100).ToString().Replace(mDanePodstawowe.Przecinek, ".");
-                                            // In this path column 3 receives the VAT and column 4
-                                            // the net, and column 5 is their sum.
+                                            // Column 3 receives the net and column 4 the VAT, and
+                                            // column 5 is their sum: VatKoszty holds slot 0 (the
+                                            // net) and NettoKoszty slot 1 (the VAT).
                                             przypisanie_pol_NP[3] = VatKoszty[StKosztow].ToString().Replace(mDanePodstawowe.Przecinek, ".");
                                             przypisanie_pol_NP[4] = NettoKoszty[StKosztow].ToString().Replace(mDanePodstawowe.Przecinek, ".");
                                             przypisanie_pol_NP[5] = (VatKoszty[StKosztow] + NettoKoszty[StKosztow]).ToString().Replace(mDanePodstawowe.Przecinek, ".");
