@@ -1202,8 +1202,9 @@ namespace ZaldeVel.Operacje.Format30
 
                                 // This path writes registers from PrzeliczVatKoszty instead of the
                                 // stored VAT rows. The while loop runs at most once and is used as
-                                // a guarded if.
-                                if (nrwierszaNP > 0)
+                                // a guarded if. It is taken only when an item is polowavat; an NP
+                                // document without one writes its stored VAT rows below.
+                                if (nrwierszaNP > 0 && !new ZestawRekordowService("select polowavat from dane where nrdok = (" + Dok.id + ") and  polowavat=true ").czyKoniec())
                                 {
                                     query = "select polowavat from dane where nrdok = (" + Dok.id + ") and  polowavat=true ";
                                     IZestawRekordowService danesum = new ZestawRekordowService(query);
