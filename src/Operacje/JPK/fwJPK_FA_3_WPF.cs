@@ -54,8 +54,8 @@ namespace ZaldeVel.Operacje.JPK
             UstawDaty();
             UrzedyDoFormy();
             WybierzZapisanyUrzad();
-            // Purpose 1 means the file is filed for the first time. Drukuj passes this text to
-            // Convert.ToInt32, so a non-numeric value throws there.
+            // Purpose 1 means the file is filed for the first time. Drukuj parses this text as an
+            // integer and stops with a message when it is not one.
             txtCel.Text = "1";
             // Index 0 is the issue date and index 1 the delivery or service date. Drukuj passes
             // the index as a string, "0" or "1".
@@ -252,6 +252,17 @@ namespace ZaldeVel.Operacje.JPK
         protected override void Drukuj(cWydrukTyp typ)
         {
             string fName = "";
+            if (cbUS.SelectedValue == null)
+            {
+                cFunkcje.OknoWiadomosciOstrzezenie("Urząd skarbowy nie został wybrany.");
+                return;
+            }
+            int cel;
+            if (!int.TryParse(txtCel.Text, out cel))
+            {
+                cFunkcje.OknoWiadomosciOstrzezenie("Cel złożenia musi być liczbą całkowitą.");
+                return;
+            }
 
             System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
             sfd.Filter = "JPK-FA (xml)|*.xml";
@@ -273,12 +284,12 @@ namespace ZaldeVel.Operacje.JPK
                 if (cbWersja.SelectedValue.ToString() == "4")
                 {
                     ZaldeVel.Sprzedaz.JPKFA.cJPKFA_4 jpk = new ZaldeVel.Sprzedaz.JPKFA.cJPKFA_4();
-                    jpk.Generuj(fName, txtOd.Text, txtDo.Text, cbData.SelectedIndex.ToString(), cbUS.SelectedValue.ToString(), Convert.ToInt32(txtCel.Text));
+                    jpk.Generuj(fName, txtOd.Text, txtDo.Text, cbData.SelectedIndex.ToString(), cbUS.SelectedValue.ToString(), cel);
                 }
                 else
                 {
                     ZaldeVel.Sprzedaz.JPKFA.cJPKFA_3 jpk = new ZaldeVel.Sprzedaz.JPKFA.cJPKFA_3();
-                    jpk.Generuj(fName, txtOd.Text, txtDo.Text, cbData.SelectedIndex.ToString(), cbUS.SelectedValue.ToString(), Convert.ToInt32(txtCel.Text));
+                    jpk.Generuj(fName, txtOd.Text, txtDo.Text, cbData.SelectedIndex.ToString(), cbUS.SelectedValue.ToString(), cel);
                 }
             }
             // Runs even after a cancelled dialog, so the chosen office is remembered either way.
