@@ -224,6 +224,11 @@ class fwJPK_FA_WPF : fWydrukWPF
 
         protected override void Drukuj(cWydrukTyp typ)
         {
+            if (cbUS.SelectedValue == null)
+            {
+                cFunkcje.OknoWiadomosciOstrzezenie("Urząd skarbowy nie został wybrany.");
+                return;
+            }
             string plik = "";
             var dlg = new System.Windows.Forms.SaveFileDialog
             {
