@@ -382,7 +382,7 @@ namespace ZaldeVel.Operacje.JPK
         /// </summary>
         protected override void Drukuj(cWydrukTyp typ)
         {
-            if (cbUS.SelectedValue.ToString() != "")
+            if (cbUS.SelectedValue != null && cbUS.SelectedValue.ToString() != "")
             {
                 var nazwa = "";
 
@@ -403,9 +403,10 @@ namespace ZaldeVel.Operacje.JPK
                 {
                     // Version "1" needs a year after 2019 and uses cJPK_V7M. Version "2" needs a
                     // year of 2022 or later and uses cJPK_V7M_2. Any other pairing skips
-                    // generation without a message. Convert.ToInt32 throws a FormatException when
-                    // txtRok holds non-numeric text.
-                    if (cbWersja.SelectedValue.ToString() == "1" && Convert.ToInt32(txtRok.Text) > 2019)
+                    // generation without a message. Non-numeric text in txtRok also skips
+                    // generation.
+                    int rok;
+                    if (cbWersja.SelectedValue.ToString() == "1" && int.TryParse(txtRok.Text, out rok) && rok > 2019)
                     {
                         var V7M = new cJPK_V7M();
                         V7M.Generuj(nazwa,
@@ -418,7 +419,7 @@ namespace ZaldeVel.Operacje.JPK
                             true,
                             Convert.ToInt32(cbCel.SelectedIndex) + 1);
                     }
-                    else if (cbWersja.SelectedValue.ToString() == "2" && Convert.ToInt32(txtRok.Text) >= 2022)
+                    else if (cbWersja.SelectedValue.ToString() == "2" && int.TryParse(txtRok.Text, out rok) && rok >= 2022)
                     {
                         var V7K = new cJPK_V7M_2();
 
