@@ -401,9 +401,14 @@ namespace ZaldeVel.Operacje.JPK
 				{
 					// Version "1" is generated only for years after 2019 and version "2" only from
 					// 2022 on. Any other pairing of version and year writes nothing and shows no
-					// message, even though a file name was chosen. Convert.ToInt32 throws
-					// FormatException if the year box holds non-numeric text.
-					if (cbWersja.SelectedValue.ToString() == "1" && Convert.ToInt32(txtRok.Text) > 2019)
+					// message, even though a file name was chosen. A year box that does not hold
+					// a whole number shows a warning and writes nothing.
+					int rok;
+					if (!int.TryParse(txtRok.Text, out rok))
+					{
+						cFunkcje.OknoWiadomosciOstrzezenie("Niepoprawny rok.");
+					}
+					else if (cbWersja.SelectedValue.ToString() == "1" && rok > 2019)
 					{
 						cJPK_V7M cJPK_V7M = new cJPK_V7M();
 						// Month and filing purpose are passed 1-based. For example, index 0 of
@@ -412,7 +417,7 @@ namespace ZaldeVel.Operacje.JPK
 						// window.
 						cJPK_V7M.Generuj(text, Convert.ToInt32(txtRok.Text), Convert.ToInt32(cbMiesiac.SelectedIndex) + 1, cbUS.SelectedValue.ToString(), cbZakupu.IsChecked.GetValueOrDefault(), cbParagon.IsChecked.GetValueOrDefault(), cbParagonKorekta.IsChecked.GetValueOrDefault(), false, Convert.ToInt32(cbCel.SelectedIndex) + 1);
 					}
-					else if (cbWersja.SelectedValue.ToString() == "2" && Convert.ToInt32(txtRok.Text) >= 2022)
+					else if (cbWersja.SelectedValue.ToString() == "2" && rok >= 2022)
 					{
 						cJPK_V7M_2 cJPK_V7M_ = new cJPK_V7M_2();
 						cJPK_V7M_.Generuj(text, Convert.ToInt32(txtRok.Text), Convert.ToInt32(cbMiesiac.SelectedIndex) + 1, cbUS.SelectedValue.ToString(), cbZakupu.IsChecked.GetValueOrDefault(), cbParagon.IsChecked.GetValueOrDefault(), cbParagonKorekta.IsChecked.GetValueOrDefault(), false, Convert.ToInt32(cbCel.SelectedIndex) + 1);
