@@ -305,10 +305,13 @@ namespace ZaldeVel.Operacje.JPK
             {
                 cJPK_VAT_3 vatPlik = new cJPK_VAT_3();
                 // The date basis is passed as the index in text form, "0" for issue date and "1"
-                // for delivery date. Convert.ToInt32 throws if the correction number is empty or
-                // not numeric.
-                vatPlik.Generuj(osb, txtOd.Text, txtDo.Text, cbZakupu.IsChecked.GetValueOrDefault(), cbParagon.IsChecked.GetValueOrDefault(),
-                    cbData.SelectedIndex.ToString(), Convert.ToInt32(txtCel.Text));
+                // for delivery date. The file is generated only if the correction number is a
+                // whole number.
+                if (int.TryParse(txtCel.Text, out var cel))
+                    vatPlik.Generuj(osb, txtOd.Text, txtDo.Text, cbZakupu.IsChecked.GetValueOrDefault(), cbParagon.IsChecked.GetValueOrDefault(),
+                        cbData.SelectedIndex.ToString(), cel);
+                else
+                    cFunkcje.OknoWiadomosciOstrzezenie("Cel złożenia musi być liczbą całkowitą (0, 1, 2, ...).");
             }
 
             // The office is saved whether or not the file was generated, including when the save
