@@ -128,6 +128,8 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         lblKsefCertDataWaznosci.Text = Uzytkownik.ksefCertDataWaznosci.ToShortDateString();
                         ksefCertDataWaznosci = Uzytkownik.ksefCertDataWaznosci.ToShortDateString();
                         ksefCert = Uzytkownik.KsefCert;
+                        ksefCertKey = Uzytkownik.KsefCertKey;
+                        ksefCertPass = Uzytkownik.KsefCertPass;
                         // If the certificate cannot be opened with the stored key and password,
                         // the failure is swallowed. The expiry date is still shown but the
                         // "Certyfikat dla" label stays blank.
@@ -147,6 +149,8 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         lblKsefCertOfflineDataWaznosci.Text = Uzytkownik.ksefCertOfflineDataWaznosci.ToShortDateString();
                         ksefCertOfflineDataWaznosci = Uzytkownik.ksefCertOfflineDataWaznosci.ToShortDateString();
                         ksefCertOffline = Uzytkownik.KsefCertOffline;
+                        ksefCertOfflineKey = Uzytkownik.KsefCertOfflineKey;
+                        ksefCertOfflinePass = Uzytkownik.KsefCertOfflinePass;
                         try
                         {
                             string nazwa = CreateFromEncryptedPem(Uzytkownik.KsefCertOffline, Uzytkownik.KsefCertOfflineKey, Uzytkownik.KsefCertOfflinePass).GetNameInfo(X509NameType.SimpleName, false);
@@ -1017,8 +1021,8 @@ namespace ZaldeVel.Operacje.Uzytkownik
                         if (!string.IsNullOrEmpty(ksefCertDataWaznosci))
                         {
                             // Certificate, key and password are written together. The key and
-                            // password fields are filled only by the file picker and a successful
-                            // PEM check, not by loading.
+                            // password fields are filled by loading, the file picker and a
+                            // successful PEM check.
                             Uzytkownik.KsefCert = ksefCert;
                             Uzytkownik.KsefCertKey = ksefCertKey;
                             Uzytkownik.KsefCertPass = ksefCertPass;
