@@ -413,15 +413,12 @@ namespace ZaldeVel.Operacje
                         }
                     }
                 }
+                res = true;
             }
             catch
             {
                 // If zipping fails partway, the incomplete zip is removed.
                 File.Delete(plik);
-            }
-            finally
-            {
-                res = true;
             }
 
 
@@ -429,17 +426,16 @@ namespace ZaldeVel.Operacje
             {
                 using (ZipArchive archive = ZipFile.OpenRead(plik))
                 {
-                    if (archive.GetEntry(Path.GetFileName(pliki[1])) is null)
+                    if (archive.GetEntry(Path.GetFileName(pliki[1]).Replace(u1, "")) is null)
                     {
-                        File.Delete(plik);
-                        mDanePodstawowe.mDB.OpenDB(0);
-                        throw (new System.ArgumentException("Archiwizacja się nie powiodła. Brak dostępu do pliku z bazą danych. \nZamknij inne kopie programów, które korzystają z tej bazy danych i spróbuj ponownie."));
+                        res = false;
                     }
 
                 }
             }
             catch
             {
+                res = false;
             }
 
 
@@ -665,11 +661,13 @@ namespace ZaldeVel.Operacje
                             {
                                 // The current database is copied to the archiwum folder before the
                                 // unzip overwrites it. If the copy fails, the restore stops here
-                                // with the database still closed.
+                                // and the database is opened again.
                                 File.Copy(SciezkaBazy + "\\" + PlikBazy() + ".mdb", mDanePodstawowe.SciezkaDoPlikow() + "/archiwum/" + PlikBazy() + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".mdb");
                             }
                             catch (Exception)
                             {
+                                mDanePodstawowe.mDB.OpenDB(0);
+                                mDanePodstawowe.czyWykonywanaArchiwizacja = false;
                                 cFunkcje.OknoWiadomosciBlad("Nie można przywrócić bazy z archiwum. \nSpróbuj jeszcze raz.");
                                 mDanePodstawowe._MDI.Cursor = FormsDouge.Cursors.Default;
                                 return;
@@ -683,6 +681,8 @@ namespace ZaldeVel.Operacje
                             }
                             catch (Exception ex)
                             {
+                                mDanePodstawowe.mDB.OpenDB(0);
+                                mDanePodstawowe.czyWykonywanaArchiwizacja = false;
                                 cFunkcje.OknoWiadomosciBlad(ex.Message + "\nNie można przywrócić bazy z archiwum. \nSpróbuj jeszcze raz.");
                                 mDanePodstawowe._MDI.Cursor = FormsDouge.Cursors.Default;
                                 return;
