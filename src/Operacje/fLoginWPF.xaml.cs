@@ -167,7 +167,11 @@ namespace ZaldeVel.Operacje
                     txtUzytkownik.Focus();
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                cFunkcje.OknoWiadomosciBlad(ex.Message);
+                txtPass.Focus();
+            }
         }
         #endregion
     }
