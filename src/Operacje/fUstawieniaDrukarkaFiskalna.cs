@@ -30,6 +30,12 @@ internal class fUstawieniaDrukarkaFiskalna : Form
     private void btZapisz_Click(object sender, EventArgs e)
     {
         btZapisz.Enabled = false;
+        if (!short.TryParse(txtOpoznienieKasyFiskalnej.Text, out short opoznienie))
+        {
+            cFunkcje.OknoWiadomosciBlad("Nieprawidłowe opóźnienie otwarcia szuflady.");
+            btZapisz.Enabled = true;
+            return;
+        }
         mDanePodstawowe.CzyPARDrukarkiFiskalnej = cbCzyPARDrukarkiFiskalnej.Checked;
         mDanePodstawowe.mParametry.Zapisz("CzyPARKasyFiskalnej", mDanePodstawowe.CzyPARDrukarkiFiskalnej);
         mDanePodstawowe.CzyFaktDrukarkiFiskalnej = cbCzyFaktDrukarkiFiskalnej.Checked;
@@ -40,10 +46,9 @@ internal class fUstawieniaDrukarkaFiskalna : Form
         mDanePodstawowe.mParametry.Zapisz("NrDokumentuKasyFiskalnej", mDanePodstawowe.NrDokumentuDrukarkiFiskalnej);
         mDanePodstawowe.SzufladaDrukarkiFiskalnej = cbSzufladaDrukarkiFiskalnej.Checked;
         mDanePodstawowe.mParametry.Zapisz("SzufladaKasyFiskalnej", mDanePodstawowe.SzufladaDrukarkiFiskalnej);
-        // Convert.ToInt16 throws on empty, non-numeric or out-of-range text (above 32767). When
-        // that happens, the settings written on the lines above are already stored and the ones
-        // below are not.
-        mDanePodstawowe.OpoznienieDrukarkiFiskalnej = Convert.ToInt16(txtOpoznienieKasyFiskalnej.Text);
+        // The delay text was parsed at the start, so empty, non-numeric or out-of-range text
+        // (above 32767) stops the save before any setting is stored.
+        mDanePodstawowe.OpoznienieDrukarkiFiskalnej = opoznienie;
         mDanePodstawowe.mParametry.Zapisz("OpoznienieKasyFiskalnej", mDanePodstawowe.OpoznienieDrukarkiFiskalnej);
         // SelectedValue is the ShortName code, such as "Elzab9" or "novitus1", not the text shown.
         // The empty first entry stores "", which the rest of the program treats as no printer.
