@@ -37,8 +37,8 @@ namespace ZaldeVel.Operacje
 		{
 			string strName = "";
 
-			// Any failure while loading is swallowed, leaving the fields partly filled and mTypDok
-			// possibly null. A later save would then throw.
+			// A failure while loading is reported and the save button is disabled until a load
+			// succeeds, so partly filled fields cannot be saved.
 			try
 			{
 				mTypDok = new cTypDok(id);
@@ -213,8 +213,13 @@ namespace ZaldeVel.Operacje
 				}
 
 				lblNazwa.Text = strName;
+				btZapisz.Enabled = true;
 			}
 			catch {
+				mTypDok = null;
+				m_id = 0;
+				btZapisz.Enabled = false;
+				cFunkcje.OknoWiadomosciInformacyjne("Nie udało się wczytać danych dokumentu");
 			}
 		}
 
@@ -239,12 +244,16 @@ namespace ZaldeVel.Operacje
 
 		private void btZapisz_Click(object sender, EventArgs e)
 		{
+			// An empty or non-numeric last number stops the save before the button is disabled.
+			if (!int.TryParse(txtNumer.Text, out int nr))
+			{
+				cFunkcje.OknoWiadomosciInformacyjne("Nieprawidłowy ostatni numer");
+				return;
+			}
 			// The button is disabled until Zapisz and the message box return, so a second click
 			// cannot save twice.
 			btZapisz.Enabled = false;
-			// Convert.ToInt32 throws on empty or non-numeric text, and the handler has no catch,
-			// so a cleared field stops the save with the button still disabled.
-			mTypDok.nr = Convert.ToInt32(txtNumer.Text);
+			mTypDok.nr = nr;
 			// When the pattern has none of #n, #N, #2N, #3N or #5N, "/#n" is appended, so a saved
 			// pattern always holds a number token. Example: "F/#R" is saved as "F/#R/#n".
 			if (txtFormula.Text.IndexOf("#n") < 0 & txtFormula.Text.IndexOf("#N") < 0 & txtFormula.Text.IndexOf("#2N") < 0 & txtFormula.Text.IndexOf("#3N") < 0 & txtFormula.Text.IndexOf("#5N") < 0)
