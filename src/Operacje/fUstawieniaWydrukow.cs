@@ -86,8 +86,28 @@ internal class fUstawieniaWydrukow : Form
   {
   }
 
+  private bool SzerokosciPoprawne()
+  {
+    foreach (string tekst in new string[] { this.txtLp.Text, this.txtWartosc.Text, this.txtPkwiu.Text, this.txtVat.Text, this.txtRabat.Text, this.txtJm.Text, this.txtIloscs.Text, this.txtData.Text, this.txtNip.Text })
+    {
+      if (!float.TryParse(tekst, out float _))
+        return false;
+    }
+    return true;
+  }
+
   private void btZapisz_Click(object sender, EventArgs e)
   {
+    if (!this.SzerokosciPoprawne())
+    {
+      cFunkcje.OknoWiadomosciInformacyjne("Podaj poprawne szerokości wszystkich pól");
+      return;
+    }
+    if (!int.TryParse(this.txtRozmiarCzcionki.Text, out int _))
+    {
+      cFunkcje.OknoWiadomosciInformacyjne("Podaj poprawny rozmiar czcionki");
+      return;
+    }
     // The button is disabled for the whole save and re-enabled just before the confirmation
     // message.
     this.btZapisz.Enabled = false;
@@ -108,7 +128,7 @@ internal class fUstawieniaWydrukow : Form
     mDanePodstawowe.WlaczWTymPLN = this.cbWlaczWtymPLN.Checked;
     mDanePodstawowe.WydrukParagonuImiennego = this.cbWydrukParagonuImiennego.Checked;
     // Convert.ToSingle parses with the current culture, so the decimal separator must match the
-    // one ToString produced on load. Empty text throws FormatException.
+    // one ToString produced on load. Text that does not parse was refused above.
     mDanePodstawowe.szLp = Convert.ToSingle(this.txtLp.Text);
     mDanePodstawowe.szWartosc = Convert.ToSingle(this.txtWartosc.Text);
     mDanePodstawowe.szPkwiu = Convert.ToSingle(this.txtPkwiu.Text);
