@@ -31,9 +31,10 @@ namespace ZaldeVel.Operacje
 
 		private void Window_PreviewKeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.Key == Key.Enter)
+			if (e.Key == Key.Enter && !btAnuluj.IsFocused)
 			{
-				Close();
+				e.Handled = true;
+				btOk_Click(sender, e);
 			}
 		}
 
