@@ -344,7 +344,7 @@ namespace ZaldeVel.Operacje
                     {
                     }
 
-                    if (nowaWersjaNaObecnej < obecnaWersjaNaNowej)
+                    if (PorownajWersje(Application.ProductVersion, wersja.wersja) < 0)
                     {
                         lblNowaWesja.Text = wersja.wersja;
                         txtOpis.Text = wersja.opis;
@@ -360,6 +360,19 @@ namespace ZaldeVel.Operacje
             catch
             {
             }
+        }
+
+        private static int PorownajWersje(string a, string b)
+        {
+            string[] x = a.Split('.');
+            string[] y = b.Split('.');
+            for (int i = 0; i < Math.Max(x.Length, y.Length); i++)
+            {
+                int.TryParse(i < x.Length ? x[i] : "0", out int vx);
+                int.TryParse(i < y.Length ? y[i] : "0", out int vy);
+                if (vx != vy) return vx.CompareTo(vy);
+            }
+            return 0;
         }
 
         internal async Task<Class.Wersja?> OdczytajWersjeZWWWAsync(bool SprawdzanieNoweWersji = true)
