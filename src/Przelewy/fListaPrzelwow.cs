@@ -331,11 +331,11 @@ namespace ZaldeVel.Przelewy
                 // typ is an int, so only digits reach the SQL text. The MySQL branch uses if(),
                 // the other dialect iif() with a bracketed column. przelew=0 shows as 'Przelew'
                 // and any other value as 'Wpłata'. Rows come back sorted by data.
-                ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,data,kwota,nazwa,rachunek,if(przelew=0,'Przelew','Wpłata') as przelew2,tytulem,symbol,okres,identyfikator,nr,(rok & nr)  as deklaracja from przelew where typ=" + typ.ToString() + " order by data", 0);
+                ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,data,kwota,nazwa,rachunek,if(przelew=0,'Przelew','Wpłata') as przelew2,tytulem,symbol,okres,identyfikator,nr,concat(rok,nr)  as deklaracja from przelew where typ=" + typ.ToString() + " order by data", 0);
             }
             else
             {
-                // Same query as the MySQL branch, with iif([przelew]...) in place of if(). Keep
+                // Same query as the MySQL branch, with iif([przelew]...) in place of if() and & in place of concat(). Keep
                 // the column list and aliases identical, because the grid columns bind to them by
                 // DataPropertyName.
                 ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,data,kwota,nazwa,rachunek,iif([przelew]=0,'Przelew','Wpłata') as przelew2,tytulem,symbol,okres,identyfikator,nr,(rok & nr)  as deklaracja from przelew where typ=" + typ.ToString() + " order by data", 0);
@@ -376,9 +376,9 @@ namespace ZaldeVel.Przelewy
                         Grid.Rows[0].Selected = false;
                         Grid.Rows[i].Selected = true;
                         // Setting CurrentCell is what moves CurrentRow, which edit, delete and
-                        // print all read. colNazwa is hidden for typ other than 1 and 2, so there
-                        // this assignment throws.
-                        Grid.CurrentCell = Grid.Rows[i].Cells["colNazwa"];
+                        // print all read. colData is visible for every typ, so it can hold the
+                        // current cell.
+                        Grid.CurrentCell = Grid.Rows[i].Cells["colData"];
                         Grid.FirstDisplayedScrollingRowIndex = i;
                         break;
                     }
@@ -660,7 +660,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelew.ShowDialog(this);
                         }
                     }
-                    if (mPrzelew.Zapisane)
+                    if (mPrzelew != null && mPrzelew.Zapisane)
                     {
                         NoweDane();
                     }
@@ -713,7 +713,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelewUrzad.ShowDialog(this);
                         }
                     }
-                    if (mPrzelewUrzad.Zapisane)
+                    if (mPrzelewUrzad != null && mPrzelewUrzad.Zapisane)
                     {
                         NoweDane();
                     }
@@ -766,7 +766,7 @@ namespace ZaldeVel.Przelewy
                             mPrzelewZUS.ShowDialog(this);
                         }
                     }
-                    if (mPrzelewZUS.Zapisane)
+                    if (mPrzelewZUS != null && mPrzelewZUS.Zapisane)
                     {
                         NoweDane();
                     }
