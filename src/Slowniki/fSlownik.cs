@@ -3,6 +3,7 @@ using System.ComponentModel;
 using ZaldeVel.Class;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZaldeVel.Slowniki
@@ -289,7 +290,7 @@ namespace ZaldeVel.Slowniki
 						{
 							// Round-trip through a "0.000" string rounds to three decimals, e.g.
 							// 0.2349 becomes 0.235; unparsable input falls back to 0.
-							s.wartosc = Convert.ToDecimal(Convert.ToDecimal(txtWartosc.Text).ToString("0.000"));
+							s.wartosc = Convert.ToDecimal(Convert.ToDecimal(txtWartosc.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)).ToString("0.000"));
 						}
 						catch
 						{
@@ -317,7 +318,7 @@ namespace ZaldeVel.Slowniki
 					{
 						try
 						{
-							s.wartosc = Convert.ToDecimal(Convert.ToDecimal(txtWartosc.Text).ToString("0.000"));
+							s.wartosc = Convert.ToDecimal(Convert.ToDecimal(txtWartosc.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)).ToString("0.000"));
 						}
 						catch
 						{
@@ -372,7 +373,7 @@ namespace ZaldeVel.Slowniki
 			}
 			else
 			{
-				btUsun.Enabled = true;
+				btUsun.Enabled = Grid.CurrentRow == null || Convert.ToInt32(Grid.Rows[Grid.CurrentRow.Index].Cells["colCzyusunac"].Value) != 1;
 				Grid.Enabled = true;
 				txtWartosc.Enabled = false;
 				txtNazwa.Enabled = false;
