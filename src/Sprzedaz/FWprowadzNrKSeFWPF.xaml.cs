@@ -12,7 +12,7 @@ namespace ZaldeVel.Sprzedaz {
     internal partial class fWprowadzNrKSeFWPF : Window {
         private int iddok;
         /// <summary>
-        /// The pattern has no ^ or $ anchors, so IsMatch accepts any text that merely contains a
+        /// The pattern has no ^ or $ anchors; the check wraps it so the whole text must be one
         /// matching number. Shape: a 10-digit id (first digit not 0, second and third digits not
         /// both 0), "M" plus 9 digits, or 3 capitals plus 7 digits; then "-", a yyyyMMdd date with
         /// year 2020–9999, "-", 6 hex, optional "-", 6 hex, "-", 2 hex.
@@ -64,7 +64,7 @@ namespace ZaldeVel.Sprzedaz {
         }
 
         private void SprawdzNrKSeF() {
-            if (!Regex.IsMatch(this.txtNrKSeF.Text, pattern)) {
+            if (!Regex.IsMatch(this.txtNrKSeF.Text, @"\A(?:" + pattern + @")\z")) {
                 this.lblError.Text = "Numer identyfikujący fakturę w Krajowym Systemie e-Faktur (KSeF) jest niepoprawny.";
             } else {
                 this.lblError.Text = "";
