@@ -571,10 +571,10 @@ namespace ZaldeVel.Sprzedaz.JPKFA
 
                             }
 
-                            // P_18 and P_19 are reassigned on every VAT row, so they reflect only
-                            // the last row read. For example, a "zw" row followed by a 23% row
-                            // gives P_19 false.
-                            if (Vat.vatStawka.ToLower() == "oo" || Vat.vatStawka.ToLower() == "nieop." || Vat.vatStawka.ToLower() == "nieop")
+                            // P_18 and P_19 become true when any VAT row has the matching rate,
+                            // and stay true for later rows. For example, a "zw" row followed by
+                            // a 23% row gives P_19 true.
+                            if (Podatki0203 == "true" || Vat.vatStawka.ToLower() == "oo" || Vat.vatStawka.ToLower() == "nieop." || Vat.vatStawka.ToLower() == "nieop")
                             {
                                 Podatki0203 = "true";
                             }
@@ -583,7 +583,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 Podatki0203 = "false";
                             }
 
-                            if (Vat.vatStawka.ToLower() == "zw")
+                            if (Podatki0204 == "true" || Vat.vatStawka.ToLower() == "zw")
                             {
                                 Podatki0204 = "true";
                             }
@@ -818,7 +818,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 // becomes "23", and "np", "oo" and "nieop" become "0". The
                                 // replacements run in order, so "nieop." is handled before
                                 // "nieop".
-                                FakturaWiersz.Add(@"<tns:P_12>" + pozOrg.vatStawka.Replace("%", "").Replace("oo", "0").Replace("OO", "0").Replace("nieop.", "0").Replace("nieop", "0").Replace("np", "0").Replace("NP", "0") + @"</tns:P_12>");
+                                FakturaWiersz.Add(@"<tns:P_12>" + pozOrg.vatStawka.Replace("%", "").Replace("oo", "0").Replace("OO", "0").Replace("nieop.", "0").Replace("nieop", "0").Replace("np.", "0").Replace("NP.", "0").Replace("np", "0").Replace("NP", "0") + @"</tns:P_12>");
                             }
                             else
                             {
