@@ -553,14 +553,14 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 }
                             }
 
-                            // P_18 and P_19 are overwritten on every VAT row, so the flag written
-                            // out comes from the last VAT row only. For example, rows "oo" then
-                            // "23" give P_18 = false.
+                            // P_18 and P_19 become true once any VAT row of the invoice matches,
+                            // and later rows do not clear them. For example, rows "oo" then
+                            // "23" give P_18 = true.
                             if ((vat.vatStawka.ToLower() == "oo") || (vat.vatStawka.ToLower() == "nieop.") || (vat.vatStawka.ToLower() == "nieop"))
                             {
                                 P_18 = "true";
                             }
-                            else
+                            else if (P_18 != "true")
                             {
                                 P_18 = "false";
                             }
@@ -570,7 +570,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                             {
                                 P_19 = "true";
                             }
-                            else
+                            else if (P_19 != "true")
                             {
                                 P_19 = "false";
                             }
