@@ -521,9 +521,10 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                             }
 
 
-                            // The oo and zw flags are overwritten by every breakdown row, so the
-                            // last row decides P_18 and P_19.
-                            if (fa.vatStawka.ToLower() == "oo" ||
+                            // The oo and zw flags become true once any breakdown row has the
+                            // matching rate, and stay true for the rest of the document.
+                            if (oo == "true" ||
+                                fa.vatStawka.ToLower() == "oo" ||
                                 fa.vatStawka.ToLower() == "nieop." ||
                                 fa.vatStawka.ToLower() == "nieop")
                             {
@@ -534,7 +535,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 oo = "false";
                             }
 
-                            if (fa.vatStawka.ToLower() == "zw")
+                            if (zw == "true" || fa.vatStawka.ToLower() == "zw")
                             {
                                 zw = "true";
                             }
@@ -730,7 +731,14 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 {
                                     zam.Add("<tns:P_11NettoZ>" + decimal.Round(pel.netto_waluta, 2).ToString().Replace(",", ".") + "</tns:P_11NettoZ>");
                                 }
-                                zam.Add("<tns:P_11VatZ>" + decimal.Round((pel.brutto - pel.netto), 2).ToString().Replace(",", ".") + "</tns:P_11VatZ>");
+                                if (dk.waluta == "" || dk.waluta == "PLN")
+                                {
+                                    zam.Add("<tns:P_11VatZ>" + decimal.Round((pel.brutto - pel.netto), 2).ToString().Replace(",", ".") + "</tns:P_11VatZ>");
+                                }
+                                else
+                                {
+                                    zam.Add("<tns:P_11VatZ>" + decimal.Round((pel.brutto_waluta - pel.netto_waluta), 2).ToString().Replace(",", ".") + "</tns:P_11VatZ>");
+                                }
                                 // The rate text is normalised: "%" is removed, "OO"/"NP" are
                                 // lowercased, and "nieop."/"nieop" become "np". For example, "23%"
                                 // becomes "23". "nieop." is replaced before "nieop" so the dot
