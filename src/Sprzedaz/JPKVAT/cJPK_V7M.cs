@@ -325,16 +325,16 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
 
                         if ((doc.nipPrefixUE!="")&&(doc.nipPrefixUE!="PL") )
                         {
-                            // This element and the one below are written without the tns: prefix,
-                            // unlike the rest of the row.
-                            listaPlik.Add("<KodKrajuNadaniaTIN>" + doc.nipPrefixUE.Replace(" ", "").Replace("-", "")+ "</KodKrajuNadaniaTIN>");
+                            // This element and the one below carry the tns: prefix, like the rest
+                            // of the row.
+                            listaPlik.Add("<tns:KodKrajuNadaniaTIN>" + doc.nipPrefixUE.Replace(" ", "").Replace("-", "")+ "</tns:KodKrajuNadaniaTIN>");
                             kodKrajuDodany = true;
 
                         }
                     }
                     if ((!kodKrajuDodany) && (krajPowodUL != "PL")&&(krajPowodUL != ""))
                     {
-                        listaPlik.Add("<KodKrajuNadaniaTIN>" + krajPowodUL+"</KodKrajuNadaniaTIN>");
+                        listaPlik.Add("<tns:KodKrajuNadaniaTIN>" + krajPowodUL+"</tns:KodKrajuNadaniaTIN>");
                     }
                   
 
@@ -602,7 +602,7 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
                                     && (zapytanie.wartoscTekstowa("kraj").ToLower() != "polska") 
                                     &&(zapytanie.wartoscTekstowa("kraj").ToLower() != "pl"))))
                                 {
-                                    IZestawRekordowService zapytanien = new ZestawRekordowService("SELECT netto,rodzaj FROM" +
+                                    IZestawRekordowService zapytanien = new ZestawRekordowService("SELECT netto,rodzaj,korekta FROM" +
                                     " (dane inner join towar on dane.idtow=towar.id) where " +
                                    " nrdok=" + zapytanie.wartoscCalkowita("id").ToString() + " and dane.vat='" + vat.vatStawka.Replace("'", "''") + "'");
 
