@@ -170,11 +170,9 @@ namespace ZaldeVel.Sprzedaz
                 case "Elzab10":
                 case "Elzab11":
                     return Elzab.NrKasy();
-                // For termal1 the result of NrKasy is thrown away, so this method returns null for
-                // that printer.
+                // For termal1 the result of NrKasy is passed back like for the other printers.
                 case "termal1":
-                    Thermal.NrKasy();
-                    break;
+                    return Thermal.NrKasy();
                 case "poznet1":
                 case "posnet1":
                 case "posnet2":
@@ -192,7 +190,7 @@ namespace ZaldeVel.Sprzedaz
                 case "novitus7":
                     return NovitusNew.NrKasy();
             }
-            // Returns null both for an unknown type and for termal1.
+            // Returns null for an unknown type.
             return null;
         }
 
