@@ -386,7 +386,7 @@ namespace ZaldeVel.Sprzedaz
                 {
                     // Convert.ToInt16 throws on a value outside the short range or non-numeric
                     // text; the exception is caught and the error path runs with result 0.
-                    result = CommunicationInit(Convert.ToInt16(mDanePodstawowe.PortDrukarkiFiskalnej), Convert.ToInt16(mDanePodstawowe.SzybkoscDrukarkiFiskalnej), Timeout);
+                    result = CommunicationInit(Convert.ToInt16(mDanePodstawowe.PortDrukarkiFiskalnej), Convert.ToInt32(mDanePodstawowe.SzybkoscDrukarkiFiskalnej), Timeout);
                 }
                 else
                 {
@@ -628,6 +628,9 @@ namespace ZaldeVel.Sprzedaz
                                         oDokumentPoz.nastepnyRekord();
                                     }
 
+                                    if (result != 0)
+                                    { ReceiptCancel(); }
+
                                     if (result == 0)
                                     {
                                         // The drawer is opened only when the setting is on, before
@@ -657,11 +660,11 @@ namespace ZaldeVel.Sprzedaz
                                                     {
                                                         // The processor value from NrKasy is stored as the
                                                         // register identifier; NrKasy returns null on
-                                                        // failure, and indexing it would then throw.
+                                                        // failure, and an empty identifier is stored then.
                                                         string[] Kasa = this.NrKasy();
                                                         this.Zamkniecie();
 
-                                                        oDokument.PoprawFiskalizacje(oDokument.id, Number, Number1, Kasa[0]);
+                                                        oDokument.PoprawFiskalizacje(oDokument.id, Number, Number1, Kasa != null ? Kasa[0] : "");
                                                         // On success the system receipt number is returned
                                                         // as text; every failure path returns an empty
                                                         // string.

@@ -69,6 +69,7 @@ int ReceiptEnd(int rabat)
     numerDobowy++;
     return 0;
 }
+int ReceiptCancel(void) { if (!paragon) return 1; paragon = 0; return 0; }
 int OpenDrawer(int numer) { return polaczony ? 0 : 1; }
 int ReceiptNumber(int *numer) { *numer = ostatni_numer(); return 0; }
 int DailyReportNumber(int *numer) { *numer = numerDobowy; return 0; }
