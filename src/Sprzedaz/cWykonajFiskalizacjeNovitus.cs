@@ -36,18 +36,17 @@ namespace ZaldeVel.Sprzedaz
 				{
 				OICFPCashierReport cashier = trans.CreateCashierReport();
 				poz[0] = cashier.CashDesk;
-				// Both values are written to index 0, so index 1 stays null.
-				poz[0] = cashier.Cashier;
+				// The cash desk is written to index 0 and the cashier to index 1.
+				poz[1] = cashier.Cashier;
 
 				}
 			catch
 				{
-				return poz;
+				cFunkcje.OknoWiadomosciBlad(trans.LastErrorMessage);
+				return null;
 				}
-			// This is reached only after a successful read, which then shows the last error and
-			// returns null; the filled array is returned only from the catch.
-			cFunkcje.OknoWiadomosciBlad(trans.LastErrorMessage);
-			return null;
+			// This is reached only after a successful read and returns the filled array.
+			return poz;
 			}
 		public void RaportDzienny()
 			{
@@ -354,12 +353,11 @@ namespace ZaldeVel.Sprzedaz
 							wynik = trans.CloseReceiptEx2(rp);
 							if (mDanePodstawowe.SzufladaDrukarkiFiskalnej)
 							{
-								wynik = trans.OpenDrawer(0);
+								trans.OpenDrawer(0);
 							}
 						}
-						// The receipt number is read and stored only after the receipt closes and
-						// the drawer opens; a failed drawer open skips saving it, though the
-						// receipt was printed.
+						// The receipt number is read and stored only after the receipt closes;
+						// the drawer result does not affect it.
 						if (wynik == true)
 						{
 							int rc;
