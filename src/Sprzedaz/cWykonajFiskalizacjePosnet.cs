@@ -534,8 +534,8 @@ namespace ZaldeVel.Sprzedaz
                         if (string.IsNullOrEmpty(komunikat) && !string.IsNullOrEmpty(result))
                         {
                             // The receipt number is the first comma-separated field of the
-                            // end-receipt response. If it does not parse as an integer, the method
-                            // falls through and returns "" without cancelling.
+                            // end-receipt response. If it does not parse as an integer, an error
+                            // is reported and the method returns "".
                             var odpowiedz = result.Split(',');
                             if (odpowiedz.Length > 0 && int.TryParse(odpowiedz[0], out int nrFiskalny))
                             {
@@ -548,6 +548,11 @@ namespace ZaldeVel.Sprzedaz
                                 Zamkniecie();
                                 return nrFiskalny.ToString();
                             }
+                        }
+
+                        if (string.IsNullOrEmpty(komunikat))
+                        {
+                            komunikat = "Nie odczytano numeru paragonu fiskalnego";
                         }
                     }
 
