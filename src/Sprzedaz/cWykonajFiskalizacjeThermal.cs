@@ -348,17 +348,17 @@ namespace ZaldeVel.Sprzedaz
                                 summary.SystemNumber = dok.nazwa.Replace("\r", "").Replace("\n", "").Replace("\t", "");
                             }
 
-                            // This result decides success unless the drawer opens afterwards. A
-                            // failed OpenDrawer turns a printed receipt into the failure path.
+                            // This result decides success. The drawer opens only after a
+                            // successful close, and its result does not change the outcome.
                             fiskalizacja = trans.CloseReceiptEx2(summary);
                             if ((!fiskalizacja) && (trans.LastNativeError != 0))
                             {
                                 komunikat = komunikat + trans.LastNativeErrorMessage;
                             }
 
-                            if (mDanePodstawowe.SzufladaDrukarkiFiskalnej)
+                            if (fiskalizacja && mDanePodstawowe.SzufladaDrukarkiFiskalnej)
                             {
-                                fiskalizacja = trans.OpenDrawer(0);
+                                trans.OpenDrawer(0);
                             }
                         }
                         if (fiskalizacja == true)
