@@ -46,16 +46,19 @@ internal class fDodajRabatCalosciowy : Form
 
     private void btZatwierdz_Click(object sender, EventArgs e)
     {
-        // Set before parsing, so an unparsable entry still confirms, with a zero discount.
-        _ok = true;
+        // Set only after a successful parse, so an unparsable entry does not confirm.
+        _ok = false;
         try
         {
             // Parses using the current culture; no range check is applied.
             _procent = Convert.ToDecimal(txtRabat.Text);
+            _ok = true;
         }
         catch
         {
             _procent = 0m;
+            txtRabat.Focus();
+            return;
         }
         Close();
     }
