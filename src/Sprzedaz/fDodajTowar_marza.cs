@@ -973,12 +973,12 @@ namespace ZaldeVel.Sprzedaz
 						// The discount is the percentage below the list price, rounded to four
 						// places with trailing zeros removed. A list price of 100 and a sale price
 						// of 90 give 10.
-						Rabat = Convert.ToDecimal(myMath.UsuwanieZerZKonca(Math.Round((1 - mSprzedaz / mCena) * 100, 4)).ToString());
+						Rabat = mCena == 0 ? 0 : Convert.ToDecimal(myMath.UsuwanieZerZKonca(Math.Round((1 - mSprzedaz / mCena) * 100, 4)).ToString());
 
 					}
 					else
 					{
-						Rabat = Convert.ToDecimal(myMath.UsuwanieZerZKonca(Math.Round((1 - mSprzedazb / mCenab) * 100, 4)).ToString());
+						Rabat = mCenab == 0 ? 0 : Convert.ToDecimal(myMath.UsuwanieZerZKonca(Math.Round((1 - mSprzedazb / mCenab) * 100, 4)).ToString());
 					}
 					txtRabat.Text = Rabat.ToString();
 					break;
