@@ -1118,14 +1118,13 @@ internal class fDodajTowar_waluta : Form
 			{
 				// Discount is derived back from the typed sale price: (1 - sale/list) * 100,
 				// rounded to 4 places with trailing zeros stripped. Example: list 12.50, sale
-				// 10.00 gives 20. A zero list price divides by zero here; the exception is not
-				// caught in this method.
-				num3 = myMath.UsuwanieZerZKonca(decimal.Round((1m - mSprzedaz / mCena) * 100m, 4));
+				// 10.00 gives 20. A zero list price gives a discount of 0.
+				num3 = ((mCena != 0m) ? myMath.UsuwanieZerZKonca(decimal.Round((1m - mSprzedaz / mCena) * 100m, 4)) : 0m);
 				Rabat = Convert.ToDecimal(num3.ToString());
 			}
 			else
 			{
-				num3 = myMath.UsuwanieZerZKonca(decimal.Round((1m - mSprzedazb / mCenab) * 100m, 4));
+				num3 = ((mCenab != 0m) ? myMath.UsuwanieZerZKonca(decimal.Round((1m - mSprzedazb / mCenab) * 100m, 4)) : 0m);
 				Rabat = Convert.ToDecimal(num3.ToString());
 			}
 			num3 = Rabat;
