@@ -227,16 +227,16 @@ namespace ZaldeVel.Sprzedaz
                 }
                 else
                 {
-                    // With no exchange rate entered, focus moves to the rate box and the dialog
-                    // never opens. Text that is present but not a number makes Convert.ToDecimal
-                    // throw.
-                    if (txtKurs.Text == "")
+                    // With no exchange rate entered, or text that is not a number, focus moves to
+                    // the rate box and the dialog never opens.
+                    decimal kurs;
+                    if (txtKurs.Text == "" || !decimal.TryParse(txtKurs.Text, out kurs))
                     {
                         txtKurs.Focus();
                         return;
                     }
                     fDodajTowar_waluta f = new fDodajTowar_waluta();
-                    f.Kurs = Convert.ToDecimal(txtKurs.Text);
+                    f.Kurs = kurs;
                     f.Waluta = cbWaluta.Text;
                     if (this.lDokDostawcy.Visible == false)
                     {
