@@ -489,7 +489,7 @@ namespace ZaldeVel.Sprzedaz
                     if (mCzyWalutowy)
                     {
                         _dokHand.wartosc = Convert.ToDecimal(txtNetto.Text.Replace(" zł", "").Replace(" " + cbWaluta.Text, "")) * Convert.ToDecimal(txtKurs.Text);
-                        _brutto = Convert.ToDecimal(txtBrutto.Text.Replace(" " + cbWaluta.Text, "")) * Convert.ToDecimal(txtKurs.Text);
+                        _brutto = Convert.ToDecimal(txtBrutto.Text.Replace(" " + cbWaluta.Text, ""));
                     }
                     else
                     {
