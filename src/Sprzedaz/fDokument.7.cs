@@ -478,18 +478,18 @@ namespace ZaldeVel.Sprzedaz
         case 1:
           // The trailing '*' makes this a prefix match, so every returned value starts with the
           // typed text.
-          sqlZapytanie = "select id,indeks,nazwa,nip from klienci  WHERE indeks like '" + cFunkcje.KonwersjaDoSql(txtKod.Text) + "*' order by indeks ; ";
+          sqlZapytanie = "select id,indeks,nazwa,nip,Osoba from klienci  WHERE indeks like '" + cFunkcje.KonwersjaDoSql(txtKod.Text) + "*' order by indeks ; ";
           wartosc = txtKod.Text;
           txtObecny = txtKod;
           break;
         case 2:
 
-          sqlZapytanie = "select id,indeks,nazwa,nip from klienci where nazwa like '" + cFunkcje.KonwersjaDoSql(txtNazwa.Text) + "*' order by nazwa;";
+          sqlZapytanie = "select id,indeks,nazwa,nip,Osoba from klienci where nazwa like '" + cFunkcje.KonwersjaDoSql(txtNazwa.Text) + "*' order by nazwa;";
           wartosc = txtNazwa.Text;
           txtObecny = txtNazwa;
           break;
         case 0: //nip
-          sqlZapytanie = "select id,indeks,nazwa,nip from klienci where nip like'" + cFunkcje.KonwersjaDoSql(txtNip.Text) + "*' order by nip;";
+          sqlZapytanie = "select id,indeks,nazwa,nip,Osoba from klienci where nip like'" + cFunkcje.KonwersjaDoSql(txtNip.Text) + "*' order by nip;";
           wartosc = txtNip.Text;
           txtObecny = txtNip;
           break;
