@@ -92,15 +92,6 @@ namespace ZaldeVel.Sprzedaz
 
         }
         /// <summary>
-        /// Zapisuje pozycje formy przed jej zamknieciem
-        /// </summary>
-        ~fDokument()
-        {
-            ObslugaFormy Plik = new ObslugaFormy(this, nazwaFormy);
-            Plik.ZapiszPozycji();
-
-        }
-        /// <summary>
         /// Niszczy formę
         /// </summary>
         /// <param name="disposing"></param>
