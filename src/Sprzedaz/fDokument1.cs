@@ -775,9 +775,11 @@ namespace ZaldeVel.Sprzedaz
 
 			cDok mDok =new cDok();
 
+			if (m_Id > 0)
+				mDok.CzyJestDokumentPoId(m_Id);
+
 			if (Typ == 0 && m_Id > 0)
 			{
-				mDok.CzyJestDokumentPoId(m_Id);
 				typ_Dok = new cTypDok(mDok.typ);
 			}
 			else
