@@ -264,7 +264,7 @@ namespace ZaldeVel.Sprzedaz
             }
             else
             {
-                _nettoczybrutto.Enabled = true;
+                _nettoczybrutto.Enabled = !mCzyMarza && typ_Dok.Skrot != "PAR" && typ_Dok.Skrot != "KPA";
                 Grid.Columns["colWartosc"].Visible = true;
                 Grid.Columns["colCena"].Visible = true;
                 // With gross pricing (index 1) the net sale-price column is hidden.
