@@ -54,8 +54,8 @@ namespace ZaldeVel.Sprzedaz
 
 		/// <summary>
 		/// Fills the grid from the service when czyKursNBP is set and it returns rows, otherwise
-		/// from distinct rates on stored documents. Any exception is swallowed, leaving the table
-		/// empty or partly filled.
+		/// from distinct rates on stored documents. A failed service request or row also switches to
+		/// stored documents; any other exception is swallowed, leaving the table empty or partly filled.
 		/// </summary>
 		public void Wczytaj()
 		{
@@ -97,13 +97,20 @@ namespace ZaldeVel.Sprzedaz
 			{
                 if (mDanePodstawowe.czyKursNBP)
                 {
-                    using (WebClient wc = new WebClient())
+                    try
                     {
-                        var json = wc.DownloadString(url);
-                        if (json != "")
+                        using (WebClient wc = new WebClient())
                         {
-                            mListaKursow = JsonConvert.DeserializeObject<List<Kurs>>(json);
+                            var json = wc.DownloadString(url);
+                            if (json != "")
+                            {
+                                mListaKursow = JsonConvert.DeserializeObject<List<Kurs>>(json) ?? new List<Kurs>();
+                            }
                         }
+                    }
+                    catch
+                    {
+                        mListaKursow = new List<Kurs>();
                     }
                 }
                 else
@@ -111,23 +118,31 @@ namespace ZaldeVel.Sprzedaz
                     mListaKursow = new List<Kurs>();
                 }
                 DataRow ds_row = null;
-                // An empty list, from a disabled service or an empty response, switches to the
-                // database fallback.
+                // An empty list, from a disabled service or an empty or failed response, switches to
+                // the database fallback.
                 if (mListaKursow.Count > 0)
                 {
-                    foreach (var listaKursow in mListaKursow)
+                    try
                     {
-                        // Entries without an average rate are skipped.
-                        if (listaKursow.kurs_sredni != "")
+                        foreach (var listaKursow in mListaKursow)
                         {
-                            ds_row = ds_dane.NewRow();
-                            ds_row["data"] = listaKursow.data_publikacji.ToString();
-                            ds_row["kurs"] = (Convert.ToDouble(listaKursow.kurs_sredni.Replace(",", mDanePodstawowe.Przecinek)) / Convert.ToDouble(listaKursow.przelicznik)).ToString();
-                            ds_dane.Rows.Add(ds_row);
+                            // Entries without an average rate are skipped.
+                            if (listaKursow.kurs_sredni != "")
+                            {
+                                ds_row = ds_dane.NewRow();
+                                ds_row["data"] = listaKursow.data_publikacji.ToString();
+                                ds_row["kurs"] = (Convert.ToDouble(listaKursow.kurs_sredni.Replace(",", mDanePodstawowe.Przecinek)) / Convert.ToDouble(listaKursow.przelicznik)).ToString();
+                                ds_dane.Rows.Add(ds_row);
+                            }
                         }
                     }
+                    catch
+                    {
+                        ds_dane.Rows.Clear();
+                        mListaKursow = new List<Kurs>();
+                    }
                 }
-                else
+                if (mListaKursow.Count == 0)
 				{
 					IZestawRekordowService z;
                     // Quotes are doubled before the code is placed in the SQL text; the MySQL
