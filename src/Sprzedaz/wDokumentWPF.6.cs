@@ -52,13 +52,13 @@ namespace ZaldeVel.Sprzedaz
                             // The export is taken from the second preview control, not the one
                             // used for printing and email.
                             PreviewControl2.Report.Export(excelExport1, SaveFileDialog.FileName);
-                            // If the export throws, the catch below swallows it and the wait
-                            // cursor is not reset.
+                            // If the export throws, the catch below resets the wait cursor and
+                            // shows the error.
                             mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default;
                         }
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default; cFunkcje.OknoWiadomosciBlad(ex.Message); }
                 }
             }
             // The base handler always runs, whether or not a copy was saved.
@@ -94,8 +94,8 @@ namespace ZaldeVel.Sprzedaz
                             mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default;
                         }
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default; cFunkcje.OknoWiadomosciBlad(ex.Message); }
                 }
             }
             base.btnHtml_Click(sender, e);
@@ -175,8 +175,8 @@ namespace ZaldeVel.Sprzedaz
                             mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default;
                         }
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    { mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default; cFunkcje.OknoWiadomosciBlad(ex.Message); }
                 }
             }
             base.btnWord_Click(sender, e);
@@ -244,10 +244,9 @@ namespace ZaldeVel.Sprzedaz
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { cFunkcje.OknoWiadomosciBlad(ex.Message); return; }
 
-                    // The mail is sent even if the PDF export failed, because the export error is
-                    // swallowed above.
+                    // The mail is sent only when the PDF export above succeeded.
                     SendMailOneAttachment(nazwaPliku, m_nazwaPliku + ".pdf");
                 }
             }
