@@ -40,17 +40,23 @@ public class TextBoxWartoscBezMinus : TextBoxPlaceholder
         if (char.IsDigit(chr, 0))
             return;
 
-        // A dot is let through where the separator is not a dot, so such text may fail to parse
-        // and become 0 on leave.
+        // A dot is taken as the decimal separator where the separator is not a dot.
         if ((System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator != ".") &&
         (chr == "."))
         {
+            if (this.Text.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) == -1)
+                e.KeyChar = Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            else
+                e.Handled = true;
             return;
         }
 
         //negatywne
         if (this.SelectionStart == 0 && chr.Equals(info.NegativeSign))
+        {
+            e.Handled = true;
             return;
+        }
 
         //decymalne
         if (this.Text.IndexOf(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) == -1
