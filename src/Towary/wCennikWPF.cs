@@ -184,6 +184,10 @@ namespace ZaldeVel.Towary
                     ZapiszUstawienieDruku();
                     string str = "wydrukWCennik";
                     Report1.LoadFromString(Zasoby.Szablon(str));
+                    double ZPX = (1 / 3.78);
+                    Report1.SetParameterValue("sWartosc", (mDanePodstawowe.szWartosc / ZPX));
+                    Report1.SetParameterValue("sLp", (mDanePodstawowe.szLp / ZPX));
+                    Report1.SetParameterValue("sJm", (mDanePodstawowe.szJm / ZPX));
                     Drukuj(cWydrukTyp.TYP_PODGLAD);
                 }
                 catch (Exception)
