@@ -200,7 +200,7 @@ namespace ZaldeVel.Towary
                 // The quantity is ilosc2, minus ilosc_oldk unless the ilosc2k text is empty.
                 array4[0] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                array5[0] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto22").ToString())) ? decimal.Zero :
+                array5[0] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
                 zestawRekordowService.nastepnyRekord();
             }
@@ -215,7 +215,7 @@ namespace ZaldeVel.Towary
                     if (zestawRekordowService.wartoscTekstowa("Indeks") == array2[num - 1])
                     {
                         array4[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero : zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                        array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto22").ToString())) ? decimal.Zero :
+                        array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                             Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
                         flag = true;
                         break;
@@ -238,7 +238,7 @@ namespace ZaldeVel.Towary
                     array3[num - 1] = zestawRekordowService.wartoscTekstowa("jm");
                     array4[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
                             zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                    array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto22").ToString())) ? decimal.Zero :
+                    array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                             Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
                 }
 
@@ -257,7 +257,7 @@ namespace ZaldeVel.Towary
                         array6[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
                             "ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService2.wartoscDziesietna("ilosc_oldk"));
-                        array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto22").ToString())) ? decimal.Zero :
+                        array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService2.wartoscDziesietna("netto2k").ToString()));
                         flag = true;
                         break;
@@ -279,7 +279,7 @@ namespace ZaldeVel.Towary
                     array6[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
                         "ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService2.wartoscDziesietna("ilosc_oldk"));
-                    array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto22").ToString())) ? decimal.Zero :
+                    array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService2.wartoscDziesietna("netto2k").ToString()));
                 }
 
