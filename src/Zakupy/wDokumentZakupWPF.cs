@@ -910,8 +910,10 @@ namespace ZaldeVel.Zakupy
                         row["nazwaN"] = tlumaczenie.tlumacz("Dostawca");
                         row["nazwa"] = dok.nazwaKontrahent;
                     }
-                    // This rebuild of adres replaces whatever the ZOB and PZ branches above
-                    // assigned to it. The PZ receiver address text built there is overwritten.
+                    // This rebuild of adres is skipped for PZ, whose branch above already built
+                    // the address.
+                    if (typDok.Skrot != "PZ")
+                    {
                     string ulica = null;
                     if (!mDanePodstawowe.AutomatycznieUL)
                     {
@@ -1002,6 +1004,7 @@ namespace ZaldeVel.Zakupy
                     if (!string.IsNullOrEmpty(dok.krs))
                     {
                         adres = adres + "\n" + tlumaczenie.tlumacz("KRS:") + " " + dok.krs;
+                    }
                     }
 
                 }
@@ -1155,9 +1158,10 @@ namespace ZaldeVel.Zakupy
                 }
             }
 
-            // All branches end in the single "adres" cell. adresod is built in the receiver block
-            // but is not written to the row.
+            // All branches end in the "adres" cell. adresod, built in the receiver block, goes to
+            // its own cell.
             row["adres"] = adres;
+            row["adresod"] = adresod;
 
             nabywca.Rows.Add(row);
         }
@@ -2290,8 +2294,8 @@ namespace ZaldeVel.Zakupy
                 znaleziono = false;
                 row = pozycje.NewRow();
                 row["lp"] = lp;
-                // Code and EAN are taken from the current poz line, not from the corrected line.
-                row["nazwa"] = pozycjeKorekty.nazwa + (typDok.pokazKod == 1 ? "\nKod: " + poz.indeks : "") + (typDok.pokazEAN == 1 ? "\nEAN: " + poz.ean : "");
+                // Code and EAN are taken from the corrected line.
+                row["nazwa"] = pozycjeKorekty.nazwa + (typDok.pokazKod == 1 ? "\nKod: " + pozycjeKorekty.indeks : "") + (typDok.pokazEAN == 1 ? "\nEAN: " + pozycjeKorekty.ean : "");
                 row["pkwiu"] = pozycjeKorekty.pkwiu;
                 row["jm"] = pozycjeKorekty.jm;
 
