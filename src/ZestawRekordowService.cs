@@ -74,7 +74,7 @@ namespace ZaldeVel
 
         public int Ilosc()
         {
-            if (tabelaDanych.Rows.Count < 1)
+            if (tabelaDanych == null || tabelaDanych.Rows.Count < 1)
                 return 0; // pusty zbiór
 
             return (tabelaDanych.Rows.Count);
