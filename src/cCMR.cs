@@ -343,9 +343,9 @@ namespace ZaldeVel
                 return true;
             }
 
-            // Counts rows across all companies and types with the same name; a count above one
+            // Counts rows of the same company, across all types, with the same name; a count above one
             // means another row already holds this number.
-            sql = "select count(id) as l  from cmr  where nazwa like '" + cFunkcje.KonwersjaDoSql(daneZBazy.wartoscTekstowa(Pole_NAZWA)) + "' ";
+            sql = "select count(id) as l  from cmr  where fir=" + daneZBazy.wartoscCalkowita(Pole_FIRMA).ToString() + " and nazwa like '" + cFunkcje.KonwersjaDoSql(daneZBazy.wartoscTekstowa(Pole_NAZWA)) + "' ";
 
             int ile = ((IZestawRekordowService)new ZestawRekordowService(sql)).wartoscCalkowita("l");
 
