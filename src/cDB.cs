@@ -1221,7 +1221,7 @@ namespace ZaldeVel
                             File.Copy(m_nazwaBazy, destinationFile);
 
                         }
-                        catch(Exception ex2) { }
+                        catch(Exception ex2) { Blad(ex2); throw; }
 
             }
         }
