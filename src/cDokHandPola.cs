@@ -80,9 +80,9 @@ namespace ZaldeVel
 
         public decimal procent
         {
-            // Read through the integer accessor, so any fractional part stored in the column may
-            // be lost when it is read.
-            get { return daneZBazy.wartoscCalkowita(Pole_PROCENT); }
+            // Read through the decimal accessor, so any fractional part stored in the column is
+            // kept when it is read.
+            get { return daneZBazy.wartoscDziesietna(Pole_PROCENT); }
             set { _procent = value; }
         }
 
