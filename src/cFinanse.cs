@@ -184,8 +184,8 @@ namespace ZaldeVel
                 // closing value and the next row's opening value.
                 otwarcia = otwarcia + wplaty - wyplaty;
                 wpis.zamkniecia = otwarcia;
-                wpis.wplaty = zestawRekordow.wartoscDziesietna("wplaty");
-                wpis.wyplaty = zestawRekordow.wartoscDziesietna("wyplaty");
+                wpis.wplaty = wplaty;
+                wpis.wyplaty = wyplaty;
                 wpis.Zapisz(zestawRekordow.wartoscCalkowita("id"));
                 // Duplicate rows for the same date are removed, keeping the one just saved.
                 sql = "delete " +
@@ -340,8 +340,8 @@ namespace ZaldeVel
                     otwarcia = otwarcia,
                     typ = zestawRekordow.wartoscCalkowita(cFinansePola.Pole_TYP),
                     zamkniecia = otwarcia + wplaty - wyplaty,
-                    wplaty = zestawRekordow.wartoscDziesietna("wplaty"),
-                    wyplaty = zestawRekordow.wartoscDziesietna("wyplaty")
+                    wplaty = wplaty,
+                    wyplaty = wyplaty
                 };
                 // Moves the running balance to this row's closing value so the next row opens with
                 // it.
@@ -660,11 +660,11 @@ namespace ZaldeVel
         }
         public void ZapiszRozliczenie(int Id)
         {
-            // Ids below 1 are ignored. Amounts are written with the culture's own format, without
-            // the dot conversion used in Dodaj and Zapisz.
+            // Ids below 1 are ignored. For MySQL the culture's decimal separator is replaced with
+            // a dot, as in Dodaj and Zapisz.
             if (Id < 1) { return; }
             string sql = null;
-            sql = "update finanse set rozliczono='" + _rozliczono.ToString() + "',dorozliczenia='" + _doRozliczenia.ToString() + "' ";
+            sql = "update finanse set rozliczono='" + (mDanePodstawowe.MySql == 1 ? _rozliczono.ToString().Replace(mDanePodstawowe.Przecinek, ".") : _rozliczono.ToString()) + "',dorozliczenia='" + (mDanePodstawowe.MySql == 1 ? _doRozliczenia.ToString().Replace(mDanePodstawowe.Przecinek, ".") : _doRozliczenia.ToString()) + "' ";
             sql = sql + " where fir=" + mDanePodstawowe.IDFirmy.ToString() + " and id=" + Id.ToString();
             mDanePodstawowe.mDB.querySql(sql);
         }
