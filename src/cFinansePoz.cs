@@ -371,7 +371,7 @@ namespace ZaldeVel
                             + $" where id=" + _poz_f_id.ToString();
                     rs = new ZestawRekordowService(sql);
                     sql = $"update dokhand "
-                            + $" set datazp='" + rs.wartoscData("data").ToString() + "'";
+                            + $" set datazp='" + (mDanePodstawowe.MySql == 1 ? rs.wartoscData("data").ToString("yyyy-MM-dd") : rs.wartoscData("data").ToString()) + "'";
                     sql += $" where iddok = " + _dok_id.ToString();
                     mDanePodstawowe.mDB.querySql(sql);
 
@@ -540,7 +540,7 @@ namespace ZaldeVel
                             + $" where id=" + _poz_f_id.ToString();
                     rs = new ZestawRekordowService(sql);
                     sql = $"update dokhand"
-                            + $" set datazp='" + rs.wartoscData("data").ToString() + "'";
+                            + $" set datazp='" + (mDanePodstawowe.MySql == 1 ? rs.wartoscData("data").ToString("yyyy-MM-dd") : rs.wartoscData("data").ToString()) + "'";
                     sql += $" where iddok = " + _dok_id.ToString();
                     mDanePodstawowe.mDB.querySql(sql);
                 }
