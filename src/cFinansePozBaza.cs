@@ -112,7 +112,7 @@ namespace ZaldeVel
                         sql = $"update finanse_poz " +
                             $" set {cFinansePoz.Pole_KWOTA}=abs({cFinansePoz.Pole_KWOTA})," +
                             $" {cFinansePoz.Pole_ROZLICZONO} = abs({cFinansePoz.Pole_ROZLICZONO}) " +
-                            $" where {cFinansePoz.Pole_KWOTA} = 0 " +
+                            $" where {cFinansePoz.Pole_KWOTA} <> 0 " +
                             $" and {cFinansePoz.Pole_KOSZT_ID} = {rs.wartoscCalkowita("id")}";
                         mDanePodstawowe.mDB.querySql(sql);
                         rs.nastepnyRekord();
@@ -123,7 +123,7 @@ namespace ZaldeVel
                 sql = "update finanse_poz " +
                     " set poz_kwota = -abs(poz_kwota)," +
                     " poz_rozliczono = -abs(poz_rozliczono) " +
-                    " where poz_kwota = 0 " +
+                    " where poz_kwota <> 0 " +
                     " and koszt_id > 0";
                 mDanePodstawowe.mDB.querySql(sql);
                 
