@@ -154,6 +154,7 @@ namespace ZaldeVel
                 mDanePodstawowe.mDB.ZapiszDoBazy("parametry", c, warunek);
             }
             mRS.Close();
+            Odswiez();
         }
     }
 }
