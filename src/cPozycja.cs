@@ -176,7 +176,12 @@ namespace ZaldeVel {
                         }
 
                     }
-                    catch {}
+                    catch
+                    {
+                        // Passed on, so the caller's transaction rolls back and reports it
+                        // instead of the lines being deleted with stock left wrong.
+                        throw;
+                    }
                     
 
                     daneZBazyDok.nastepnyRekord();
