@@ -167,6 +167,7 @@ namespace ZaldeVel
                 daneZBazy = new ZestawRekordowService(sql);
                 if (daneZBazy.Ilosc() == 0)
                     _admin = 1;
+                CzyJestID(Id);
             }
 
             // Credentials are left out here; they are written by the dedicated methods below only
