@@ -474,6 +474,7 @@ namespace ZaldeVel.CMR
                         mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
                     lbSzukaj.Text = mSzukana;
                     Szukaj();
+                    e.Handled = true;
                     return;
                 }
                 if (e.KeyChar == 8)
@@ -482,6 +483,7 @@ namespace ZaldeVel.CMR
                         mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
                     lbSzukaj.Text = mSzukana;
                     Szukaj();
+                    e.Handled = true;
                     return;
                 }
                 if (e.KeyChar == (char)27)
