@@ -701,6 +701,7 @@ internal partial class fListaWZ : System.Windows.Forms.Form
 					mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
 				lbSzukaj.Text = mSzukana;
 				Szukaj();
+				e.Handled = true;
 				return;
 			}
 			if (e.KeyChar == 8)
@@ -709,6 +710,7 @@ internal partial class fListaWZ : System.Windows.Forms.Form
 					mSzukana = mSzukana.Substring(0, mSzukana.Length - 1);
 				lbSzukaj.Text = mSzukana;
 				Szukaj();
+				e.Handled = true;
 				return;
 			}
 			// Escape leaves the search unchanged.
