@@ -240,8 +240,9 @@ namespace ZaldeVel.Sprzedaz
                             mDanePodstawowe.oSettings.SaveWriter();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message);
                     }
                 }
             }
