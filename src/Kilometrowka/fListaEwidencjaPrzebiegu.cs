@@ -372,6 +372,10 @@ namespace ZaldeVel.Kilometrowka
                 case Keys.F12:
                     {
                         e.Handled = true;
+                        if (mDanePodstawowe.LAN == 1 && mDanePodstawowe.p_ADMIN != 1 && (mDanePodstawowe.p_KLIMETROWKA & (int)cListaAkcji.Wydruki) != (int)cListaAkcji.Wydruki)
+                        {
+                            break;
+                        }
                         if (Grid.CurrentRow == null)
                         {
                             break;
