@@ -293,6 +293,22 @@ namespace ZaldeVel.Tests
             lista.Close();
         });
 
+        // Numbers run per company: the same number held by another company does not make the new note a duplicate.
+        [Fact]
+        public void ListPrzewozowyCMRZachowujeNumerZajetyWInnejFirmie() => Watek.Wykonaj(() =>
+        {
+            string nadawca = "Nadawca CMR firma " + znak;
+            var cmr = new CMR.fCMR();
+            cmr.Show();
+            cmr.Odpal();
+            string numer = cmr.txtNrDok.Text;
+            BazaFixture.Wartosc($"insert into cmr (fir, typ, nazwa) values ({mDanePodstawowe.IDFirmy + 1}, {new cTypDok("CMR").id}, '{numer}')");
+            cmr.TxtNazwa_1.Text = nadawca;
+            Pole<Control>(cmr, "TxtNazwa_2").Text = "Odbiorca CMR";
+            Komunikaty.Odpowiadaj(() => Klik(cmr, "btZapisz"));
+            Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from cmr where nazwa_1='{nadawca}'"));
+        });
+
         // Numbering of notes, CMR and finance documents: the next number skips one already used, a taken
         // number moves on to the first free one and raises the type's counter, and the format gives the year.
         [Fact]
