@@ -309,6 +309,22 @@ namespace ZaldeVel.Tests
             Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from cmr where nazwa_1='{nadawca}'"));
         });
 
+        [Fact]
+        public void ProwizjaHandlowcaPoEdycjiZachowujeUlamkowyProcent() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "Handlowiec prowizja " + znak;
+            BazaFixture.Wartosc($"insert into handlowiec (nazwa, skrot, procent) values ('{nazwa}', 'HP', 2.5)");
+            int idHand = Convert.ToInt32(BazaFixture.Wartosc($"select id from handlowiec where nazwa='{nazwa}'"));
+            var d = new cDokHand { idHand = idHand, wartosc = 1000m, procent = 2.5m, dataSP = DateTime.Today };
+            d.Dodaj();
+            var lista = new Handlowcy.fListaDokumentowHandlowcow(idHand);
+            lista.Show();
+            ZOknami(() => Wybierz(lista, d.id_insert, "btEdycja"),
+            (typeof(Handlowcy.fDokHand), f => Klik(f, "btZapisz")));
+            lista.Close();
+            Assert.Equal(2.5m, Convert.ToDecimal(BazaFixture.Wartosc($"select procent from dokhand where id={d.id_insert}")));
+        });
+
         // Numbering of notes, CMR and finance documents: the next number skips one already used, a taken
         // number moves on to the first free one and raises the type's counter, and the format gives the year.
         [Fact]
