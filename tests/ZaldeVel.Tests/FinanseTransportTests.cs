@@ -420,6 +420,27 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void PotwierdzenieWywozuPoSortowaniuUsuwaWybranaPozycje() => Watek.Wykonaj(() =>
+        {
+            string nabywca = "Nabywca PW sort " + znak;
+            BazaFixture.Wartosc($"insert into dok (typ, nazwa, nazwak, wyst) values ({new cTypDok("PWYT").id}, 'PW sort {znak}', '{nabywca}', curdate())");
+            int id = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nabywca}'"));
+            foreach (string t in new[] { "A", "B", "C" })
+                BazaFixture.Wartosc($"insert into dane (nrdok, nazwa, ilosc, jm) values ({id}, 'Towar {t}', 1, 'szt')");
+            var lista = new CMR.fListaPotwiedzenWywozu();
+            lista.Show();
+            Wybierz(lista, id, "btEdycja");
+            var pw = Application.OpenForms.OfType<CMR.fPotwierdzenieWywozu>().Single();
+            var grid = Pole<DataGridView>(pw, "Grid");
+            grid.Sort(grid.Columns["colNazwa"], System.ComponentModel.ListSortDirection.Descending);
+            grid.CurrentCell = grid.Rows[0].Cells["colNazwa"];
+            Komunikaty.Odpowiadaj(() => Klik(pw, "btUsun"), DialogResult.Yes);
+            Komunikaty.Odpowiadaj(() => Klik(pw, "btZapisz"));
+            lista.Close();
+            Assert.Equal("Towar A,Towar B", BazaFixture.Wartosc($"select group_concat(nazwa order by nazwa) from dane where nrdok={id}"));
+        });
+
+        [Fact]
         public void PotwierdzenieWywozuZapisaneZListyPotwierdzen() => Watek.Wykonaj(() =>
         {
             string nabywca = "Nabywca PW " + znak;
