@@ -146,10 +146,11 @@ namespace ZaldeVel.Finanse
             Report1.ShowPrepared();
             mDanePodstawowe._MDI.Cursor = System.Windows.Forms.Cursors.Default;
             // The second print reuses ds_dane and only swaps the label. A duplicate (4) becomes
-            // duplicate copy (5), and every other mode becomes copy (2). _Oryginal stays changed
-            // after this call returns.
+            // duplicate copy (5), and every other mode becomes copy (2). _Oryginal is set back
+            // afterwards, so a rebuild labels the original as before.
             if (iloscKopii > 0)
             {
+                int oryginalPoprzedni = _Oryginal;
                 if (_Oryginal == 4)
                 {
                     _Oryginal = 5;
@@ -182,6 +183,7 @@ namespace ZaldeVel.Finanse
                         dr["oryginal"] = "DUPLIKAT KOPIA data: " + System.DateTime.Now.Date.ToShortDateString();
                         break;
                 }
+                _Oryginal = oryginalPoprzedni;
                 Report2.RegisterData(ds_dane);
                 Report2.Prepare();
                 Report2.ShowPrepared();
