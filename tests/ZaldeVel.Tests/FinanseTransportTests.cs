@@ -138,6 +138,55 @@ namespace ZaldeVel.Tests
             // Statutory rate 9.25 %, the 30 days after the due date: 200.00 * 0.0925 * 30 / 365 = 1.5205 -> 1.52.
             Assert.Equal(1.52m, odsetki);
         });
+
+        [Fact]
+        public void DokumentBankowyPoZmianieKontrahentaZapisujeNowegoIDateZaplatyFaktury() => Watek.Wykonaj(() =>
+        {
+            string pierwszy = "BP pierwszy " + znak, nazwa = "BP drugi " + znak;
+            int idPierwszy = Kontrahent(pierwszy), idK = Kontrahent(nazwa);
+            new cDok
+            {
+                typ = new cTypDok("FV").id, nazwa = "FV/BPZ/" + znak, idKontrahent = idK, nazwaKontrahent = nazwa, brutto = 80m,
+                wyst = DateTime.Today, sprz = DateTime.Today, termin = DateTime.Today.AddDays(14)
+            }.Dodaj();
+            int idDok = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nazwa}'"));
+            // The invoice's salesperson commission row, still unpaid.
+            new cDokHand { idDok = idDok, idHand = 1, wartosc = 80m, dataSP = DateTime.Today }.Dodaj();
+            var lista = new fListaFinanse();
+            lista.Show();
+            fDokumentFinansowy dok = null;
+            Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            {
+                Pole<ContextMenuStrip>(lista, "menuDodaj").Items.Cast<ToolStripItem>().First(i => i.Text == "Bank przyjmie").PerformClick();
+                dok = Application.OpenForms.OfType<fDokumentFinansowy>().Single();
+            },
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idPierwszy))));
+            // The partner is changed with the list button before anything is settled.
+            Komunikaty.Odpowiadaj(() => ZOknami(() =>
+            {
+                Klik(dok, "btLista");
+                var tabelka = Pole<DataGridView>(dok, "Tabelka");
+                Assert.Equal(1, tabelka.Rows.Count);
+                Pole<TextBoxWartosc>(dok, "txtKwota").Text = 80m.ToString();
+                Wywolaj(dok, "txtKwota_KeyUp", null, null);
+                Wywolaj(dok, "Tabelka_CellMouseDown", tabelka, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Klik(dok, "btZapisz");
+            },
+            (typeof(Kontrahenci.fListKontrahentow), f => Wybierz(f, idK))));
+            lista.Close();
+
+            Assert.Equal(idK, Convert.ToInt32(BazaFixture.Wartosc($"select idkontr from finanse where nazwak='{nazwa}'")));
+            Assert.Equal(0L, Convert.ToInt64(BazaFixture.Wartosc($"select count(*) from finanse where nazwak='{pierwszy}'")));
+            Assert.Equal(1, Convert.ToInt32(BazaFixture.Wartosc($"select zaplacony from dok where id={idDok}")));
+            // Paid in full: the commission row takes the payment date of the bank document.
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(BazaFixture.Wartosc($"select datazp from dokhand where iddok={idDok}")));
+        });
+            lista.Close();
+
+            Assert.Equal(7, Convert.ToInt32(BazaFixture.Wartosc($"select kraj_id from finanse where id={id}")));
+            Assert.Equal("12", BazaFixture.Wartosc($"select nrdomu from finanse where id={id}"));
+            Assert.Equal("3", BazaFixture.Wartosc($"select nrlokalu from finanse where id={id}"));
+        });
         [Fact]
         public void PrzelewZwyklyIDoUrzeduZapisaneZListPrzelewow() => Watek.Wykonaj(() =>
         {
