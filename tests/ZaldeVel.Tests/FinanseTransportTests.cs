@@ -181,6 +181,25 @@ namespace ZaldeVel.Tests
             // Paid in full: the commission row takes the payment date of the bank document.
             Assert.Equal(DateTime.Today, Convert.ToDateTime(BazaFixture.Wartosc($"select datazp from dokhand where iddok={idDok}")));
         });
+
+        [Fact]
+        public void DokumentFinansowyPoEdycjiZachowujeKrajINumerDomuILokalu() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "BP edycja " + znak;
+            int idK = Kontrahent(nazwa);
+            new cFinanse
+            {
+                typ = new cTypDok("BP").id, data = DateTime.Today, idK = idK, nazwaK = nazwa, ulica = "Prosta", nrDomu = "12", nrLokalu = "3",
+                krajId = 7, kwota = 10m, doRozliczenia = 10m
+            }.Dodaj();
+            int id = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}'"));
+            var lista = new fListaFinanse();
+            lista.Show();
+            Komunikaty.Odpowiadaj(() =>
+            {
+                Wybierz(lista, id, "btEdycja");
+                Klik(Application.OpenForms.OfType<fDokumentFinansowy>().Single(), "btZapisz");
+            });
             lista.Close();
 
             Assert.Equal(7, Convert.ToInt32(BazaFixture.Wartosc($"select kraj_id from finanse where id={id}")));
