@@ -475,6 +475,23 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void PrzelewZUSNaLiscieMaDeklaracjeIPoEdycjiZostajeWybrany() => Watek.Wykonaj(() =>
+        {
+            var p = new cPrzelew(3) { nazwa = "ZUS edycja " + znak, data = DateTime.Today, kwota = 450m, rok = 2026, nr = 1 };
+            p.Dodaj();
+            var lista = new Przelewy.fListaPrzelwow(3);
+            lista.Show();
+            // After the save the list reloads and selects the edited row again (its name column is hidden here).
+            ZOknami(() => Wybierz(lista, p.id_insert, "btEdycja"),
+            (typeof(Przelewy.fPrzelewZus), f => Klik(f, "btDrukuj")));
+            var wiersz = Pole<DataGridView>(lista, "Grid").CurrentRow;
+            Assert.Equal(p.id_insert, Convert.ToInt32(wiersz.Cells["colId"].Value));
+            // The declaration column joins the year and the number.
+            Assert.Equal("20261", Convert.ToString(wiersz.Cells["colDeklaracja"].Value));
+            lista.Close();
+        });
+
+        [Fact]
         public void ListCMRUsunietyZListyCMR() => Watek.Wykonaj(() =>
         {
             string nadawca = "CMR usun " + znak;
