@@ -807,7 +807,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 // Removes % from the rate name and maps the non-taxable spellings
                                 // nieop. and nieop to "np". It is written only for non-margin
                                 // lines.
-                                XML_Faktury_Wiersz.Add(@"<tns:P_12>" + pOryg.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12>");
+                                XML_Faktury_Wiersz.Add(@"<tns:P_12>" + pOryg.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np.", "np").Replace("NP.", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12>");
                             }
 
                             XML_Faktury_Wiersz.Add(@"</tns:FakturaWiersz>");
