@@ -743,7 +743,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                                 // lowercased, and "nieop."/"nieop" become "np". For example, "23%"
                                 // becomes "23". "nieop." is replaced before "nieop" so the dot
                                 // does not remain.
-                                zam.Add("<tns:P_12Z>" + pel.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12Z>");
+                                zam.Add("<tns:P_12Z>" + pel.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np.", "np").Replace("NP.", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12Z>");
 
 
                                 zam.Add("</tns:ZamowienieWiersz>");
@@ -920,7 +920,7 @@ namespace ZaldeVel.Sprzedaz.JPKFA
                             // Margin rows carry no rate.
                             if (dk.marza == 0)
                             {
-                                poz.Add("<tns:P_12>" + ps.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12>");
+                                poz.Add("<tns:P_12>" + ps.vatStawka.Replace("%", "").Replace("oo", "oo").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("np.", "np").Replace("NP.", "np").Replace("np", "np").Replace("NP", "np") + "</tns:P_12>");
                             }
 
 
