@@ -218,7 +218,7 @@ namespace ZaldeVel.Class.Ksef
 
             // Each matching VAT row is assigned to its bucket, not added to it, so a later row
             // with the same rate replaces the value from an earlier one. The flags czyOO and czyZW
-            // are reset on every pass, so after the loop they reflect only the last row read.
+            // are set when any row read has the matching rate.
             while (!vat.czyPoczatek())
             {
                 // On a margin document every VAT row goes to the margin bucket whatever its rate,
@@ -364,18 +364,10 @@ namespace ZaldeVel.Class.Ksef
                 {
                     czyOO = true;
                 }
-                else
-                {
-                    czyOO = false;
-                }
                
                 if (vat.vatStawka.ToLower() == "zw")
                 {
                     czyZW = true;
-                }
-                else
-                {
-                    czyZW = false;
                 }
                 vat.nastepnyRekord();
             }
@@ -1490,14 +1482,14 @@ namespace ZaldeVel.Class.Ksef
                     wiersz.P_11A = Poz.brutto_waluta.ToString();
                 }
             }
-            if (dok.marza == 0 && typDok.Skrot != "FVWOSS" && typDok.Skrot != "FVWOSS")
+            if (dok.marza == 0 && typDok.Skrot != "FVWOSS" && typDok.Skrot != "KFVWOSS")
             {
                 // The rate label is normalised for the schema. Dots and "%" are removed first, so
                 // "23%" becomes "23" and "nieop." becomes "nieop", which then becomes "np". "OO"
                 // is lowered to "oo".
                 wiersz.P_12 = Poz.vatStawka.Replace(".", "").Replace("%", "").Replace("OO", "oo").Replace("nieop.", "np").Replace("nieop", "np").Replace("NP", "np"); 
             }
-            else if (typDok.Skrot == "FVWOSS" || typDok.Skrot == "FVWOSS")
+            else if (typDok.Skrot == "FVWOSS" || typDok.Skrot == "KFVWOSS")
             {
                 wiersz.P_12_XII = (Poz.vatStawkaWartosc * 100).ToString();
             }
