@@ -61,6 +61,44 @@ namespace ZaldeVel.Tests
             return id;
         }
 
+        /// <summary>
+        /// A document saved as <see cref="ZapiszDokument"/> saves it, with the given lines (rate
+        /// name, rate value, net) instead of the one 23 % line; <paramref name="ustaw"/> fills in
+        /// the header fields a test needs before it is added.
+        /// </summary>
+        static int ZapiszDokument(string skrot, string nazwa, DateTime data, Action<cDok> ustaw, params (string stawka, decimal wartosc, decimal netto)[] pozycje)
+        {
+            var typ = new cTypDok(skrot);
+            var k = new cKontrahent { nazwa = "Nabywca " + nazwa, nip = NipNabywcy, ulica = "Prosta", nrDomu = "1", KodPocztowy = "00-001", miejscowosc = "Warszawa", kraj = "Polska", kraj_id = Polska() };
+            k.Dodaj();
+            k.id = k.id_insert;
+            k.CzyJest();
+            decimal netto = pozycje.Sum(p => p.netto), vat = pozycje.Sum(p => Math.Round(p.netto * p.wartosc, 2));
+            var dok = new cDok
+            {
+                Nr = 1, nazwa = nazwa, typ = typ.id, idKontrahent = k.id_insert, nazwaKontrahent = k.nazwa, nip = NipNabywcy,
+                ulica = k.ulica, nrDomu = k.nrDomu, kodPocztowy = k.KodPocztowy, miasto = k.miejscowosc, kraj = k.kraj, kraj_id = k.kraj_id,
+                netto = netto, vat = vat, brutto = netto + vat, wyst = data, sprz = data, termin = data.AddDays(14), platnosc = "przelew",
+                wystawil = "Test", miejsce = "Warszawa", nettoCalkowite = netto, bruttoCalkowiete = netto + vat
+            };
+            if (typ.rodzaj == 1) { dok.dataOtrzymania = data; dok.nrDokDostawcy = "D/" + nazwa; }
+            ustaw?.Invoke(dok);
+            dok.Dodaj();
+            int id = dok.id_insert;
+            int nr = 0;
+            foreach (var p in pozycje)
+            {
+                decimal brutto = p.netto + Math.Round(p.netto * p.wartosc, 2);
+                new cPozycja
+                {
+                    nazwa = "Usługa " + nazwa + " " + ++nr, indeks = "U" + nr, ilosc = 1, jm = "szt.", ean = "", vatStawka = p.stawka, vatStawkaWartosc = p.wartosc,
+                    cena = p.netto, netto = p.netto, cenaBrutto = brutto, brutto = brutto, nrDok = id, pkwiu = "", zakupowy = typ.rodzaj == 1
+                }.Dodaj(typ.rodzaj, typ.stan, 0);
+            }
+            new cZapiszVat().ZapiszVat(id, typ.id, pozycje.Length);
+            return id;
+        }
+
         /// <summary>The number the document got from the numbering when it was saved.</summary>
         static string Numer(int id)
         {
@@ -114,6 +152,22 @@ namespace ZaldeVel.Tests
             Assert.Contains("<tns:P_13_1>123.45</tns:P_13_1>", xml);
             Assert.Contains("<tns:P_14_1>28.39</tns:P_14_1>", xml);
             Assert.Contains("<tns:P_15>151.84</tns:P_15>", xml);
+        });
+
+        /// <summary>P_18 and P_19 say whether any line is reverse-charge or exempt, not only the last VAT row.</summary>
+        [Fact]
+        public void JpkFa4OznaczaOdwrotneObciazenieIZwolnienieZKazdegoWiersza() => Watek.Wykonaj(() =>
+        {
+            string numer = Numer(ZapiszDokument("FV", "T5 JPKFA oo zw", new DateTime(2030, 6, 15), null, ("oo", 0m, 100m), ("zw", 0m, 50m)));
+            string plik = Plik("jpkfa_oo_zw.xml");
+            string urzad = ((ListValues)ZaldeVel.Operacje.JPK.cListaUrzedow3.Lista()[1]).ShortName;
+
+            Komunikaty.Odpowiadaj(() => new cJPKFA_4().Generuj(plik, Dzien(2030, 6, 1), Dzien(2030, 6, 30), "0", urzad, 1));
+
+            var ns = System.Xml.Linq.XNamespace.Get("http://jpk.mf.gov.pl/wzor/2022/02/17/02171/");
+            var faktura = System.Xml.Linq.XDocument.Load(plik).Root.Elements(ns + "Faktura").Single(f => (string)f.Element(ns + "P_2A") == numer);
+            Assert.Equal("true", (string)faktura.Element(ns + "P_18"));
+            Assert.Equal("true", (string)faktura.Element(ns + "P_19"));
         });
 
         [Fact]
