@@ -207,6 +207,26 @@ namespace ZaldeVel.Tests
             Assert.Contains("\"23\",23.000000,123.450000,28.390000,151.840000", epp);
         });
 
+        /// <summary>
+        /// A margin invoice with two 23 % lines bought at 100 net / 123 gross each: the purchase
+        /// VAT (246 - 200) is added to the VAT column once, and header field 31 is the purchase
+        /// gross (246).
+        /// </summary>
+        [Fact]
+        public void Epp111MarzaDodajeVatZakupuRaz() => Watek.Wykonaj(() =>
+        {
+            int id = ZapiszDokument("FV", "T5 EPP marża", new DateTime(2030, 7, 15), d => d.marza = 1, ("23", 0.23m, 100m), ("23", 0.23m, 100m));
+            BazaFixture.Wartosc("update dane set cena_zakup=100, cenab_zakup=123 where nrdok=" + id);
+            string plik = Plik("marza.epp");
+
+            Komunikaty.Odpowiadaj(() => new cEpp111().Generuj(plik, Dzien(2030, 7, 1), Dzien(2030, 7, 31), false, false));
+
+            string epp = File.ReadAllText(plik, Encoding.GetEncoding(1250));
+            string dokument = epp.Substring(epp.IndexOf("\"" + Numer(id) + "\""));
+            Assert.Contains("200.000000,46.000000,246.000000,246.000000,,", dokument);
+            Assert.Contains("\"23\",23.000000,400.000000,92.000000,492.000000,400.000000,92.000000,492.000000,", dokument);
+        });
+
         [Fact]
         public void Format3ZawieraFaktureWCp1250() => Watek.Wykonaj(() =>
         {
