@@ -227,6 +227,37 @@ namespace ZaldeVel.Tests
             Assert.Contains("\"23\",23.000000,400.000000,92.000000,492.000000,400.000000,92.000000,492.000000,", dokument);
         });
 
+        /// <summary>
+        /// Purchases with an NP line and with a half-VAT line: EDI++ and Format 3.0 write the VAT
+        /// rows of both, net before VAT.
+        /// </summary>
+        [Fact]
+        public void ZakupZeStawkaNpIPolowaVatMaWierszeVat() => Watek.Wykonaj(() =>
+        {
+            string np = Numer(ZapiszDokument("FZ", "T5 zakup np", new DateTime(2030, 8, 15), null, ("23", 0.23m, 100m), ("np", 0m, 50m)));
+            int idPolowa = ZapiszDokument("FZ", "T5 zakup połowa", new DateTime(2030, 8, 16), null, ("23", 0.23m, 100m));
+            BazaFixture.Wartosc("update dane set polowavat=1 where nrdok=" + idPolowa);
+            string polowa = Numer(idPolowa);
+            string plikEpp = Plik("zakupy.epp"), plikF3 = Plik("zakupy.txt");
+
+            Komunikaty.Odpowiadaj(() => new cEpp111().Generuj(plikEpp, Dzien(2030, 8, 1), Dzien(2030, 8, 31), true, false));
+            Komunikaty.Odpowiadaj(() => new ZaldeVel.Operacje.Format30.cFormat3().Generuj(plikF3, Dzien(2030, 8, 1), Dzien(2030, 8, 31), true, false, true));
+
+            string epp = File.ReadAllText(plikEpp, Encoding.GetEncoding(1250));
+            string eppNp = epp.Substring(epp.IndexOf("\"" + np + "\""));
+            eppNp = eppNp.Substring(0, eppNp.IndexOf("[NAGLOWEK]"));
+            Assert.Contains("\"23\",23.000000,100.000000,23.000000,123.000000,", eppNp);
+            Assert.Contains("\"np\",0.000000,50.000000,0.000000,50.000000,", eppNp);
+            Assert.Contains("\"23\",23.000000,50.00,11.50,61.50,", epp.Substring(epp.IndexOf("\"" + polowa + "\"")));
+
+            string f3 = File.ReadAllText(plikF3, Encoding.GetEncoding(1250));
+            string f3Np = f3.Split(new[] { "Dokument{" }, StringSplitOptions.None).Single(d => d.Contains("kod =" + np + "\n") || d.Contains("kod =" + np + "\r"));
+            Assert.Contains("Skrot =rZPV", f3Np);
+            Assert.Contains("netto =100.000000", f3Np);
+            Assert.Contains("Skrot =rZNV", f3Np);
+            Assert.Contains("netto =50.000000", f3Np);
+        });
+
         [Fact]
         public void Format3ZawieraFaktureWCp1250() => Watek.Wykonaj(() =>
         {
