@@ -191,6 +191,34 @@ namespace ZaldeVel.Tests
             Assert.Contains("<tns:K_43>11.50</tns:K_43>", xml);
         });
 
+        /// <summary>
+        /// JPK_V7M (1) with a service sold on an FVW invoice to a German buyer: the
+        /// row names the buyer's country in the schema namespace and reports the net in K_11/K_12.
+        /// </summary>
+        [Fact]
+        public void JpkV7mFakturaDlaNabywcyZNiemiec() => Watek.Wykonaj(() =>
+        {
+            var kraj = new cSlownik(6);
+            kraj.CzyJestPoKodziITypie("DE", 6);
+            var towar = new cTowary { nazwa = "Usługa T5 V7M DE", indeks = "T5V7MDE", jm = "szt", vat = 1, rodzaj = 1 };
+            towar.Dodaj();
+            int id = ZapiszDokument("FVW", "T5 V7M DE", new DateTime(2030, 9, 15), d => { d.nipPrefixUE = "DE"; d.kraj = "Niemcy"; d.kraj_id = kraj.id; }, ("0", 0m, 100m));
+            BazaFixture.Wartosc("update dane set idtow=" + towar.id_insert + " where nrdok=" + id);
+            string plik = Plik("jpkv7m1.xml");
+            string urzad = ((ListValues)ZaldeVel.Operacje.JPK.cListaUrzedow7.Lista()[1]).ShortName;
+
+            var teksty = Komunikaty.Odpowiadaj(() => new cJPK_V7M().Generuj(plik, 2030, 9, urzad, false, false, false, false, 1));
+
+            Assert.Contains(teksty, t => t.Contains(plik));
+            var xml = System.Xml.Linq.XDocument.Load(plik).Root;
+            System.Xml.Linq.XNamespace ns = "http://crd.gov.pl/wzor/2020/05/08/9393/";
+            Assert.Equal(ns + "JPK", xml.Name);
+            var wiersz = xml.Descendants(ns + "SprzedazWiersz").Single(w => (string)w.Element(ns + "DowodSprzedazy") == Numer(id));
+            Assert.Equal("DE", (string)wiersz.Element(ns + "KodKrajuNadaniaTIN"));
+            Assert.Equal("100.00", (string)wiersz.Element(ns + "K_11"));
+            Assert.Equal("100.00", (string)wiersz.Element(ns + "K_12"));
+        });
+
         [Fact]
         public void Epp111ZawieraFaktureWCp1250() => Watek.Wykonaj(() =>
         {
