@@ -297,8 +297,10 @@ internal partial class fDokument : Form
         else
         {
             // A foreign-currency row cannot be edited without an exchange rate. An empty rate
-            // field gets focus and the method stops with nothing changed.
-            if (txtKurs.Text == "")
+            // field, or text that is not a number, gets focus and the method stops with nothing
+            // changed.
+            decimal kurs;
+            if (txtKurs.Text == "" || !decimal.TryParse(txtKurs.Text, out kurs))
             {
                 txtKurs.Focus();
                 return;
@@ -318,9 +320,8 @@ internal partial class fDokument : Form
             fDodajTowar.czyBrutto = _nettoczybrutto.SelectedIndex != 0;
             fDodajTowar.typDok = typ_Dok.Skrot;
             // The rate is parsed with the current culture, so a value such as 4,3215 depends on
-            // the system's decimal separator. Text that is not a number throws here, before the
-            // dialog opens.
-            fDodajTowar.Kurs = Convert.ToDecimal(txtKurs.Text);
+            // the system's decimal separator.
+            fDodajTowar.Kurs = kurs;
             // The currency code and the rate let the dialog convert between the foreign-currency
             // amounts and amounts in PLN.
             fDodajTowar.Waluta = cbWaluta.Text;
