@@ -214,6 +214,42 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void TowarBezCenyKatalogowejZWpisanaCenaSprzedazyWFakturzeWalutowejIMarza() => Watek.Wykonaj(() =>
+        {
+            // A product with no catalogue price: the sale price typed (and left) in the currency
+            // (FVW) and margin (FM) goods dialogs, then the line added.
+            var t = new cTowary { nazwa = "Towar " + Guid.NewGuid().ToString("N").Substring(0, 8), jm = "szt", cena = 0m, cenaBrutto = 0m, vat = Convert.ToInt32(BazaFixture.Wartosc("select id from slownik where subtyp=0 and kod='23%'")) };
+            t.Dodaj();
+            int idK = NowyKontrahent();
+            mDanePodstawowe.PROPLUS = 1;
+            mDanePodstawowe.WlaczFinanse = true;
+            mDanePodstawowe.AutoOtworzDadajTowar = false;
+            mDanePodstawowe.AutoDodajTowar = false;
+            foreach (var (typ, okno) in new[] { ("FVW", "fDodajTowar_waluta"), ("FM", "fDodajTowar_marza") })
+                Komunikaty.Odpowiadaj(() =>
+                {
+                    var f = new fDokument { Typ = new cTypDok(typ).id };
+                    f.Show();
+                    ZOknami(() => f.Odpal(), ("fListKontrahentow", o => Wybierz(o, idK)));
+                    ZOknami(() => Kontrolka<Button>(f, "btDodaj").PerformClick(),
+                        ("fListaTowarow", o => Wybierz(o, t.mId_insert)),
+                        (okno, o =>
+                        {
+                            if (!Kontrolka<Button>(o, "btDodaj").Enabled) return false;
+                            try
+                            {
+                                Kontrolka<Control>(o, "txtSprzedaz").Text = "50";
+                                Obsluz(o, "txtSprzedaz_Leave");
+                            }
+                            finally { Ilosc(o, 1); }
+                            return true;
+                        }));
+                    Assert.Equal(1, Kontrolka<DataGridView>(f, "Grid").Rows.Count);
+                    f.Close();
+                }, DialogResult.No);
+        });
+
+        [Fact]
         public void ZamowienieZMenuZapisujeSie() => Watek.Wykonaj(() =>
         {
             var (id, komunikaty) = Wystaw("ZAM", NowyKontrahent(), (NowyTowar(100m), 2));
