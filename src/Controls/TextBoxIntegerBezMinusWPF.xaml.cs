@@ -321,7 +321,8 @@ namespace ZaldeVel.Controls
 
             if (shouldShowPlaceholder)
             {
-                textBoxValue.Visibility = Visibility.Collapsed;
+                textBoxValue.Visibility = Visibility.Visible;
+                textBoxPlaceholder.IsHitTestVisible = false;
                 textBoxPlaceholder.Visibility = Visibility.Visible;
             }
             else
