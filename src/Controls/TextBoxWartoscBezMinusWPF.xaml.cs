@@ -275,7 +275,8 @@ namespace ZaldeVel.Controls
             // Pokaż placeholder tylko, gdy pole tekstowe jest puste i nie ma fokusa
             if (string.IsNullOrEmpty(textBoxValue.Text) && !textBoxValue.IsFocused)
             {
-                textBoxValue.Visibility = Visibility.Collapsed;
+                textBoxValue.Visibility = Visibility.Visible;
+                textBoxPlaceholder.IsHitTestVisible = false;
                 textBoxPlaceholder.Visibility = Visibility.Visible;
             }
             else
