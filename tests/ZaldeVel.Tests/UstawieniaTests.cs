@@ -143,6 +143,46 @@ namespace ZaldeVel.Tests
         });
 
         /// <summary>
+        /// List › Edytuj on a user who is not an administrator and has a KSeF token and session
+        /// token: saving it unchanged keeps both, as Zapisz compares with the user's own row.
+        /// </summary>
+        [Fact]
+        public void UzytkownikBezAdminaZapisanyBezZmianZostawiaTokenSesjiKsef() => Watek.Wykonaj(() =>
+        {
+            int lan = mDanePodstawowe.LAN;
+            bool ksef = mDanePodstawowe.czyWlaczonyKSeF;
+            mDanePodstawowe.LAN = 1;
+            mDanePodstawowe.czyWlaczonyKSeF = true;
+            string login = Unikalna("t1 sesja");
+            new cUzytkownik { nazwa = login, nazwisko = "Z tokenem", pass = "tajne", tokenKsef = "TOKEN" }.Dodaj();
+            var zapis = new cUzytkownik { nazwa = login };
+            int id = zapis.CzyJest();
+            zapis.tokenJwt = "JWT";
+            zapis.tokenJWTDataWaznosci = DateTime.Now.AddHours(1);
+            zapis.ZapiszTokenJwt(id);
+            var lista = new fListUsers();
+            try
+            {
+                Komunikaty.Odpowiadaj(() => lista.Show());
+                var grid = Pole<DataGridView>(lista, "Grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colNazwa"].Value?.ToString() == login).Cells["colNazwa"];
+                Komunikaty.Odpowiadaj(() => WOknie<fUser>(() => lista.btEdycja.PerformClick(), u => u.btZapisz.PerformClick()));
+
+                var u = new cUzytkownik { nazwa = login };
+                Assert.Equal(id, u.CzyJest());
+                Assert.Equal(0, u.admin);
+                Assert.Equal("TOKEN", u.tokenKsef);
+                Assert.Equal("JWT", u.tokenJwt);
+            }
+            finally
+            {
+                lista.Close();
+                mDanePodstawowe.LAN = lan;
+                mDanePodstawowe.czyWlaczonyKSeF = ksef;
+            }
+        });
+
+        /// <summary>
         /// Zmiana hasła: the window's steps on cUzytkownik (CzyJest, pass, PoprawHaslo) keep the
         /// KSeF token, which reads back with the new password.
         /// </summary>
