@@ -115,6 +115,38 @@ namespace ZaldeVel.Tests
             }
             finally { lista.Close(); }
         });
+
+        [Fact]
+        public void RabatKontrahentaZKropkaOstrzegaIPoPoprawieZapisuje() => Watek.Wykonaj(() =>
+        {
+            int pro = mDanePodstawowe.PRO;
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            string przecinek = mDanePodstawowe.Przecinek;
+            mDanePodstawowe.PRO = 1; // the discount field is enabled in Pro
+            // Polish culture, as users have it: txtRabat_KeyPress lets '.' through, but ',' is the separator.
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            mDanePodstawowe.Przecinek = ",";
+            string kod = Unikalny("K3R");
+            var lista = new fListKontrahentow();
+            lista.Show();
+            try
+            {
+                List<string> teksty = null;
+                WOknie<fKontrahent>(() => K<Button>(lista, "btDodaj").PerformClick(), k =>
+                {
+                    K<Control>(k, "txtNazwa").Text = "Kontrahent " + kod;
+                    Wywolaj(k, "txtNazwa_Leave");
+                    K<Control>(k, "txtRabat").Text = "2.5";
+                    teksty = Komunikaty.Odpowiadaj(() => K<Button>(k, "btZapisz").PerformClick());
+                    Assert.Null(BazaFixture.Wartosc("select id from klienci where indeks='Kontrahent " + kod + "'"));
+                    K<Control>(k, "txtRabat").Text = "2,5";
+                    K<Button>(k, "btZapisz").PerformClick();
+                });
+                Assert.Contains(teksty, t => t.Contains("rabatu"));
+                Assert.Equal(2.5m, Convert.ToDecimal(BazaFixture.Wartosc("select rabat from klienci where indeks='Kontrahent " + kod + "'")));
+            }
+            finally { lista.Close(); mDanePodstawowe.PRO = pro; Thread.CurrentThread.CurrentCulture = kultura; mDanePodstawowe.Przecinek = przecinek; }
+        });
             [Fact]
         public void EksportIImportTowarowOdtwarzaTowar() => Watek.Wykonaj(() =>
         {
