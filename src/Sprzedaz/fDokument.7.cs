@@ -423,7 +423,7 @@ namespace ZaldeVel.Sprzedaz
             if (cFunkcje.OknoWiadomosciPytanie("Czy jesteś pewien, że chcesz usunąć ten towar z dokumentu?") == System.Windows.Forms.DialogResult.Yes)
       {
         //usuwanie
-        ds_dane.Rows.RemoveAt(this.Grid.CurrentRow.Index);
+        ds_dane.Rows.Remove(((System.Data.DataRowView)this.Grid.CurrentRow.DataBoundItem).Row);
 
           // Totals are recalculated after removing a row, so the footer matches the remaining
           // items.
