@@ -681,9 +681,9 @@ namespace ZaldeVel.Finanse
                             this.PreviewControl1.Report.Export(pdf, saveFileDialog1.FileName);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message);
                     }
 
                 }
