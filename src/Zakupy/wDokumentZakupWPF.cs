@@ -3059,7 +3059,7 @@ namespace ZaldeVel.Zakupy
                             mDanePodstawowe._MDI.Cursor = Cursors.Default;
                         }
                     }
-                    catch { }
+                    catch (Exception ex) { cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message); }
                 }
             }
         }
