@@ -555,9 +555,10 @@ namespace ZaldeVel.Class
                         System.Windows.Input.Mouse.OverrideCursor = null;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
                     System.Windows.Input.Mouse.OverrideCursor = null;
+                    cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message);
                 }
             }
         }
