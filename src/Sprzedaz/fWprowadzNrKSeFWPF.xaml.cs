@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace ZaldeVel.Sprzedaz {
     /// <summary>
-    /// Interaction logic for FWprowadzNrKSeFWPF.xaml
+    /// Interaction logic for fWprowadzNrKSeFWPF.xaml
     /// </summary>
     internal partial class fWprowadzNrKSeFWPF : Window {
         private int iddok;
