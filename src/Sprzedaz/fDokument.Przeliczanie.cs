@@ -8,19 +8,19 @@ internal partial class fDokument : Form
 {
 	protected virtual void Przelicz()
 	{
-		int num = 0;
-		decimal num2 = 0m;
-		decimal num3 = 0m;
-		decimal num4 = 0m;
-		decimal num5 = 0m;
-		decimal num6 = 0m;
+		int wiersz = 0;
+		decimal sumaNetto = 0m;
+		decimal sumaVat = 0m;
+		decimal sumaBrutto = 0m;
+		decimal nettoZakup = 0m;
+		decimal bruttoZakup = 0m;
 		if (ds_dane == null)
 		{
 			return;
 		}
-		num = 0;
-		num5 = 0m;
-		num6 = 0m;
+		wiersz = 0;
+		nettoZakup = 0m;
+		bruttoZakup = 0m;
 		if (mCzyWalutowy)
 		{
 			txtNetto.Mask = "0.00 " + ((Control)(object)cbWaluta).Text;
@@ -40,12 +40,12 @@ internal partial class fDokument : Form
 		// All GTU flags are cleared first, so a flag stays set only while some current line still
 		// carries that group.
 		usuwanieOznaczenGtuDlaTowarow();
-		for (num = 0; num <= ds_dane.Rows.Count - 1; num++)
+		for (wiersz = 0; wiersz <= ds_dane.Rows.Count - 1; wiersz++)
 		{
 			// A null or zero colGtu sets no flag. FZ and KFZ documents never set GTU flags.
-			if (Grid.Rows[num].Cells["colGtu"].Value != DBNull.Value && Convert.ToInt32(Grid.Rows[num].Cells["colGtu"].Value) > 0 && typ_Dok.Skrot != "FZ" && typ_Dok.Skrot != "KFZ")
+			if (Grid.Rows[wiersz].Cells["colGtu"].Value != DBNull.Value && Convert.ToInt32(Grid.Rows[wiersz].Cells["colGtu"].Value) > 0 && typ_Dok.Skrot != "FZ" && typ_Dok.Skrot != "KFZ")
 			{
-				switch (Convert.ToInt32(Grid.Rows[num].Cells["colGtu"].Value))
+				switch (Convert.ToInt32(Grid.Rows[wiersz].Cells["colGtu"].Value))
 				{
 				case 1:
 					aOznaczenie_jpk_vat[mDanePodstawowe.jpk_GTU_01] = "1";
@@ -90,7 +90,7 @@ internal partial class fDokument : Form
 			}
 			// Lp is renumbered from 1 on every recalculation, so it stays continuous after lines
 			// are removed.
-			Grid.Rows[num].Cells["colLp"].Value = num + 1;
+			Grid.Rows[wiersz].Cells["colLp"].Value = wiersz + 1;
 			if (mCzyWalutowy)
 			{
 				if (!mCzyVATwWalucie)
@@ -99,78 +99,78 @@ internal partial class fDokument : Form
 					{
 						// Each line value is rounded to two places before anything is summed, so
 						// totals are sums of rounded line values.
-						Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
+						Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
 						// With VAT kept in złoty, VAT is the foreign gross times the rate minus
 						// the same over (1 + colV), rounded to grosze. Net in currency is the
 						// gross minus that VAT divided back by the rate and rounded again.
 						// Example: gross 123.00, rate 4, colV 0.23 gives VAT 492.00 − 400.00 =
 						// 92.00 zł, which is 23.00 in currency, so net is 100.00.
-						num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
-						num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
-						num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value);
-						Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+						sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
+						Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 					}
 					else
 					{
-						Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
-						// In net mode with VAT in złoty, VAT is net × colV × rate, so num3 holds
-						// złoty while num2 and num4 stay in the document currency.
-						num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
-						num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value);
+						Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
+						// In net mode with VAT in złoty, VAT is net × colV × rate, so sumaVat holds
+						// złoty while sumaNetto and sumaBrutto stay in the document currency.
+						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
 						// Gross in currency adds the złoty VAT converted back at the rate and
 						// rounded, so line gross matches the VAT actually shown.
-						num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
-						Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 					}
 				}
 				else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 				{
-					Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
-					num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
-					num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
-					num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value);
-					Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
+					Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
+					sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+					sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+					sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
+					Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
 				}
 				else
 				{
-					Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
-					num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
-					num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value);
-					num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
-					Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
+					Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
+					sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
+					sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
+					sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
+					Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
 				}
 			}
 			else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 			{
-				Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
-				num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
-				num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
-				num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value);
-				Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
+				Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
+				sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+				sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+				sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
+				Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
 			}
 			else
 			{
-				Grid.Rows[num].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colIlosc"].Value)).ToString("0.00"));
-				num3 += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
-				num2 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value);
-				num4 += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
-				Grid.Rows[num].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value)).ToString("0.00"));
+				Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
+				sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
+				sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
+				sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
+				Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
 			}
 			// In the margin scheme, purchase gross is summed, and purchase net is that gross minus
 			// its VAT at the line's rate, rounded per line.
 			if (mCzyMarza)
 			{
-				num6 += Convert.ToDecimal(Grid.Rows[num].Cells["colBrutto_zakup"].Value);
-				num5 += Convert.ToDecimal(Grid.Rows[num].Cells["colBrutto_zakup"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[num].Cells["colBrutto_zakup"].Value) - Convert.ToDecimal(Grid.Rows[num].Cells["colBrutto_zakup"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value))).ToString("0.00"));
+				bruttoZakup += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colBrutto_zakup"].Value);
+				nettoZakup += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colBrutto_zakup"].Value) - Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colBrutto_zakup"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colBrutto_zakup"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
 			}
 		}
 		if (mCzyMarza)
 		{
-			mBrutto_zakup = num6;
-			mNetto_zakup = num5;
+			mBrutto_zakup = bruttoZakup;
+			mNetto_zakup = nettoZakup;
 		}
 		// Line VATs are already rounded; this keeps the total at exactly two places.
-		num3 = Convert.ToDecimal(num3.ToString("0.00"));
+		sumaVat = Convert.ToDecimal(sumaVat.ToString("0.00"));
 		if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 		{
 			if (mCzyWalutowy)
@@ -179,97 +179,97 @@ internal partial class fDokument : Form
 				{
 					// In gross mode, net is derived as gross minus VAT. With VAT in złoty, the VAT
 					// is first converted to currency and rounded.
-					num2 = num4 - Convert.ToDecimal((num3 / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+					sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 				}
 				else
 				{
-					num2 = num4 - num3;
+					sumaNetto = sumaBrutto - sumaVat;
 				}
 			}
 			else
 			{
-				num2 = num4 - num3;
+				sumaNetto = sumaBrutto - sumaVat;
 			}
-			num2 = Convert.ToDecimal(num2.ToString("0.00"));
+			sumaNetto = Convert.ToDecimal(sumaNetto.ToString("0.00"));
 		}
 		else
 		{
 			// For foreign documents in net mode, the gross built line by line is kept, because
-			// num3 may be in złoty and cannot be added to net directly.
+			// sumaVat may be in złoty and cannot be added to net directly.
 			if (!mCzyWalutowy)
 			{
-				num4 = num2 + num3;
+				sumaBrutto = sumaNetto + sumaVat;
 			}
-			num4 = Convert.ToDecimal(num4.ToString("0.00"));
+			sumaBrutto = Convert.ToDecimal(sumaBrutto.ToString("0.00"));
 		}
-		// array holds the value summed per rate, array2 the VAT per rate and array3 the rate
+		// wartosciWgStawek holds the value summed per rate, vatWgStawek the VAT per rate and stawki the rate
 		// itself, all sharing one index.
-		decimal[] array = new decimal[2] { 0m, 0m };
-		decimal[] array2 = new decimal[2] { 0m, 0m };
-		decimal[] array3 = new decimal[2] { 0m, 0m };
-		bool flag = false;
-		int num7 = 0;
+		decimal[] wartosciWgStawek = new decimal[2] { 0m, 0m };
+		decimal[] vatWgStawek = new decimal[2] { 0m, 0m };
+		decimal[] stawki = new decimal[2] { 0m, 0m };
+		bool znaleziono = false;
+		int nrStawki = 0;
 		// When SumowanieVAT is off, totals are rebuilt from per-rate sums and VAT is rounded once
 		// per rate, not per line. Example: two lines of net 0.10 at 0.23 give 0.02 + 0.02 = 0.04
 		// per line but 0.20 × 0.23 = 0.046, which rounds to 0.05 per rate.
 		if (!mDanePodstawowe.SumowanieVAT)
 		{
-			num4 = 0m;
-			num2 = 0m;
-			num3 = 0m;
-			for (num = 0; num <= ds_dane.Rows.Count - 1; num++)
+			sumaBrutto = 0m;
+			sumaNetto = 0m;
+			sumaVat = 0m;
+			for (wiersz = 0; wiersz <= ds_dane.Rows.Count - 1; wiersz++)
 			{
-				flag = false;
-				if (num == 0)
+				znaleziono = false;
+				if (wiersz == 0)
 				{
 					// The first row's rate seeds slot 0, so that row is added to it in the loop
 					// below.
-					array3[0] = Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value);
+					stawki[0] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value);
 				}
-				for (num7 = 1; num7 <= array.Length; num7++)
+				for (nrStawki = 1; nrStawki <= wartosciWgStawek.Length; nrStawki++)
 				{
-					if (Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value) == array3[num7 - 1])
+					if (Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) == stawki[nrStawki - 1])
 					{
 						if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 						{
-							array[num7 - 1] += Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value);
+							wartosciWgStawek[nrStawki - 1] += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
 						}
 						else
 						{
-							array[num7 - 1] += Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value);
+							wartosciWgStawek[nrStawki - 1] += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
 						}
-						flag = true;
+						znaleziono = true;
 						break;
 					}
 				}
-				if (flag)
+				if (znaleziono)
 				{
 					continue;
 				}
-				// The search loop ran to its end, so num7 is Length + 1 and the resize appends
+				// The search loop ran to its end, so nrStawki is Length + 1 and the resize appends
 				// exactly one slot for the new rate.
-				Array.Resize(ref array, num7);
-				Array.Resize(ref array2, num7);
-				Array.Resize(ref array3, num7);
-				array3[num7 - 1] = Convert.ToDecimal(Grid.Rows[num].Cells["colV"].Value);
+				Array.Resize(ref wartosciWgStawek, nrStawki);
+				Array.Resize(ref vatWgStawek, nrStawki);
+				Array.Resize(ref stawki, nrStawki);
+				stawki[nrStawki - 1] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value);
 				if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 				{
-					array[num7 - 1] = Convert.ToDecimal(Grid.Rows[num].Cells["colWartoscB"].Value);
+					wartosciWgStawek[nrStawki - 1] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
 				}
 				else
 				{
-					array[num7 - 1] = Convert.ToDecimal(Grid.Rows[num].Cells["colWartosc"].Value);
+					wartosciWgStawek[nrStawki - 1] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
 				}
 			}
-			for (num7 = 1; num7 <= array.Length; num7++)
+			for (nrStawki = 1; nrStawki <= wartosciWgStawek.Length; nrStawki++)
 			{
 				if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 				{
-					num4 += array[num7 - 1];
+					sumaBrutto += wartosciWgStawek[nrStawki - 1];
 				}
 				else
 				{
-					num2 += array[num7 - 1];
+					sumaNetto += wartosciWgStawek[nrStawki - 1];
 				}
 				if (mCzyWalutowy)
 				{
@@ -279,31 +279,31 @@ internal partial class fDokument : Form
 						{
 							// Per-rate VAT uses the same formulas as the per-line branch above, so
 							// both modes agree for a single line.
-							array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) - array[num7 - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + array3[num7 - 1])).ToString("0.00"));
+							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) - wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 						}
 						else
 						{
-							array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] * array3[num7 - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 						}
 					}
 					else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 					{
-						array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] - array[num7 - 1] / (decimal.One + array3[num7 - 1])).ToString("0.00"));
+						vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] - wartosciWgStawek[nrStawki - 1] / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 					}
 					else
 					{
-						array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] * array3[num7 - 1]).ToString("0.00"));
+						vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1]).ToString("0.00"));
 					}
 				}
 				else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 				{
-					array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] - array[num7 - 1] / (decimal.One + array3[num7 - 1])).ToString("0.00"));
+					vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] - wartosciWgStawek[nrStawki - 1] / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 				}
 				else
 				{
-					array2[num7 - 1] = Convert.ToDecimal((array[num7 - 1] * array3[num7 - 1]).ToString("0.00"));
+					vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1]).ToString("0.00"));
 				}
-				num3 += array2[num7 - 1];
+				sumaVat += vatWgStawek[nrStawki - 1];
 			}
 			if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
 			{
@@ -311,32 +311,32 @@ internal partial class fDokument : Form
 				{
 					if (!mCzyVATwWalucie)
 					{
-						num2 = num4 - Convert.ToDecimal((num3 / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 					}
 					else
 					{
-						num2 = num4 - num3;
+						sumaNetto = sumaBrutto - sumaVat;
 					}
 				}
 				else
 				{
-					num2 = num4 - num3;
+					sumaNetto = sumaBrutto - sumaVat;
 				}
 			}
 			else if (mCzyWalutowy)
 			{
 				if (!mCzyVATwWalucie)
 				{
-					num4 = num2 + Convert.ToDecimal((num3 / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+					sumaBrutto = sumaNetto + Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
 				}
 				else
 				{
-					num4 = num2 + num3;
+					sumaBrutto = sumaNetto + sumaVat;
 				}
 			}
 			else
 			{
-				num4 = num2 + num3;
+				sumaBrutto = sumaNetto + sumaVat;
 			}
 		}
 		// On the final invoice, advance invoices (iszaliczka=1) linked to the same order are
@@ -344,31 +344,31 @@ internal partial class fDokument : Form
 		// separately by their stored sums. An advance (ZAL) keeps its own totals.
 		if (IdZamowienie > 0 && typ_Dok.Skrot != "ZAL")
 		{
-			IZestawRekordowService obj = new ZestawRekordowService("select sum(netto) as cnetto, sum(vat) as cvat, sum(brutto) as cbrutto from dok where iszaliczka=1 and idzam=" + IdZamowienie.ToString());
-			num2 -= obj.wartoscDziesietna("cnetto");
-			num3 -= obj.wartoscDziesietna("cvat");
-			num4 -= obj.wartoscDziesietna("cbrutto");
+			IZestawRekordowService zaliczki = new ZestawRekordowService("select sum(netto) as cnetto, sum(vat) as cvat, sum(brutto) as cbrutto from dok where iszaliczka=1 and idzam=" + IdZamowienie.ToString());
+			sumaNetto -= zaliczki.wartoscDziesietna("cnetto");
+			sumaVat -= zaliczki.wartoscDziesietna("cvat");
+			sumaBrutto -= zaliczki.wartoscDziesietna("cbrutto");
 		}
 		// The cached totals are taken after the advance deduction, so they hold the amounts still
 		// due.
-		mNetto_cal = num2;
-		mVat_cal = num3;
-		mBrutto_cal = num4;
-		((Control)(object)txtNetto).Text = num2.ToString();
-		((Control)(object)txtVat).Text = num3.ToString("N2");
-		((Control)(object)txtBrutto).Text = num4.ToString();
+		mNetto_cal = sumaNetto;
+		mVat_cal = sumaVat;
+		mBrutto_cal = sumaBrutto;
+		((Control)(object)txtNetto).Text = sumaNetto.ToString();
+		((Control)(object)txtVat).Text = sumaVat.ToString("N2");
+		((Control)(object)txtBrutto).Text = sumaBrutto.ToString();
 		// A paid amount that cannot be parsed counts as zero, so the remaining amount equals
 		// gross.
-		decimal num8 = default(decimal);
+		decimal zaplacono = default(decimal);
 		try
 		{
-			num8 = Convert.ToDecimal(((Control)(object)txtZaplacono).Text);
+			zaplacono = Convert.ToDecimal(((Control)(object)txtZaplacono).Text);
 		}
 		catch
 		{
-			num8 = default(decimal);
+			zaplacono = default(decimal);
 		}
-		((Control)(object)txtPozostalo).Text = (num4 - num8).ToString("0.00");
+		((Control)(object)txtPozostalo).Text = (sumaBrutto - zaplacono).ToString("0.00");
 		// With no rows left there is nothing to change or remove.
 		if (ds_dane.Rows.Count <= 0)
 		{
