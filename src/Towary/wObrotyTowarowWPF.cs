@@ -111,33 +111,33 @@ namespace ZaldeVel.Towary
         public void oblicz()
         {
             IZestawRekordowService zestawRekordowService;
-            string text = null;
-            string text2 = null;
-            string[] array = new string[1];
-            string[] array2 = new string[1];
-            string[] array3 = new string[1];
-            decimal[] array4 = new decimal[1];
-            decimal[] array5 = new decimal[1];
-            decimal[] array6 = new decimal[1];
-            decimal[] array7 = new decimal[1];
-            string text3 = null;
-            string text4 = "";
-            text3 = "";
+            string odDniaSql = null;
+            string doDniaSql = null;
+            string[] nazwy = new string[1];
+            string[] indeksy = new string[1];
+            string[] jednostki = new string[1];
+            decimal[] iloscSprzedaz = new decimal[1];
+            decimal[] nettoSprzedaz = new decimal[1];
+            decimal[] iloscZakup = new decimal[1];
+            decimal[] nettoZakup = new decimal[1];
+            string warunekSzukania = null;
+            string warunekDat = "";
+            warunekSzukania = "";
             // Single quotes in the search text are doubled so that it stays inside the SQL
             // literal. The name match ignores case and finds the text anywhere in the name.
             if (!string.IsNullOrEmpty(mSzukana))
             {
-                text3 = $" and dane.idtow in( select id from towar where lcase(nazwa)  like lcase( '%{mSzukana.Replace("'", "''")}%'))";
+                warunekSzukania = $" and dane.idtow in( select id from towar where lcase(nazwa)  like lcase( '%{mSzukana.Replace("'", "''")}%'))";
             }
 
             if (!string.IsNullOrEmpty(od_dnia))
             {
-                text = OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(od_dnia));
+                odDniaSql = OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(od_dnia));
             }
 
             if (!string.IsNullOrEmpty(do_dnia))
             {
-                text2 = OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(do_dnia));
+                doDniaSql = OperacjeNaDatach.ZmienNaStringDoZapytaniaSQL(Convert.ToDateTime(do_dnia));
             }
 
             // A single day is matched with equality. A range uses inclusive bounds on both ends.
@@ -146,24 +146,24 @@ namespace ZaldeVel.Towary
             {
                 if (od_dnia == do_dnia)
                 {
-                    text4 = " and (dok.wyst=" + text + ") ";
+                    warunekDat = " and (dok.wyst=" + odDniaSql + ") ";
                 }
                 else
                 {
-                    text4 = $" and ((dok.wyst>={text}) and (dok.wyst<={text2})) ";
+                    warunekDat = $" and ((dok.wyst>={odDniaSql}) and (dok.wyst<={doDniaSql})) ";
                 }
             }
             else
             {
                 if (!string.IsNullOrEmpty(od_dnia) && string.IsNullOrEmpty(do_dnia))
                 {
-                    text4 = " and ((dok.wyst>=" + text + ") ) ";
+                    warunekDat = " and ((dok.wyst>=" + odDniaSql + ") ) ";
                 }
                 else
                 {
                     if (string.IsNullOrEmpty(od_dnia) && !string.IsNullOrEmpty(do_dnia))
                     {
-                        text4 = " and ((dok.wyst<=" + text2 + ")) ";
+                        warunekDat = " and ((dok.wyst<=" + doDniaSql + ")) ";
                     }
                 }
             }
@@ -178,7 +178,7 @@ namespace ZaldeVel.Towary
                 $"SUM(dane2.vatw * dane2.netto) AS vatk, " +
                 $"SUM(dane.brutto) AS brutto2 ,SUM(dane2.brutto)  AS brutto2k " +
                 $" FROM " + " ((dane left join dane as dane2 on dane2.id=dane.korekta) INNER JOIN " +
-                $" dok ON dane.nrdok = dok.id )  WHERE 1=1   {text4} {text3}  and dok.typ in ({cTypDokZapytanieSelect.SprzedazoweRozliczanychPrzezFinanseStanyIlosciowe}) and dane.fz=0  " +
+                $" dok ON dane.nrdok = dok.id )  WHERE 1=1   {warunekDat} {warunekSzukania}  and dok.typ in ({cTypDokZapytanieSelect.SprzedazoweRozliczanychPrzezFinanseStanyIlosciowe}) and dane.fz=0  " +
                 $"GROUP BY dane.indeks, dane.nazwa, dane.jm", " order by dane.nazwa"));
             // The purchase query uses the same shape and filters, and differs only in the document
             // types.
@@ -187,20 +187,20 @@ namespace ZaldeVel.Towary
                 $" SUM(dane.vatw * dane.netto) AS vat , SUM(dane2.vatw * dane2.netto) AS vatk, SUM(dane.brutto) AS brutto2 ,SUM(dane2.brutto)  AS brutto2k " +
                 $" FROM " + " ((dane left join dane as dane2 on dane2.id=dane.korekta) INNER JOIN " +
                 $" dok ON dane.nrdok = dok.id )  " +
-                $"WHERE 1=1 {text4} {text3}  and dok.typ in ({cTypDokZapytanieSelect.ZakupoweRozliczanychPrzezFinanse}) and dane.fz=0  GROUP BY dane.indeks,   dane.nazwa, dane.jm", " order by dane.nazwa"));
+                $"WHERE 1=1 {warunekDat} {warunekSzukania}  and dok.typ in ({cTypDokZapytanieSelect.ZakupoweRozliczanychPrzezFinanse}) and dane.fz=0  GROUP BY dane.indeks,   dane.nazwa, dane.jm", " order by dane.nazwa"));
             int num = 0;
-            bool flag = false;
+            bool znaleziono = false;
             // The first sales row seeds slot 0. If there are no sales rows, slot 0 keeps a null
             // code and is skipped when the table is built.
             if (!zestawRekordowService.czyKoniec())
             {
-                array[0] = zestawRekordowService.wartoscTekstowa("nazwa");
-                array2[0] = zestawRekordowService.wartoscTekstowa("indeks");
-                array3[0] = zestawRekordowService.wartoscTekstowa("jm");
+                nazwy[0] = zestawRekordowService.wartoscTekstowa("nazwa");
+                indeksy[0] = zestawRekordowService.wartoscTekstowa("indeks");
+                jednostki[0] = zestawRekordowService.wartoscTekstowa("jm");
                 // The quantity is ilosc2, minus ilosc_oldk unless the ilosc2k text is empty.
-                array4[0] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
+                iloscSprzedaz[0] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                array5[0] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
+                nettoSprzedaz[0] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
                 zestawRekordowService.nastepnyRekord();
             }
@@ -209,36 +209,36 @@ namespace ZaldeVel.Towary
             // These are merged by code with a linear search over the slots filled so far.
             while (!zestawRekordowService.czyKoniec())
             {
-                flag = false;
-                for (num = 1; num <= array2.Length; num++)
+                znaleziono = false;
+                for (num = 1; num <= indeksy.Length; num++)
                 {
-                    if (zestawRekordowService.wartoscTekstowa("Indeks") == array2[num - 1])
+                    if (zestawRekordowService.wartoscTekstowa("Indeks") == indeksy[num - 1])
                     {
-                        array4[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero : zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                        array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
+                        iloscSprzedaz[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero : zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
+                        nettoSprzedaz[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                             Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
-                        flag = true;
+                        znaleziono = true;
                         break;
                     }
                 }
 
                 // When no slot matches, the loop ends with num equal to Length + 1. All seven
                 // arrays then grow together by one, so they always stay the same length.
-                if (!flag)
+                if (!znaleziono)
                 {
-                    Array.Resize(ref array, num);
-                    Array.Resize(ref array2, num);
-                    Array.Resize(ref array3, num);
-                    Array.Resize(ref array4, num);
-                    Array.Resize(ref array5, num);
-                    Array.Resize(ref array6, num);
-                    Array.Resize(ref array7, num);
-                    array[num - 1] = zestawRekordowService.wartoscTekstowa("nazwa");
-                    array2[num - 1] = zestawRekordowService.wartoscTekstowa("indeks");
-                    array3[num - 1] = zestawRekordowService.wartoscTekstowa("jm");
-                    array4[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
+                    Array.Resize(ref nazwy, num);
+                    Array.Resize(ref indeksy, num);
+                    Array.Resize(ref jednostki, num);
+                    Array.Resize(ref iloscSprzedaz, num);
+                    Array.Resize(ref nettoSprzedaz, num);
+                    Array.Resize(ref iloscZakup, num);
+                    Array.Resize(ref nettoZakup, num);
+                    nazwy[num - 1] = zestawRekordowService.wartoscTekstowa("nazwa");
+                    indeksy[num - 1] = zestawRekordowService.wartoscTekstowa("indeks");
+                    jednostki[num - 1] = zestawRekordowService.wartoscTekstowa("jm");
+                    iloscSprzedaz[num - 1] += zestawRekordowService.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("ilosc2k").ToString())) ? decimal.Zero :
                             zestawRekordowService.wartoscDziesietna("ilosc_oldk"));
-                    array5[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
+                    nettoSprzedaz[num - 1] += zestawRekordowService.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                             Convert.ToDecimal(zestawRekordowService.wartoscDziesietna("netto2k").ToString()));
                 }
 
@@ -249,37 +249,37 @@ namespace ZaldeVel.Towary
             // new slot, and its sales stay 0.
             while (!zestawRekordowService2.czyKoniec())
             {
-                flag = false;
-                for (num = 1; num <= array2.Length; num++)
+                znaleziono = false;
+                for (num = 1; num <= indeksy.Length; num++)
                 {
-                    if (zestawRekordowService2.wartoscTekstowa("Indeks") == array2[num - 1])
+                    if (zestawRekordowService2.wartoscTekstowa("Indeks") == indeksy[num - 1])
                     {
-                        array6[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
+                        iloscZakup[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
                             "ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService2.wartoscDziesietna("ilosc_oldk"));
-                        array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
+                        nettoZakup[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService2.wartoscDziesietna("netto2k").ToString()));
-                        flag = true;
+                        znaleziono = true;
                         break;
                     }
                 }
 
-                if (!flag)
+                if (!znaleziono)
                 {
-                    Array.Resize(ref array, num);
-                    Array.Resize(ref array2, num);
-                    Array.Resize(ref array3, num);
-                    Array.Resize(ref array4, num);
-                    Array.Resize(ref array5, num);
-                    Array.Resize(ref array6, num);
-                    Array.Resize(ref array7, num);
-                    array[num - 1] = zestawRekordowService2.wartoscTekstowa("nazwa");
-                    array2[num - 1] = zestawRekordowService2.wartoscTekstowa("indeks");
-                    array3[num - 1] = zestawRekordowService2.wartoscTekstowa("jm");
-                    array6[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
+                    Array.Resize(ref nazwy, num);
+                    Array.Resize(ref indeksy, num);
+                    Array.Resize(ref jednostki, num);
+                    Array.Resize(ref iloscSprzedaz, num);
+                    Array.Resize(ref nettoSprzedaz, num);
+                    Array.Resize(ref iloscZakup, num);
+                    Array.Resize(ref nettoZakup, num);
+                    nazwy[num - 1] = zestawRekordowService2.wartoscTekstowa("nazwa");
+                    indeksy[num - 1] = zestawRekordowService2.wartoscTekstowa("indeks");
+                    jednostki[num - 1] = zestawRekordowService2.wartoscTekstowa("jm");
+                    iloscZakup[num - 1] += zestawRekordowService2.wartoscDziesietna("ilosc2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna(
                         "ilosc2k").ToString())) ? decimal.Zero :
                         zestawRekordowService2.wartoscDziesietna("ilosc_oldk"));
-                    array7[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
+                    nettoZakup[num - 1] += zestawRekordowService2.wartoscDziesietna("netto2") - ((string.IsNullOrEmpty(zestawRekordowService2.wartoscDziesietna("netto2k").ToString())) ? decimal.Zero :
                         Convert.ToDecimal(zestawRekordowService2.wartoscDziesietna("netto2k").ToString()));
                 }
 
@@ -297,21 +297,21 @@ namespace ZaldeVel.Towary
             dataTable.Columns.Add("nettoz", System.Type.GetType("System.Decimal"));
             dataTable.Columns.Add("zysk", System.Type.GetType("System.Decimal"));
             // Slots with a null or empty code are not printed.
-            for (num = 1; num <= array2.Length; num++)
+            for (num = 1; num <= indeksy.Length; num++)
             {
-                if (!string.IsNullOrEmpty(array2[num - 1]))
+                if (!string.IsNullOrEmpty(indeksy[num - 1]))
                 {
                     DataRow dataRow = dataTable.NewRow();
-                    dataRow["nazwa"] = array[num - 1];
-                    dataRow["ilosc"] = array4[num - 1];
-                    dataRow["ilosc2"] = array6[num - 1];
-                    dataRow["jm"] = array3[num - 1];
-                    dataRow["indeks"] = array2[num - 1];
-                    dataRow["netto"] = array5[num - 1];
-                    dataRow["nettoz"] = array7[num - 1];
+                    dataRow["nazwa"] = nazwy[num - 1];
+                    dataRow["ilosc"] = iloscSprzedaz[num - 1];
+                    dataRow["ilosc2"] = iloscZakup[num - 1];
+                    dataRow["jm"] = jednostki[num - 1];
+                    dataRow["indeks"] = indeksy[num - 1];
+                    dataRow["netto"] = nettoSprzedaz[num - 1];
+                    dataRow["nettoz"] = nettoZakup[num - 1];
                     // Profit is sales net minus purchase net. For example, 500.00 - 320.00 =
                     // 180.00, and it can be negative.
-                    dataRow["zysk"] = array5[num - 1] - array7[num - 1];
+                    dataRow["zysk"] = nettoSprzedaz[num - 1] - nettoZakup[num - 1];
                     dataTable.Rows.Add(dataRow);
                 }
             }
