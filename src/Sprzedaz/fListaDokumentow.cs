@@ -383,44 +383,44 @@ internal partial class fListaDokumentow : Form
 	{
 		Cursor.Current = Cursors.WaitCursor;
 		new OleDbDataAdapter();
-		string text = "";
+		string przedzialCzasowy = "";
 		cOkresy cOkresy = new cOkresy("wyst");
-		text = cOkresy.dajPrzedzialCzasowyDla(Convert.ToInt32(cbOkresy.SelectedValue));
-		string text2 = "ksef_nr";
-		string text3 = "ksef_data_wysylki";
-		string text4 = "ksef_data_potwierdzenia";
-		string text5 = "ksef_reference_number";
-		string text6 = "ksef_status_details";
-		string text7 = "ksef_status_description";
-		string text8 = "ksef_status_code";
-		string text9 = "ksef_offline";
+		przedzialCzasowy = cOkresy.dajPrzedzialCzasowyDla(Convert.ToInt32(cbOkresy.SelectedValue));
+		string kolumnaKsefNr = "ksef_nr";
+		string kolumnaKsefDataWysylki = "ksef_data_wysylki";
+		string kolumnaKsefDataPotwierdzenia = "ksef_data_potwierdzenia";
+		string kolumnaKsefReferenceNumber = "ksef_reference_number";
+		string kolumnaKsefStatusDetails = "ksef_status_details";
+		string kolumnaKsefStatusDescription = "ksef_status_description";
+		string kolumnaKsefStatusCode = "ksef_status_code";
+		string kolumnaKsefOffline = "ksef_offline";
 		// Each KSeF environment keeps its own set of columns, suffixed "_test" for 1 and "_demo"
 		// for 2; any other value reads the unsuffixed columns. All eight names must get the same
 		// suffix, or the status, number and dates shown for a row would come from different
 		// environments.
 		if (mDanePodstawowe.SrodowiskoKSeF == 1)
 		{
-			text2 += "_test";
-			text3 += "_test";
-			text4 += "_test";
-			text5 += "_test";
-			text6 += "_test";
-			text7 += "_test";
-			text8 += "_test";
-			text9 += "_test";
+			kolumnaKsefNr += "_test";
+			kolumnaKsefDataWysylki += "_test";
+			kolumnaKsefDataPotwierdzenia += "_test";
+			kolumnaKsefReferenceNumber += "_test";
+			kolumnaKsefStatusDetails += "_test";
+			kolumnaKsefStatusDescription += "_test";
+			kolumnaKsefStatusCode += "_test";
+			kolumnaKsefOffline += "_test";
 		}
 		else if (mDanePodstawowe.SrodowiskoKSeF == 2)
 		{
-			text2 += "_demo";
-			text3 += "_demo";
-			text4 += "_demo";
-			text5 += "_demo";
-			text6 += "_demo";
-			text7 += "_demo";
-			text8 += "_demo";
-			text9 += "_demo";
+			kolumnaKsefNr += "_demo";
+			kolumnaKsefDataWysylki += "_demo";
+			kolumnaKsefDataPotwierdzenia += "_demo";
+			kolumnaKsefReferenceNumber += "_demo";
+			kolumnaKsefStatusDetails += "_demo";
+			kolumnaKsefStatusDescription += "_demo";
+			kolumnaKsefStatusCode += "_demo";
+			kolumnaKsefOffline += "_demo";
 		}
-		string text10;
+		string zapytanie;
 		// The MySQL and OLE DB queries must return the same column aliases, because the grid
 		// columns and later lookups such as "colNrKSeF" and "nrfiskalny" bind to them. A column
 		// added to one query has to be added to the other.
@@ -430,14 +430,13 @@ internal partial class fListaDokumentow : Form
 			// status description. "czykorekta" joins flags: K when a correction exists, S when the
 			// document corrects another, F when it has a fiscal number. So a fiscalised document
 			// that also has a correction shows "KF".
-			text10 = $"select " + $" {"dok"}.id as id," + $" {"dok"}.{"nazwa"} as nazwa," + $" {text8} as statuscode," + $" if({text8}=200, {text2}, {text7}) as opisksef, " + $" CONCAT (if({"korekta"}>0,'K',''),if({"skorygowany"}>0,'S','') , if({"nrfiskalny"}<>'','F','') ) as czykorekta," + $" if({"notatka"}<>'','N','') as czynotatka," + $" {"wyst"} as data," + $" {"wyst_ksef"} as dataZapisu," + $" {"termin"}," + $" {"indeks"}," + $" {"nazwak"} as kontrahent," + $" concat({"nip2"},{"nip"}) as nip," + $" IF({"netto_waluta"}<>0,{"netto_waluta"},{"netto"}) as netto_d ," + $" IF({"brutto_waluta"}<>0,{"brutto_waluta"},{"brutto"}) as brutto_d," + $" IF({"waluta"}<>'',{"waluta"},'PLN') as waluta_d," + $" {"korekta"}," + $" {"skorygowany"}," + $" {"pesel"}," + $" ROUND({"brutto"}+0.00001,2)-ROUND({"zaplacono"}+0.00001,2) as pozostalo," + $" {"typ"}," + $" {"skrot"}," + $" IF({"finanse"}=1 and {"rejestr_oss"}=0,1,0) as czydoksef," + $" {"datadruk"}," + $" {"dataemail"}," + $" {"iskoncowa"}," + $" {"netto"} as netto_r," + $" {"brutto"} as brutto_r," + $" {"vat"} as vat_r ," + $" {"nrfiskalny"} ," + $" CONCAT (if( EXISTS ( SELECT 1   FROM {"powiazanie"}  WHERE {"dok_id"} = {"dok"}.id and {"typ"}=0) ,'D',''), if( EXISTS ( SELECT 1   FROM {"powiazanie"}  WHERE {"dokz_id"} = {"dok"}.id and {"typz"}=0) ,'D',''), if( EXISTS ( SELECT 1   FROM {"dok"} as dzam  WHERE dzam.{"idzam"} = {"dok"}.id ) ,'D','')  )  as datadok ," + $" {"idzam"}," + $" {text2} as nrksef ," + $" {text3} as datawysylkiksef ," + $" {text4} as datapotwierdzeniaksef ," + $" {text5} as referencenumberksef, " + $" {text6} as ksefstatusdetails, " + $" {text9} as ksefoffline " + $" from {"dok"}   " + $" LEFT JOIN {"typdok"} ON {"dok"}.{"typ"} = {"typdok"}.id " + $" where {"typ"} in ({cTypDokZapytanieSelect.Sprzedazowe}) {text} " + $" order by {"dok"}.{"wyst"} desc," + $" {"dok"}.id desc, " + $" {"dok"}.{"nr"} desc  ";
+			zapytanie = $"select " + $" {"dok"}.id as id," + $" {"dok"}.{"nazwa"} as nazwa," + $" {kolumnaKsefStatusCode} as statuscode," + $" if({kolumnaKsefStatusCode}=200, {kolumnaKsefNr}, {kolumnaKsefStatusDescription}) as opisksef, " + $" CONCAT (if({"korekta"}>0,'K',''),if({"skorygowany"}>0,'S','') , if({"nrfiskalny"}<>'','F','') ) as czykorekta," + $" if({"notatka"}<>'','N','') as czynotatka," + $" {"wyst"} as data," + $" {"wyst_ksef"} as dataZapisu," + $" {"termin"}," + $" {"indeks"}," + $" {"nazwak"} as kontrahent," + $" concat({"nip2"},{"nip"}) as nip," + $" IF({"netto_waluta"}<>0,{"netto_waluta"},{"netto"}) as netto_d ," + $" IF({"brutto_waluta"}<>0,{"brutto_waluta"},{"brutto"}) as brutto_d," + $" IF({"waluta"}<>'',{"waluta"},'PLN') as waluta_d," + $" {"korekta"}," + $" {"skorygowany"}," + $" {"pesel"}," + $" ROUND({"brutto"}+0.00001,2)-ROUND({"zaplacono"}+0.00001,2) as pozostalo," + $" {"typ"}," + $" {"skrot"}," + $" IF({"finanse"}=1 and {"rejestr_oss"}=0,1,0) as czydoksef," + $" {"datadruk"}," + $" {"dataemail"}," + $" {"iskoncowa"}," + $" {"netto"} as netto_r," + $" {"brutto"} as brutto_r," + $" {"vat"} as vat_r ," + $" {"nrfiskalny"} ," + $" CONCAT (if( EXISTS ( SELECT 1   FROM {"powiazanie"}  WHERE {"dok_id"} = {"dok"}.id and {"typ"}=0) ,'D',''), if( EXISTS ( SELECT 1   FROM {"powiazanie"}  WHERE {"dokz_id"} = {"dok"}.id and {"typz"}=0) ,'D',''), if( EXISTS ( SELECT 1   FROM {"dok"} as dzam  WHERE dzam.{"idzam"} = {"dok"}.id ) ,'D','')  )  as datadok ," + $" {"idzam"}," + $" {kolumnaKsefNr} as nrksef ," + $" {kolumnaKsefDataWysylki} as datawysylkiksef ," + $" {kolumnaKsefDataPotwierdzenia} as datapotwierdzeniaksef ," + $" {kolumnaKsefReferenceNumber} as referencenumberksef, " + $" {kolumnaKsefStatusDetails} as ksefstatusdetails, " + $" {kolumnaKsefOffline} as ksefoffline " + $" from {"dok"}   " + $" LEFT JOIN {"typdok"} ON {"dok"}.{"typ"} = {"typdok"}.id " + $" where {"typ"} in ({cTypDokZapytanieSelect.Sprzedazowe}) {przedzialCzasowy} " + $" order by {"dok"}.{"wyst"} desc," + $" {"dok"}.id desc, " + $" {"dok"}.{"nr"} desc  ";
 		}
 		else
 		{
-			string sql = $"select " + $" {"dok"}.id as id," + $" {"dok"}.{"nazwa"} as nazwa," + $" {text8} as statuscode," + $" IIF([{text8}]=200, [{text2}], [{text7}]) as opisksef, " + $" (IIf([{"korekta"}]>0,'K','') &  IIf([{"skorygowany"}]>0,'S','') & IIf([{"nrfiskalny"}]<>'','F','') ) as czykorekta," + $" IIf([{"notatka"}]<>'','N','') as czynotatka," + $" {"wyst"} as data," + $" {"wyst_ksef"} as dataZapisu," + $" {"termin"}," + $" {"indeks"}," + $" {"nazwak"} as kontrahent, " + $" {"nip2"} & {"dok"}.{"nip"} as nip," + $" IIF([{"netto_waluta"}]<>0,{"netto_waluta"},{"netto"}) as netto_d," + $" IIF([{"brutto_waluta"}]<>0,{"brutto_waluta"},{"brutto"}) as brutto_d," + $" IIF([{"waluta"}]<>'',{"waluta"},'PLN') as waluta_d ," + $" {"korekta"}," + $" {"skorygowany"}," + $" {"pesel"}," + $" ROUND({"brutto"}+0.00001,2)-ROUND({"zaplacono"}+0.00001,2) as pozostalo," + $" {"typ"}," + $" {"skrot"}," + $" IIF( ([{"finanse"}]=1) and ([{"rejestr_oss"}]=0),1,0) as czydoksef," + $" {"datadruk"}," + $" {"dataemail"}," + $" {"iskoncowa"}," + $" {"netto"} as netto_r," + $" {"brutto"} as brutto_r," + $" {"vat"} as vat_r ," + $" {"nrfiskalny"} ," + $"  (IIf(EXISTS (SELECT 1 FROM {"powiazanie"} WHERE {"dok_id"} = dok.id AND {"typ"}=0) ,'D','') & IIf(EXISTS (SELECT 1 FROM {"powiazanie"} WHERE {"dokz_id"} = dok.id AND {"typz"}=0) ,'D','') & IIf(EXISTS (SELECT 1 FROM {"dok"} as dzam WHERE dzam.{"idzam"} = dok.id) ,'D','')) as datadok, " + $" {"idzam"}," + $" {text2} as nrksef ," + $" {text3} as datawysylkiksef ," + $" {text4} as datapotwierdzeniaksef ," + $" {text5} as referencenumberksef, " + $" {text6} as ksefstatusdetails, " + $" {text9} as ksefoffline " + $" from {"dok"} " + $" LEFT JOIN {"typdok"} ON {"dok"}.{"typ"} = {"typdok"}.id " + $" where {"typ"} in ({cTypDokZapytanieSelect.Sprzedazowe}) {text} order by {"dok"}.{"wyst"} desc," + $" {"dok"}.id desc, " + $" {"dok"}.{"nr"} desc  ";
-			text10 = sql;
+			zapytanie = $"select " + $" {"dok"}.id as id," + $" {"dok"}.{"nazwa"} as nazwa," + $" {kolumnaKsefStatusCode} as statuscode," + $" IIF([{kolumnaKsefStatusCode}]=200, [{kolumnaKsefNr}], [{kolumnaKsefStatusDescription}]) as opisksef, " + $" (IIf([{"korekta"}]>0,'K','') &  IIf([{"skorygowany"}]>0,'S','') & IIf([{"nrfiskalny"}]<>'','F','') ) as czykorekta," + $" IIf([{"notatka"}]<>'','N','') as czynotatka," + $" {"wyst"} as data," + $" {"wyst_ksef"} as dataZapisu," + $" {"termin"}," + $" {"indeks"}," + $" {"nazwak"} as kontrahent, " + $" {"nip2"} & {"dok"}.{"nip"} as nip," + $" IIF([{"netto_waluta"}]<>0,{"netto_waluta"},{"netto"}) as netto_d," + $" IIF([{"brutto_waluta"}]<>0,{"brutto_waluta"},{"brutto"}) as brutto_d," + $" IIF([{"waluta"}]<>'',{"waluta"},'PLN') as waluta_d ," + $" {"korekta"}," + $" {"skorygowany"}," + $" {"pesel"}," + $" ROUND({"brutto"}+0.00001,2)-ROUND({"zaplacono"}+0.00001,2) as pozostalo," + $" {"typ"}," + $" {"skrot"}," + $" IIF( ([{"finanse"}]=1) and ([{"rejestr_oss"}]=0),1,0) as czydoksef," + $" {"datadruk"}," + $" {"dataemail"}," + $" {"iskoncowa"}," + $" {"netto"} as netto_r," + $" {"brutto"} as brutto_r," + $" {"vat"} as vat_r ," + $" {"nrfiskalny"} ," + $"  (IIf(EXISTS (SELECT 1 FROM {"powiazanie"} WHERE {"dok_id"} = dok.id AND {"typ"}=0) ,'D','') & IIf(EXISTS (SELECT 1 FROM {"powiazanie"} WHERE {"dokz_id"} = dok.id AND {"typz"}=0) ,'D','') & IIf(EXISTS (SELECT 1 FROM {"dok"} as dzam WHERE dzam.{"idzam"} = dok.id) ,'D','')) as datadok, " + $" {"idzam"}," + $" {kolumnaKsefNr} as nrksef ," + $" {kolumnaKsefDataWysylki} as datawysylkiksef ," + $" {kolumnaKsefDataPotwierdzenia} as datapotwierdzeniaksef ," + $" {kolumnaKsefReferenceNumber} as referencenumberksef, " + $" {kolumnaKsefStatusDetails} as ksefstatusdetails, " + $" {kolumnaKsefOffline} as ksefoffline " + $" from {"dok"} " + $" LEFT JOIN {"typdok"} ON {"dok"}.{"typ"} = {"typdok"}.id " + $" where {"typ"} in ({cTypDokZapytanieSelect.Sprzedazowe}) {przedzialCzasowy} order by {"dok"}.{"wyst"} desc," + $" {"dok"}.id desc, " + $" {"dok"}.{"nr"} desc  ";
 		}
-		ds_dane = mDanePodstawowe.mDB.rs_datatabel(text10, 0);
+		ds_dane = mDanePodstawowe.mDB.rs_datatabel(zapytanie, 0);
 		// These image columns are added after the load and are not filled by the query. They exist
 		// only so the image columns of the grid have a field to bind to.
 		ds_dane.Columns.Add("czydok", typeof(Image));
