@@ -14,97 +14,97 @@ internal class TworzenieBazy
     /// </summary>
     private void StrukturaBazy(bool nowaBaza = false)
     {
-        var value = new fProgresBar();
-        value.SetValue(0);
+        var progres = new fProgresBar();
+        progres.SetValue(0);
         // The total below is the sum of the steps the per-table structure methods advance the bar
         // by: 1 + 56 + 147 + … + 5 = 773. When a table method gains or loses steps, the matching
         // addend must change with it, or the bar will stop short or overrun.
-        int num = 0;
-        num++;
-        num += 56;
-        num += 147;
-        num += 30;
-        num += 3;
-        num += 11;
-        num += 35;
-        num += 36;
-        num += 21;
-        num += 5;
-        num += 16;
-        num += 73;
-        num += 36;
-        num += 9;
-        num += 4;
-        num += 5;
-        num += 10;
-        num += 9;
-        num += 9;
-        num += 9;
-        num += 7;
-        num += 5;
-        num += 41;
-        num += 13;
-        num += 9;
-        num += 6;
-        num += 11;
-        num += 7;
-        num += 70;
-        num += 9;
-        num += 6;
-        num += 11;
-        num += 6;
-        num += 6;
-        num += 36;
-        num += 5;
-        value.SetMax(num);
+        int sumaKrokow = 0;
+        sumaKrokow++;
+        sumaKrokow += 56;
+        sumaKrokow += 147;
+        sumaKrokow += 30;
+        sumaKrokow += 3;
+        sumaKrokow += 11;
+        sumaKrokow += 35;
+        sumaKrokow += 36;
+        sumaKrokow += 21;
+        sumaKrokow += 5;
+        sumaKrokow += 16;
+        sumaKrokow += 73;
+        sumaKrokow += 36;
+        sumaKrokow += 9;
+        sumaKrokow += 4;
+        sumaKrokow += 5;
+        sumaKrokow += 10;
+        sumaKrokow += 9;
+        sumaKrokow += 9;
+        sumaKrokow += 9;
+        sumaKrokow += 7;
+        sumaKrokow += 5;
+        sumaKrokow += 41;
+        sumaKrokow += 13;
+        sumaKrokow += 9;
+        sumaKrokow += 6;
+        sumaKrokow += 11;
+        sumaKrokow += 7;
+        sumaKrokow += 70;
+        sumaKrokow += 9;
+        sumaKrokow += 6;
+        sumaKrokow += 11;
+        sumaKrokow += 6;
+        sumaKrokow += 6;
+        sumaKrokow += 36;
+        sumaKrokow += 5;
+        progres.SetMax(sumaKrokow);
         if (nowaBaza)
         {
-            value.setText("Tworzenie  bazy danych");
+            progres.setText("Tworzenie  bazy danych");
         }
         else
         {
-            value.setText("Modyfikacja bazy danych");
+            progres.setText("Modyfikacja bazy danych");
         }
-        value.Show();
+        progres.Show();
         // The table structures are built in this fixed order, and all of them share one progress
         // window. The version table comes first.
-        cWerBaza.StrukturaBazy(value);
-        cKontrahentBaza.StrukturaBazy(value);
-        cDokBaza.StrukturaBazy(value);
-        cPozycjaBaza.StrukturaBazy(value);
-        cSiecBaza.StrukturaBazy(value);
-        cVatBaza.StrukturaBazy(value);
-        cNotaBaza.StrukturaBazy(value);
-        cTowaryBaza.StrukturaBazy(value);
-        cPrzelewBaza.StrukturaBazy(value);
-        cSzablonBaza.StrukturaBazy(value);
-        cTypDokBaza.StrukturaBazy(value);
-        cFirmaBaza.StrukturaBazy(value);
-        cUzytkownikBaza.StrukturaBazy(value);
-        cSlownikBaza.StrukturaBazy(value);
-        cParametryBaza.StrukturaBazy(value);
-        cHandlowiecBaza.StrukturaBazy(value);
-        cDokHandBaza.StrukturaBazy(value);
-        cKategorieBaza.StrukturaBazy(value);
-        cPojazdBaza.StrukturaBazy(value);
-        cEwidencjaPrzebieguBaza.StrukturaBazy(value);
-        cKosztyEksploatacyjneBaza.StrukturaBazy(value);
-        cTrasyBaza.StrukturaBazy(value);
-        cFinanseBaza.StrukturaBazy(value);
-        cFinansePozBaza.StrukturaBazy(value);
-        cRaportKasowyBaza.StrukturaBazy(value);
-        cInwentaryzacjeBaza.StrukturaBazy(value);
-        cInwentPozBaza.StrukturaBazy(value);
-        cPowiazanieBaza.StrukturaBazy(value);
-        cCMRBaza.StrukturaBazy(value);
-        cCMRPozycjeBaza.StrukturaBazy(value);
-        cBialaListaBaza.StrukturaBazy(value);
-        cKSeFBaza.StrukturaBazy(value);
-        cBankiBaza.StrukturaBazy(value);
-        cUzytkownikLogBaza.StrukturaBazy(value);
-        cKsefDokumentBaza.StrukturaBazy(value);
-        cKSeFLogBaza.StrukturaBazy(value);
-        value.Close();
+        cWerBaza.StrukturaBazy(progres);
+        cKontrahentBaza.StrukturaBazy(progres);
+        cDokBaza.StrukturaBazy(progres);
+        cPozycjaBaza.StrukturaBazy(progres);
+        cSiecBaza.StrukturaBazy(progres);
+        cVatBaza.StrukturaBazy(progres);
+        cNotaBaza.StrukturaBazy(progres);
+        cTowaryBaza.StrukturaBazy(progres);
+        cPrzelewBaza.StrukturaBazy(progres);
+        cSzablonBaza.StrukturaBazy(progres);
+        cTypDokBaza.StrukturaBazy(progres);
+        cFirmaBaza.StrukturaBazy(progres);
+        cUzytkownikBaza.StrukturaBazy(progres);
+        cSlownikBaza.StrukturaBazy(progres);
+        cParametryBaza.StrukturaBazy(progres);
+        cHandlowiecBaza.StrukturaBazy(progres);
+        cDokHandBaza.StrukturaBazy(progres);
+        cKategorieBaza.StrukturaBazy(progres);
+        cPojazdBaza.StrukturaBazy(progres);
+        cEwidencjaPrzebieguBaza.StrukturaBazy(progres);
+        cKosztyEksploatacyjneBaza.StrukturaBazy(progres);
+        cTrasyBaza.StrukturaBazy(progres);
+        cFinanseBaza.StrukturaBazy(progres);
+        cFinansePozBaza.StrukturaBazy(progres);
+        cRaportKasowyBaza.StrukturaBazy(progres);
+        cInwentaryzacjeBaza.StrukturaBazy(progres);
+        cInwentPozBaza.StrukturaBazy(progres);
+        cPowiazanieBaza.StrukturaBazy(progres);
+        cCMRBaza.StrukturaBazy(progres);
+        cCMRPozycjeBaza.StrukturaBazy(progres);
+        cBialaListaBaza.StrukturaBazy(progres);
+        cKSeFBaza.StrukturaBazy(progres);
+        cBankiBaza.StrukturaBazy(progres);
+        cUzytkownikLogBaza.StrukturaBazy(progres);
+        cKsefDokumentBaza.StrukturaBazy(progres);
+        cKSeFLogBaza.StrukturaBazy(progres);
+        progres.Close();
     }
 
     /// <summary>
@@ -117,29 +117,29 @@ internal class TworzenieBazy
     {
         // The database is created through cCreateDB and released before OpenDB opens the
         // connection that the structure methods use.
-        using (cCreateDB cCreateDB2 = new cCreateDB())
+        using (cCreateDB tworzenie = new cCreateDB())
         {
-            cCreateDB2.Baza();
+            tworzenie.Baza();
         }
 
         int _gl2 = 0;
         mDanePodstawowe.mDB.OpenDB();
         StrukturaBazy(nowaBaza);
-        DateTime now3 = DateTime.Now;
+        DateTime koniecCzekania = DateTime.Now;
         // This pumps the message loop for about two seconds, so the window stays responsive
         // between building the tables and filling them.
-        now3 = DateTime.Now.AddSeconds(2.0);
-        while (DateTime.Now < now3)
+        koniecCzekania = DateTime.Now.AddSeconds(2.0);
+        while (DateTime.Now < koniecCzekania)
         {
             Application.DoEvents();
         }
 
-        cWer cWer2 = new cWer();
-        cWer2.Odswiez();
-        cWer2.nazwa = "7.0.0.0";
-        if (cWer2.czyPoczatek())
+        cWer wersja = new cWer();
+        wersja.Odswiez();
+        wersja.nazwa = "7.0.0.0";
+        if (wersja.czyPoczatek())
         {
-            cWer2.Dodaj();
+            wersja.Dodaj();
             if (_gl2 != 0)
             {
                 _gl2 = 1;
