@@ -1072,28 +1072,24 @@ namespace ZaldeVel.Sprzedaz
 			if (czyBrutto)
 			{
 				txtBrutto.Text = mWartoscb.ToString(mDanePodstawowe.Mask);
-				TextBoxPlaceholder textBoxPlaceholder = txtWartosc;
 				num = mWartoscb / (decimal.One + V);
 				num = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
-				textBoxPlaceholder.Text = num.ToString(mDanePodstawowe.Mask);
-				fDodajTowar fDodajTowar = this;
+				txtWartosc.Text = num.ToString(mDanePodstawowe.Mask);
 				// This repeats the calculation shown in txtWartosc so that mWartosc holds exactly
 				// the rounded figure on screen, not the unrounded quotient.
 				num = mWartoscb / (decimal.One + V);
 				num = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
-				fDodajTowar.mWartosc = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
+				mWartosc = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
 			}
 			else
 			{
 				txtWartosc.Text = mWartosc.ToString(mDanePodstawowe.Mask);
-				TextBoxPlaceholder textBoxPlaceholder2 = txtBrutto;
 				num = mWartosc * V;
 				num = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask)) + mWartosc;
-				textBoxPlaceholder2.Text = num.ToString(mDanePodstawowe.Mask);
-				fDodajTowar fDodajTowar2 = this;
+				txtBrutto.Text = num.ToString(mDanePodstawowe.Mask);
 				num = mWartosc * V;
 				num = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask)) + mWartosc;
-				fDodajTowar2.mWartoscb = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
+				mWartoscb = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
 			}
 			// Margin and markup are shown only when PROPLUS equals 1, so nothing below runs in
 			// other modes.
@@ -1111,20 +1107,18 @@ namespace ZaldeVel.Sprzedaz
 					{
 						if (!mCzyZakup)
 						{
-							Label label = lblMarza;
 							// Margin is (1 − cost / price) × 100. Example: cost 80 and price 100
 							// give 20.
-							num = -(Convert.ToDecimal(lblCZ.Text) / Convert.ToDecimal(txtSprzedaz.Text) - decimal.One) * new decimal(100);
-							label.Text = num.ToString(mDanePodstawowe.Mask);
+							num = -(Convert.ToDecimal(lblCZ.Text) / Convert.ToDecimal(txtSprzedaz.Text) - decimal.One) * 100m;
+							lblMarza.Text = num.ToString(mDanePodstawowe.Mask);
 						}
 						else
 						{
-							Label label2 = lblMarza;
 							// On purchases the roles swap: the purchase price in txtSprzedaz is
 							// the cost, and the product's selling price from
 							// lblCenaSprzedazyWartosc is the price.
-							num = -(Convert.ToDecimal(txtSprzedaz.Text) / Convert.ToDecimal(lblCenaSprzedazyWartosc.Text) - decimal.One) * new decimal(100);
-							label2.Text = num.ToString(mDanePodstawowe.Mask);
+							num = -(Convert.ToDecimal(txtSprzedaz.Text) / Convert.ToDecimal(lblCenaSprzedazyWartosc.Text) - decimal.One) * 100m;
+							lblMarza.Text = num.ToString(mDanePodstawowe.Mask);
 						}
 					}
 					else
@@ -1135,17 +1129,15 @@ namespace ZaldeVel.Sprzedaz
 					{
 						if (!mCzyZakup)
 						{
-							Label label3 = lblNarzut;
 							// Markup is (price / cost − 1) × 100. Example: cost 80 and price 100
 							// give 25.
-							num = (Convert.ToDecimal(txtSprzedaz.Text) / Convert.ToDecimal(lblCZ.Text) - decimal.One) * new decimal(100);
-							label3.Text = num.ToString(mDanePodstawowe.Mask);
+							num = (Convert.ToDecimal(txtSprzedaz.Text) / Convert.ToDecimal(lblCZ.Text) - decimal.One) * 100m;
+							lblNarzut.Text = num.ToString(mDanePodstawowe.Mask);
 						}
 						else
 						{
-							Label label4 = lblNarzut;
-							num = (Convert.ToDecimal(lblCenaSprzedazyWartosc.Text) / Convert.ToDecimal(txtSprzedaz.Text) - decimal.One) * new decimal(100);
-							label4.Text = num.ToString(mDanePodstawowe.Mask);
+							num = (Convert.ToDecimal(lblCenaSprzedazyWartosc.Text) / Convert.ToDecimal(txtSprzedaz.Text) - decimal.One) * 100m;
+							lblNarzut.Text = num.ToString(mDanePodstawowe.Mask);
 						}
 					}
 					else
@@ -1275,17 +1267,15 @@ namespace ZaldeVel.Sprzedaz
 						{
 							decimal num = Convert.ToDecimal(txtSprzedaz.Text);
 							Sprzedaz = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
-							fDodajTowar fDodajTowar = this;
 							num = mSprzedaz * (decimal.One + V);
-							fDodajTowar.mSprzedazb = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
+							mSprzedazb = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
 						}
 						else
 						{
 							decimal num = Convert.ToDecimal(txtSprzedaz.Text);
 							Sprzedazb = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
-							fDodajTowar fDodajTowar2 = this;
 							num = mSprzedazb / (decimal.One + V);
-							fDodajTowar2.mSprzedaz = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
+							mSprzedaz = Convert.ToDecimal(num.ToString(mDanePodstawowe.Mask));
 						}
 					}
 					else
@@ -1300,7 +1290,7 @@ namespace ZaldeVel.Sprzedaz
 							// The discount is derived back from the final price: (1 − final /
 							// base) × 100, rounded to 4 places. Example: base 100 and final 85
 							// give 15.
-							decimal num = decimal.Round((decimal.One - mSprzedaz / mCena) * new decimal(100), 4).UsuwanieZerZKonca();
+							decimal num = decimal.Round((decimal.One - mSprzedaz / mCena) * 100m, 4).UsuwanieZerZKonca();
 							Rabat = Convert.ToDecimal(num.ToString());
 						}
 						else
@@ -1310,16 +1300,15 @@ namespace ZaldeVel.Sprzedaz
 					}
 					else if (txtRabat.Visible)
 					{
-						decimal num = decimal.Round((decimal.One - mSprzedazb / mCenab) * new decimal(100), 4).UsuwanieZerZKonca();
+						decimal num = decimal.Round((decimal.One - mSprzedazb / mCenab) * 100m, 4).UsuwanieZerZKonca();
 						Rabat = Convert.ToDecimal(num.ToString());
 					}
 					else
 					{
 						Rabat = decimal.Zero;
 					}
-					TextBoxWartosc textBoxWartosc = txtRabat;
 					num3 = Rabat;
-					textBoxWartosc.Text = num3.ToString();
+					txtRabat.Text = num3.ToString();
 					break;
 				case 3:
 					if (!string.IsNullOrEmpty(txtRabat.Text))
@@ -1343,25 +1332,22 @@ namespace ZaldeVel.Sprzedaz
 								num3 = default(decimal);
 							}
 							Rabat = num3;
-							TextBoxWartosc textBoxWartosc2 = txtRabat;
 							decimal num2;
 							num2 = Rabat;
-							textBoxWartosc2.Text = num2.ToString();
+							txtRabat.Text = num2.ToString();
 						}
 					}
 					else
 					{
 						Rabat = decimal.Zero;
 					}
-					fDodajTowar fDodajTowar3 = this;
 					// Both net and gross final prices are taken from their own base price with the
 					// same percentage, each rounded through Mask. They are not converted from one
 					// another.
-					num3 = mCena * (decimal.One - Rabat / new decimal(100));
-					fDodajTowar3.mSprzedaz = Convert.ToDecimal(num3.ToString(mDanePodstawowe.Mask));
-					fDodajTowar fDodajTowar4 = this;
-					num3 = mCenab * (decimal.One - Rabat / new decimal(100));
-					fDodajTowar4.mSprzedazb = Convert.ToDecimal(num3.ToString(mDanePodstawowe.Mask));
+					num3 = mCena * (decimal.One - Rabat / 100m);
+					mSprzedaz = Convert.ToDecimal(num3.ToString(mDanePodstawowe.Mask));
+					num3 = mCenab * (decimal.One - Rabat / 100m);
+					mSprzedazb = Convert.ToDecimal(num3.ToString(mDanePodstawowe.Mask));
 					if (!czyBrutto)
 					{
 						txtSprzedaz.Text = mSprzedaz.ToString(mDanePodstawowe.Mask);
