@@ -972,40 +972,39 @@ namespace ZaldeVel.Finanse
                         try
                         {
                                 cTypDok clTypDok = new cTypDok(Typ);
-                                cFinanse tempVar = new cFinanse();
-                                tempVar.id = m_IdDokument;
-                                tempVar.nr = Convert.ToInt32(mNumeracja);
-                                tempVar.nazwa = txtNrDok.Text;
-                                tempVar.idK = idKontrahent;
-                                tempVar.kodK = txtKod.Text;
+                                cFinanse Rek = new cFinanse();
+                                Rek.id = m_IdDokument;
+                                Rek.nr = Convert.ToInt32(mNumeracja);
+                                Rek.nazwa = txtNrDok.Text;
+                                Rek.idK = idKontrahent;
+                                Rek.kodK = txtKod.Text;
 
-                                tempVar.kodPoczt = mKodPoczt;
-                                tempVar.miasto = mMiejscowosc;
-                                tempVar.kraj = mKraj;
-                                tempVar.krajId = mKraj_id;
-                                tempVar.nip = txtNip.Text;
-                                tempVar.pesel = mPesel;
-                                tempVar.nrDowodu = mNrDowodu;
-                                tempVar.regon = mRegon;
-                                tempVar.ulica = mUlica;
-                                tempVar.nrDomu = mNrDomu;
-                                tempVar.nrLokalu = mNrLokalu;
-                                tempVar.nipPrefixUE = mNIp2;
-                                tempVar.krs = mKrs;
-                                tempVar.nazwaK = txtNazwa.Text;
+                                Rek.kodPoczt = mKodPoczt;
+                                Rek.miasto = mMiejscowosc;
+                                Rek.kraj = mKraj;
+                                Rek.krajId = mKraj_id;
+                                Rek.nip = txtNip.Text;
+                                Rek.pesel = mPesel;
+                                Rek.nrDowodu = mNrDowodu;
+                                Rek.regon = mRegon;
+                                Rek.ulica = mUlica;
+                                Rek.nrDomu = mNrDomu;
+                                Rek.nrLokalu = mNrLokalu;
+                                Rek.nipPrefixUE = mNIp2;
+                                Rek.krs = mKrs;
+                                Rek.nazwaK = txtNazwa.Text;
 
-                                tempVar.miejsce = mFirmaMiejscowosc;
-                                tempVar.kwota = Convert.ToDecimal(txtKwota.Text);
-                                tempVar.rozliczono = Convert.ToDecimal(txtRozliczone.Text);
-                                tempVar.doRozliczenia = Convert.ToDecimal(txtDoRoliczenia.Text);
-                                tempVar.rozlicz = cbRozliczona.Checked;
-                                tempVar.notatka = mNotatka;
-                                tempVar.opis = txtOpis.Text;
-                                tempVar.data = Convert.ToDateTime(txtDataSp.Text);
-                                tempVar.typ = Typ;
-                                tempVar.subTyp = clTypDok.rejestr;
-                                tempVar.wystawil = cbWystawiajacy.Text;
-                                cFinanse Rek = tempVar;
+                                Rek.miejsce = mFirmaMiejscowosc;
+                                Rek.kwota = Convert.ToDecimal(txtKwota.Text);
+                                Rek.rozliczono = Convert.ToDecimal(txtRozliczone.Text);
+                                Rek.doRozliczenia = Convert.ToDecimal(txtDoRoliczenia.Text);
+                                Rek.rozlicz = cbRozliczona.Checked;
+                                Rek.notatka = mNotatka;
+                                Rek.opis = txtOpis.Text;
+                                Rek.data = Convert.ToDateTime(txtDataSp.Text);
+                                Rek.typ = Typ;
+                                Rek.subTyp = clTypDok.rejestr;
+                                Rek.wystawil = cbWystawiajacy.Text;
 
                                 // The grid and text boxes always hold positive values. A rejestr 1
                                 // document is stored negated, and WpiszDokument negates it back on
