@@ -23,13 +23,13 @@ internal partial class fDokument : Form
 		bruttoZakup = 0m;
 		if (mCzyWalutowy)
 		{
-			txtNetto.Mask = "0.00 " + ((Control)(object)cbWaluta).Text;
-			txtBrutto.Mask = "0.00 " + ((Control)(object)cbWaluta).Text;
+			txtNetto.Mask = "0.00 " + cbWaluta.Text;
+			txtBrutto.Mask = "0.00 " + cbWaluta.Text;
 			// An empty or zero rate is replaced by 1 so the divisions by txtKurs below never
 			// divide by zero.
-			if (((Control)(object)txtKurs).Text == "" || ((Control)(object)txtKurs).Text == "0")
+			if (txtKurs.Text == "" || txtKurs.Text == "0")
 			{
-				((Control)(object)txtKurs).Text = "1";
+				txtKurs.Text = "1";
 			}
 		}
 		else
@@ -95,7 +95,7 @@ internal partial class fDokument : Form
 			{
 				if (!mCzyVATwWalucie)
 				{
-					if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+					if (_nettoczybrutto.SelectedIndex == 1)
 					{
 						// Each line value is rounded to two places before anything is summed, so
 						// totals are sums of rounded line values.
@@ -105,25 +105,25 @@ internal partial class fDokument : Form
 						// gross minus that VAT divided back by the rate and rounded again.
 						// Example: gross 123.00, rate 4, colV 0.23 gives VAT 492.00 − 400.00 =
 						// 92.00 zł, which is 23.00 in currency, so net is 100.00.
-						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
-						sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
+						sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 						sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
-						Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) * Convert.ToDecimal(txtKurs.Text) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00")) / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 					}
 					else
 					{
 						Grid.Rows[wiersz].Cells["colWartosc"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedaz"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
 						// In net mode with VAT in złoty, VAT is net × colV × rate, so sumaVat holds
 						// złoty while sumaNetto and sumaBrutto stay in the document currency.
-						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 						sumaNetto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value);
 						// Gross in currency adds the złoty VAT converted back at the rate and
 						// rounded, so line gross matches the VAT actually shown.
-						sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
-						Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00")) / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaBrutto += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(txtKurs.Text)).ToString("0.00")) / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
+						Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) * Convert.ToDecimal(txtKurs.Text)).ToString("0.00")) / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 					}
 				}
-				else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+				else if (_nettoczybrutto.SelectedIndex == 1)
 				{
 					Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
 					sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
@@ -140,7 +140,7 @@ internal partial class fDokument : Form
 					Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) + Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartosc"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value)).ToString("0.00"));
 				}
 			}
-			else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+			else if (_nettoczybrutto.SelectedIndex == 1)
 			{
 				Grid.Rows[wiersz].Cells["colWartoscB"].Value = Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colSprzedazB"].Value) * Convert.ToDecimal(Grid.Rows[wiersz].Cells["colIlosc"].Value)).ToString("0.00"));
 				sumaVat += Convert.ToDecimal((Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) - Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value) / (decimal.One + Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value))).ToString("0.00"));
@@ -171,7 +171,7 @@ internal partial class fDokument : Form
 		}
 		// Line VATs are already rounded; this keeps the total at exactly two places.
 		sumaVat = Convert.ToDecimal(sumaVat.ToString("0.00"));
-		if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+		if (_nettoczybrutto.SelectedIndex == 1)
 		{
 			if (mCzyWalutowy)
 			{
@@ -179,7 +179,7 @@ internal partial class fDokument : Form
 				{
 					// In gross mode, net is derived as gross minus VAT. With VAT in złoty, the VAT
 					// is first converted to currency and rounded.
-					sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+					sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 				}
 				else
 				{
@@ -230,7 +230,7 @@ internal partial class fDokument : Form
 				{
 					if (Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value) == stawki[nrStawki - 1])
 					{
-						if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+						if (_nettoczybrutto.SelectedIndex == 1)
 						{
 							wartosciWgStawek[nrStawki - 1] += Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
 						}
@@ -252,7 +252,7 @@ internal partial class fDokument : Form
 				Array.Resize(ref vatWgStawek, nrStawki);
 				Array.Resize(ref stawki, nrStawki);
 				stawki[nrStawki - 1] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colV"].Value);
-				if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+				if (_nettoczybrutto.SelectedIndex == 1)
 				{
 					wartosciWgStawek[nrStawki - 1] = Convert.ToDecimal(Grid.Rows[wiersz].Cells["colWartoscB"].Value);
 				}
@@ -263,7 +263,7 @@ internal partial class fDokument : Form
 			}
 			for (nrStawki = 1; nrStawki <= wartosciWgStawek.Length; nrStawki++)
 			{
-				if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+				if (_nettoczybrutto.SelectedIndex == 1)
 				{
 					sumaBrutto += wartosciWgStawek[nrStawki - 1];
 				}
@@ -275,18 +275,18 @@ internal partial class fDokument : Form
 				{
 					if (!mCzyVATwWalucie)
 					{
-						if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+						if (_nettoczybrutto.SelectedIndex == 1)
 						{
 							// Per-rate VAT uses the same formulas as the per-line branch above, so
 							// both modes agree for a single line.
-							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) - wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text) / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
+							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(txtKurs.Text) - wartosciWgStawek[nrStawki - 1] * Convert.ToDecimal(txtKurs.Text) / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 						}
 						else
 						{
-							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1] * Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+							vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1] * Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 						}
 					}
-					else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+					else if (_nettoczybrutto.SelectedIndex == 1)
 					{
 						vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] - wartosciWgStawek[nrStawki - 1] / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 					}
@@ -295,7 +295,7 @@ internal partial class fDokument : Form
 						vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] * stawki[nrStawki - 1]).ToString("0.00"));
 					}
 				}
-				else if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+				else if (_nettoczybrutto.SelectedIndex == 1)
 				{
 					vatWgStawek[nrStawki - 1] = Convert.ToDecimal((wartosciWgStawek[nrStawki - 1] - wartosciWgStawek[nrStawki - 1] / (decimal.One + stawki[nrStawki - 1])).ToString("0.00"));
 				}
@@ -305,13 +305,13 @@ internal partial class fDokument : Form
 				}
 				sumaVat += vatWgStawek[nrStawki - 1];
 			}
-			if (((ListControl)_nettoczybrutto).SelectedIndex == 1)
+			if (_nettoczybrutto.SelectedIndex == 1)
 			{
 				if (mCzyWalutowy)
 				{
 					if (!mCzyVATwWalucie)
 					{
-						sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+						sumaNetto = sumaBrutto - Convert.ToDecimal((sumaVat / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 					}
 					else
 					{
@@ -327,7 +327,7 @@ internal partial class fDokument : Form
 			{
 				if (!mCzyVATwWalucie)
 				{
-					sumaBrutto = sumaNetto + Convert.ToDecimal((sumaVat / Convert.ToDecimal(((Control)(object)txtKurs).Text)).ToString("0.00"));
+					sumaBrutto = sumaNetto + Convert.ToDecimal((sumaVat / Convert.ToDecimal(txtKurs.Text)).ToString("0.00"));
 				}
 				else
 				{
@@ -354,26 +354,26 @@ internal partial class fDokument : Form
 		mNetto_cal = sumaNetto;
 		mVat_cal = sumaVat;
 		mBrutto_cal = sumaBrutto;
-		((Control)(object)txtNetto).Text = sumaNetto.ToString();
-		((Control)(object)txtVat).Text = sumaVat.ToString("N2");
-		((Control)(object)txtBrutto).Text = sumaBrutto.ToString();
+		txtNetto.Text = sumaNetto.ToString();
+		txtVat.Text = sumaVat.ToString("N2");
+		txtBrutto.Text = sumaBrutto.ToString();
 		// A paid amount that cannot be parsed counts as zero, so the remaining amount equals
 		// gross.
 		decimal zaplacono = default(decimal);
 		try
 		{
-			zaplacono = Convert.ToDecimal(((Control)(object)txtZaplacono).Text);
+			zaplacono = Convert.ToDecimal(txtZaplacono.Text);
 		}
 		catch
 		{
 			zaplacono = default(decimal);
 		}
-		((Control)(object)txtPozostalo).Text = (sumaBrutto - zaplacono).ToString("0.00");
+		txtPozostalo.Text = (sumaBrutto - zaplacono).ToString("0.00");
 		// With no rows left there is nothing to change or remove.
 		if (ds_dane.Rows.Count <= 0)
 		{
-			((Control)(object)btUsun).Enabled = false;
-			((Control)(object)btZmien).Enabled = false;
+			btUsun.Enabled = false;
+			btZmien.Enabled = false;
 		}
 		// Flags set or cleared above are saved only through this call.
 		Oznaczenie_jpk_vat_zapis();
@@ -413,7 +413,7 @@ internal partial class fDokument : Form
 	{
 		try
 		{
-			if (((Control)(object)Lista).IsDisposed)
+			if (Lista.IsDisposed)
 			{
 				Lista = null;
 				Lista = new Kontrahenci.fListKontrahentow();
@@ -425,7 +425,7 @@ internal partial class fDokument : Form
 			Lista.Uzyj = true;
 			// TypKlienta is 2 when the receipt date is shown, unless the document is ZAM;
 			// otherwise it is 1.
-			if (((Control)(object)ldataWplywu).Visible && typ_Dok.Skrot != "ZAM")
+			if (ldataWplywu.Visible && typ_Dok.Skrot != "ZAM")
 			{
 				Lista.TypKlienta = 2;
 			}
@@ -434,13 +434,13 @@ internal partial class fDokument : Form
 				Lista.TypKlienta = 1;
 			}
 			((Form)(object)Lista).ShowDialog((IWin32Window)this);
-			((Control)(object)Lista).Focus();
+			Lista.Focus();
 		}
 		catch
 		{
 			Lista = new Kontrahenci.fListKontrahentow();
 			Lista.Uzyj = true;
-			if (((Control)(object)ldataWplywu).Visible && typ_Dok.Skrot != "ZAM")
+			if (ldataWplywu.Visible && typ_Dok.Skrot != "ZAM")
 			{
 				Lista.TypKlienta = 2;
 			}
@@ -454,8 +454,8 @@ internal partial class fDokument : Form
 		idK = Lista.mId_;
 		if (idK != 0)
 		{
-			((Control)(object)btDodaj).Enabled = true;
-			((Control)(object)txtDataSp).Focus();
+			btDodaj.Enabled = true;
+			txtDataSp.Focus();
 			Przepisz();
 			// Adding goods opens right after a customer is chosen, but only when
 			// AutoOtworzDadajTowar is set.
@@ -480,15 +480,15 @@ internal partial class fDokument : Form
 		cKontrahent cKontrahent = new cKontrahent();
 		cKontrahent.id = idK;
 		cKontrahent.CzyJest();
-		((Control)(object)txtNip).Text = cKontrahent.nip;
+		txtNip.Text = cKontrahent.nip;
 		_nipPrefixUE = cKontrahent.nipPrefixUE;
 		_pesel = cKontrahent.pesel;
 		_osobaFizyczna = cKontrahent.osobaFizyczna;
 		_nrDowodu = cKontrahent.nrDowodu;
 		_regon = cKontrahent.regon;
-		((Control)(object)txtKod).Text = cKontrahent.indeks;
-		((Control)(object)txtNazwa).Text = cKontrahent.nazwa;
-		((Control)(object)txtOsoba).Text = cKontrahent.osoba;
+		txtKod.Text = cKontrahent.indeks;
+		txtNazwa.Text = cKontrahent.nazwa;
+		txtOsoba.Text = cKontrahent.osoba;
 		_miejscowosc = cKontrahent.miejscowosc;
 		_kraj = cKontrahent.kraj;
 		_kraj_id = cKontrahent.kraj_id;
@@ -496,7 +496,7 @@ internal partial class fDokument : Form
 		_nrDomu = cKontrahent.nrDomu;
 		_nrLokalu = cKontrahent.nrLokalu;
 		_kodPocztowy = cKontrahent.KodPocztowy;
-		((Control)(object)lblHandlowiec).Text = Convert.ToString(cKontrahent.handlowiec);
+		lblHandlowiec.Text = Convert.ToString(cKontrahent.handlowiec);
 		_odbiorca = cKontrahent.odbiorca;
 		_odbiorca2 = cKontrahent.odbiorca2;
 		// The recipient box is ticked only when the customer has a recipient, recipients are
@@ -504,13 +504,13 @@ internal partial class fDokument : Form
 		if (cKontrahent.odbiorca != "" && mDanePodstawowe.Odbiorca && typ_Dok.Skrot != "OFE" && typ_Dok.Skrot != "WZ" && typ_Dok.Skrot != "OFW" && typ_Dok.Skrot != "FZ" && typ_Dok.Skrot != "KFZ")
 		{
 			chkOdbiorcaNaDokumencie.Checked = true;
-			((Control)(object)chkOdbiorcaNaDokumencie).Enabled = true;
-			((Control)(object)chkOdbiorcaNaDokumencie).Visible = true;
+			chkOdbiorcaNaDokumencie.Enabled = true;
+			chkOdbiorcaNaDokumencie.Visible = true;
 		}
 		else
 		{
 			chkOdbiorcaNaDokumencie.Checked = false;
-			((Control)(object)chkOdbiorcaNaDokumencie).Enabled = false;
+			chkOdbiorcaNaDokumencie.Enabled = false;
 		}
 		_jst = cKontrahent.jst;
 		_ulicaOdbiorca = cKontrahent.ulicaOdbiorca;
@@ -570,12 +570,12 @@ internal partial class fDokument : Form
 			// The customer's description is filled in only when the field is empty, so text
 			// already typed is never overwritten. The document type's description is appended
 			// after a blank line.
-			if (((Control)(object)txtOpis).Text == "")
+			if (txtOpis.Text == "")
 			{
-				((Control)(object)txtOpis).Text = cKontrahent.opis;
+				txtOpis.Text = cKontrahent.opis;
 				if (typ_Dok.Opis != "")
 				{
-					((Control)(object)txtOpis).Text = ((Control)(object)txtOpis).Text + "\n\n" + typ_Dok.Opis;
+					txtOpis.Text = txtOpis.Text + "\n\n" + typ_Dok.Opis;
 				}
 			}
 			// The TP flag follows the customer and is saved at once. It is only touched when PRO >
