@@ -288,9 +288,8 @@ internal class fListaDokumentowZakupowych : Form
 
     private void btDrukuj_Click(object sender, EventArgs e)
     {
-        ContextMenuStrip contextMenuStrip = mnuDrukuj;
         Point point = new Point(-20, 42);
-        ((ToolStripDropDown)(object)contextMenuStrip).Show((Control)sender, point);
+        mnuDrukuj.Show((Control)sender, point);
     }
 
     private void btDodaj_Click(object sender, EventArgs e)
@@ -756,9 +755,8 @@ internal class fListaDokumentowZakupowych : Form
 
     private void btWiecej_Click(object sender, EventArgs e)
     {
-        ContextMenuStrip contextMenuStrip = ContextMenu3;
         Point point = new Point(-20, 42);
-        ((ToolStripDropDown)(object)contextMenuStrip).Show((Control)sender, point);
+        ContextMenu3.Show((Control)sender, point);
     }
 
     private void fListaDokumentowZakupowych_KeyDown(object sender, KeyEventArgs e)
@@ -776,9 +774,8 @@ internal class fListaDokumentowZakupowych : Form
             case Keys.F3:
                 {
                     e.Handled = true;
-                    ContextMenuStrip obj2 = menuDokumenty;
                     Point point2 = new Point(-20, 42);
-                    ((ToolStripDropDown)(object)obj2).Show((Control)sender, point2);
+                    menuDokumenty.Show((Control)sender, point2);
                     break;
                 }
             case Keys.F5:
@@ -823,9 +820,8 @@ internal class fListaDokumentowZakupowych : Form
             case Keys.F12:
                 {
                     e.Handled = true;
-                    ContextMenuStrip obj = mnuDrukuj;
                     Point point = new Point(-20, 42);
-                    ((ToolStripDropDown)(object)obj).Show((Control)(object)btDrukuj, point);
+                    mnuDrukuj.Show((Control)(object)btDrukuj, point);
                     break;
                 }
         }
@@ -1173,9 +1169,8 @@ internal class fListaDokumentowZakupowych : Form
 
             if (e.Button == MouseButtons.Right)
             {
-                ContextMenuStrip obj = mnuKontekstowe;
                 Point point = new Point(e.X, e.Y);
-                ((ToolStripDropDown)(object)obj).Show((Control)(object)((sender as Control) ?? ((Control)this)), point);
+                mnuKontekstowe.Show((Control)(object)((sender as Control) ?? ((Control)this)), point);
             }
         }
 
