@@ -587,7 +587,7 @@ namespace ZaldeVel
                 catch
                 {
                 }
-                verName = "7.0.0.0".Split('.');
+                verName = mDanePodstawowe.wersjaBazyDanych.Split('.');
                 int wv = 0;
                 try
                 {

@@ -136,7 +136,7 @@ internal class TworzenieBazy
 
         cWer wersja = new cWer();
         wersja.Odswiez();
-        wersja.nazwa = "7.0.0.0";
+        wersja.nazwa = mDanePodstawowe.wersjaBazyDanych;
         if (wersja.czyPoczatek())
         {
             wersja.Dodaj();
@@ -1013,7 +1013,7 @@ internal class TworzenieBazy
         int num = 0;
         cWer cWer2 = new cWer();
         cWer2.Odswiez();
-        cWer2.nazwa = "7.0.0.0";
+        cWer2.nazwa = mDanePodstawowe.wersjaBazyDanych;
         string[] array = versja.Split('.');
         try
         {
@@ -1222,7 +1222,7 @@ internal class TworzenieBazy
         cSzablonBaza.Aktualizacja(num);
         progresBar.Step();
         cWer2.Odswiez();
-        cWer2.nazwa = "7.0.0.0";
+        cWer2.nazwa = mDanePodstawowe.wersjaBazyDanych;
         if (cWer2.czyPoczatek())
         {
             cWer2.Dodaj();
