@@ -154,7 +154,7 @@ namespace ZaldeVel
             var properties = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
 
             // POBIERAMY DZIENNIKI
-            var Slownik = new cSlownik(4);
+            var Slownik = new cSlownik(cSlownikPola.TYP_WALUTA);
             string dzienniki = "";
             try
             {

@@ -151,7 +151,7 @@ namespace ZaldeVel
             // entries. The fields set before each Dodaj reset what the previous iteration left
             // behind, so a new country is always added as non-EU, with an empty code and not as
             // default.
-            cSlownik cSlownikKraj = new cSlownik(6);
+            cSlownik cSlownikKraj = new cSlownik(cSlownikPola.TYP_KRAJ);
             // Grouping by name returns each distinct country text once, so the dictionary lookup
             // and the updates run once per name, not once per customer row.
             IZestawRekordowService zKlienci = new ZestawRekordowService("select kraj  from klienci  where kraj<>''  and kraj_id=0  group by kraj ");

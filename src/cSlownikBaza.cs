@@ -83,7 +83,7 @@ namespace ZaldeVel
         {
             // Dictionary type 2 is the payment forms; if none is marked default, the row whose
             // code matches 'prz7' is made the default.
-            cSlownik sJpk = new cSlownik(2);
+            cSlownik sJpk = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
             sJpk.CzyJestPoTypie();
             if (sJpk.domyslny == 0)
             {
@@ -101,7 +101,7 @@ namespace ZaldeVel
         private static void Aktualizacja5000()
         {
             // wprowadzenie zl jako złoty polski - jeżeli nie ma
-            cSlownik slownik = new cSlownik(4);
+            cSlownik slownik = new cSlownik(cSlownikPola.TYP_WALUTA);
             // PLN is added only when no currency row exists yet, so running this again never
             // duplicates it.
             slownik.kod = "PLN";

@@ -273,7 +273,7 @@ namespace ZaldeVel.CMR
 
             //Słwonik opakowań
 
-            cSlownik slo = new cSlownik(5);
+            cSlownik slo = new cSlownik(cSlownikPola.TYP_OPAKOWANIE);
 
             var mylistb = new List<ListValues>();
 

@@ -20,7 +20,7 @@ namespace ZaldeVel.CMR
             // Fills both country combos from the dictionary. Each list starts with the "państwo"
             // item with value "0", which the save code treats as no country. Any failure is
             // swallowed and leaves the combos empty, and the later search loops then do nothing.
-            cSlownik Slownik = new cSlownik(6);
+            cSlownik Slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
             ArrayList Kraje = new ArrayList();
             ArrayList KrajeOd = new ArrayList();
             int i = 0;

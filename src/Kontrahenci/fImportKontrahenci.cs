@@ -28,7 +28,7 @@ namespace ZaldeVel.Kontrahenci
         {
             if (kraj == "")
                 return 0;
-            cSlownik slownik = new cSlownik(6);
+            cSlownik slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
             slownik.nazwa = kraj;
             slownik.subTyp = 6;
             return slownik.CzyJestPoTypie();

@@ -209,7 +209,7 @@ namespace ZaldeVel.Kontrahenci
 					// The payment terms list has "domyślny" at index 0, so the first dictionary
 					// record is index 1. The match is by name, because domyslnyTermin stores the
 					// displayed text. If no record matches, the current selection stays.
-					cSlownik Slownik = new cSlownik(2);
+					cSlownik Slownik = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
 					try
 					{
 						Slownik.Odswiez();
@@ -273,7 +273,7 @@ namespace ZaldeVel.Kontrahenci
 				
 			}
 			//Kraje UE
-			cSlownik Slownik = new cSlownik(6);
+			cSlownik Slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
 			ArrayList dane;
 			ArrayList dane2;
 			try
@@ -309,7 +309,7 @@ namespace ZaldeVel.Kontrahenci
 			}
 			
 			//cbTermin
-			Slownik = new cSlownik(2);
+			Slownik = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
 			try
 			{
 				Slownik.Odswiez();
@@ -1366,7 +1366,7 @@ namespace ZaldeVel.Kontrahenci
 
 			if (kraj != "")
 			{
-				cSlownik Slownik = new cSlownik(6);
+				cSlownik Slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
 				Slownik.CzyJestPoKodziITypie(kraj, 6);
 				if (Slownik.id > 0)
 				{

@@ -1606,7 +1606,7 @@ namespace ZaldeVel.Sprzedaz
 
 		private void cbVat_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			cSlownik cSlownik = new cSlownik(0);
+			cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_VAT);
 			try
 			{
 				cSlownik.CzyJestPoId(Convert.ToInt32(cbVat.SelectedValue));
@@ -1686,7 +1686,7 @@ namespace ZaldeVel.Sprzedaz
 		internal fDodajTowar()
 		{
 			InitializeComponent();
-			cSlownik cSlownik = new cSlownik(0);
+			cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_VAT);
 			ArrayList arrayList = new ArrayList();
 			int num = 0;
 			try

@@ -96,7 +96,7 @@ namespace ZaldeVel.Sprzedaz
 		{
 
 			InitializeComponent();
-				cSlownik sl_k = new cSlownik(0);
+				cSlownik sl_k = new cSlownik(cSlownikPola.TYP_VAT);
 				ArrayList z_k = new ArrayList();
 				Int32 lz_k = 0;
 				try
@@ -1255,7 +1255,7 @@ namespace ZaldeVel.Sprzedaz
 
 		private void cbVat_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			cSlownik nVat = new cSlownik(0);
+			cSlownik nVat = new cSlownik(cSlownikPola.TYP_VAT);
 			try
 			{
 				nVat.CzyJestPoId(Convert.ToInt32(this.cbVat.SelectedValue));

@@ -609,7 +609,7 @@ internal class fDodajTowar_waluta : Form
 		// Fills the VAT combo from the rate dictionary. Display is LongName and the value is the
 		// record id, which cbVat_SelectedIndexChanged uses to look up the rate. Load errors leave
 		// the combo empty.
-		cSlownik cSlownik = new cSlownik(0);
+		cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_VAT);
 		System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
 		int num = 0;
 		try
@@ -1430,7 +1430,7 @@ internal class fDodajTowar_waluta : Form
 
 	private void cbVat_SelectedIndexChanged(object sender, System.EventArgs e)
 	{
-		cSlownik cSlownik = new cSlownik(0);
+		cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_VAT);
 		try
 		{
 			cSlownik.CzyJestPoId(Convert.ToInt32(cbVat.SelectedValue));

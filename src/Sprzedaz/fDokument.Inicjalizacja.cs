@@ -20,9 +20,9 @@ namespace ZaldeVel.Sprzedaz
             // Required for Windows Form Designer support
             //
             InitializeComponent();
-            Slownik = new cSlownik(2);
+            Slownik = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
 
-            cSlownik s = new cSlownik(2);
+            cSlownik s = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
             ArrayList 	lst = new ArrayList();
             int 	i = 0;
             // Any failure while reading the dictionary leaves the combo unbound instead of
@@ -58,7 +58,7 @@ namespace ZaldeVel.Sprzedaz
             }
             catch{}
 
-            s = new cSlownik(4);
+            s = new cSlownik(cSlownikPola.TYP_WALUTA);
             lst = new ArrayList();
             i = 0;
             try

@@ -545,7 +545,7 @@ internal partial class fDokument : Form
 		// The payment term is matched by name against dictionary 2. The position found is used as
 		// the cbPlatnosc index, so both lists must be in the same order. If no name matches, the
 		// current selection is kept.
-		cSlownik cSlownik = new cSlownik(2);
+		cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
 		try
 		{
 			cSlownik.Odswiez();

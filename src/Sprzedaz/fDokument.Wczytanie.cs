@@ -730,7 +730,7 @@ namespace ZaldeVel.Sprzedaz
 		/// </summary>
 		private void FormyPlatnosciDoFormy()
 		{
-			cSlownik mSlownik = new cSlownik(2);
+			cSlownik mSlownik = new cSlownik(cSlownikPola.TYP_FORMAPLATNOSCI);
 
 			try
 			{

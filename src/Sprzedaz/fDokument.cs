@@ -581,7 +581,7 @@ internal partial class fDokument : Form
         {
             mCzyWalutowy = true;
         }
-        cSlownik cSlownik = new cSlownik(4);
+        cSlownik cSlownik = new cSlownik(cSlownikPola.TYP_WALUTA);
         // num is a 1-based counter over the dictionary records, so the matching combo index is num
         // - 1. This assumes cbWaluta lists currencies in the same order as dictionary 4. A failure
         // while walking the dictionary leaves the previous selection in place.

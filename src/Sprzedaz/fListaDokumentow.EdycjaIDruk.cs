@@ -268,7 +268,7 @@ namespace ZaldeVel.Sprzedaz
         decimal razemVAT_PLN = 0;
         decimal razemBrutto_PLN = 0;
         decimal razemPozostalo_PLN = 0;
-        var walory = new cSlownik(4);
+        var walory = new cSlownik(cSlownikPola.TYP_WALUTA);
 
 
         int ileWalut = 0;

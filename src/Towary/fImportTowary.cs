@@ -124,7 +124,7 @@ namespace ZaldeVel.Towary
                         towar.stan_old = towar.stan;
                     }
 
-                    cSlownik vat = new cSlownik(0);
+                    cSlownik vat = new cSlownik(cSlownikPola.TYP_VAT);
                     vat.CzyJestPoKodziITypie(Pole(p, 6), 0);
                     int idVat = vat.id;
 

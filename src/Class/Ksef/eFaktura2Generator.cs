@@ -29,7 +29,7 @@ namespace ZaldeVel.Class.Ksef
             firma = new cFirma();
             dok = new cDok();
             dokumentKorekta = new cDok();
-            slownik = new cSlownik(6);
+            slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
             this.id = id;
             // The document and its type are loaded here. The corrected documents are loaded only
             // for corrections, otherwise dokumentPierwszyKorygowany stays null.

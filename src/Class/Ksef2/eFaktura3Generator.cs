@@ -40,7 +40,7 @@ namespace ZaldeVel.Class.Ksef2
             firma = new cFirma();
             dok = new cDok();
             dokumentKorekta = new cDok();
-            slownik = new cSlownik(6);
+            slownik = new cSlownik(cSlownikPola.TYP_KRAJ);
             this.id = id;
             dok.CzyJestDokumentPoId(id);
             typDok = new cTypDok(dok.typ);

@@ -167,7 +167,7 @@ namespace ZaldeVel.Operacje.Firma
 
             // Both country combos get their own list instance. Sharing one DataSource would make
             // the seller and company selections move together through the shared CurrencyManager.
-            cSlownik Kraje = new cSlownik(6);
+            cSlownik Kraje = new cSlownik(cSlownikPola.TYP_KRAJ);
             try
             {
                 Kraje.Odswiez();

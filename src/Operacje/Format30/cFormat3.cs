@@ -49,7 +49,7 @@ namespace ZaldeVel.Operacje.Format30
 
 
             cDok Dok;
-            cSlownik slwKraj = new cSlownik(6);
+            cSlownik slwKraj = new cSlownik(cSlownikPola.TYP_KRAJ);
 
             // Choosing Paragony picks the document-type list that includes receipts. The other
             // list leaves them out. Purchases always use a single list.

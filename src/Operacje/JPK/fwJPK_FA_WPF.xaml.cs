@@ -123,7 +123,7 @@ class fwJPK_FA_WPF : fWydrukWPF
 
         private void DaneDoPol()
         {
-            cSlownik slownik = new cSlownik(4);
+            cSlownik slownik = new cSlownik(cSlownikPola.TYP_WALUTA);
             ArrayList dane = new ArrayList();
             int index = 0;
             try

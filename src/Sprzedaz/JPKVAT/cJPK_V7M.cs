@@ -76,7 +76,7 @@ namespace ZaldeVel.Sprzedaz.JPKVAT
             DateTime d;
             string DataPoczatkowaS, DataKoncowaS;
       
-            cSlownik krajeSlownik = new cSlownik(6);
+            cSlownik krajeSlownik = new cSlownik(cSlownikPola.TYP_KRAJ);
            
             string rodzajDok;
             // The two flags choose one of four document type lists; OSS documents are excluded in
