@@ -420,18 +420,10 @@ namespace ZaldeVel.Class.Ksef2
                 {
                     P_18 = true;
                 }
-                else
-                {
-                    P_18 = P_18 || false;
-                }
 
                 if (vat.vatStawka.ToLower() == "zw")
                 {
                     P_19 = true;
-                }
-                else
-                {
-                    P_19 = P_19 || false;
                 }
 
                 vat.nastepnyRekord();
