@@ -656,7 +656,6 @@ namespace ZaldeVel.Finanse
 
         public void Pdf()
         {
-            int kopie = this.iloscKopii;
             try
             {
                 // iloscKopii is set to 0 so only Report1 is built. The PDF then holds just the
@@ -681,9 +680,9 @@ namespace ZaldeVel.Finanse
                             this.PreviewControl1.Report.Export(pdf, saveFileDialog1.FileName);
                         }
                     }
-                    catch (Exception ex)
+                    catch
                     {
-                        cFunkcje.OknoWiadomosciBlad("Nie można zapisać pliku PDF. " + ex.Message);
+
                     }
 
                 }
@@ -698,15 +697,10 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.SaveWriter();
 
             }
-            finally
-            {
-                this.iloscKopii = kopie;
-            }
 
         }
         public void DrukujKopie()
         {
-            int kopie = this.iloscKopii;
             try
             {
                 // This prints one document labelled "KOPIA" and no separate copy report.
@@ -726,10 +720,6 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
                 mDanePodstawowe.oSettings.SaveWriter();
 
-            }
-            finally
-            {
-                this.iloscKopii = kopie;
             }
         }
         public void Drukuj()
@@ -766,7 +756,6 @@ namespace ZaldeVel.Finanse
 
         public void DrukujOryginalKopie()
         {
-            int kopie = this.iloscKopii;
             try
             {
                 _Oryginal = 3;
@@ -786,10 +775,6 @@ namespace ZaldeVel.Finanse
                 mDanePodstawowe.oSettings.Zapisz("druk" + nazwaFormy, "", mDanePodstawowe.idUzytkownik);
                 mDanePodstawowe.oSettings.SaveWriter();
 
-            }
-            finally
-            {
-                this.iloscKopii = kopie;
             }
         }
         public void DrukujDuplikat()
