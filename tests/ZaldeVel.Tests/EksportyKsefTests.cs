@@ -453,6 +453,43 @@ namespace ZaldeVel.Tests
             finally { lista.Close(); }
         });
 
+        /// <summary>The Fa element of the FA(2) and of the FA(3) e-invoice of document id, as the list's two menu items generate them.</summary>
+        static (System.Xml.Linq.XElement fa2, System.Xml.Linq.XElement fa3) EFaktury(int id)
+        {
+            var fa2 = System.Xml.Linq.XDocument.Parse(new Class.Ksef.eFaktura2Generator(id).Generuj()).Root;
+            var fa3 = System.Xml.Linq.XDocument.Parse(new Class.Ksef2.eFaktura3Generator(id).Generuj()).Root;
+            return (fa2, fa3);
+        }
+
+        static string Tekst(System.Xml.Linq.XElement faktura, params string[] sciezka)
+        {
+            var e = faktura;
+            foreach (string n in sciezka) e = e?.Element(faktura.Name.Namespace + n);
+            return (string)e;
+        }
+
+        /// <summary>
+        /// Rows of the VAT table that fall in one field are summed: 23 % and 22 % in P_13_1/P_14_1,
+        /// and every rate of a margin invoice in P_13_11.
+        /// </summary>
+        [Fact]
+        public void EFakturaSumujeStawkiJednegoPola() => Watek.Wykonaj(() =>
+        {
+            Firma();
+            int id = ZapiszDokument("FV", "T5 KSeF 23 22", new DateTime(2030, 12, 15), null, ("23", 0.23m, 100m), ("22", 0.22m, 50m));
+            int idMarza = ZapiszDokument("FV", "T5 KSeF marża", new DateTime(2030, 12, 16), d => d.marza = 1, ("23", 0.23m, 100m), ("8", 0.08m, 50m));
+
+            var (fa2, fa3) = EFaktury(id);
+            Assert.Equal("150.00", Tekst(fa2, "Fa", "P_13_1"));
+            Assert.Equal("34.00", Tekst(fa2, "Fa", "P_14_1"));
+            Assert.Equal("150.00", Tekst(fa3, "Fa", "P_13_1"));
+            Assert.Equal("34.00", Tekst(fa3, "Fa", "P_14_1"));
+
+            (fa2, fa3) = EFaktury(idMarza);
+            Assert.Equal("150.00", Tekst(fa2, "Fa", "P_13_11"));
+            Assert.Equal("150.00", Tekst(fa3, "Fa", "P_13_11"));
+        });
+
         [Fact]
         public void ZakupZKsefZapisujeSieRazJakoDokumentZakupu() => Watek.Wykonaj(() =>
         {

@@ -216,9 +216,9 @@ namespace ZaldeVel.Class.Ksef
             bool czyOO =false;
             bool czyZW = false;
 
-            // Each matching VAT row is assigned to its bucket, not added to it, so a later row
-            // with the same rate replaces the value from an earlier one. The flags czyOO and czyZW
-            // are set when any row read has the matching rate.
+            // Each matching VAT row is added to its bucket, so rows of several rates that share a
+            // bucket (23% and 22%, or every rate of a margin document) are summed. The flags czyOO
+            // and czyZW are set when any row read has the matching rate.
             while (!vat.czyPoczatek())
             {
                 // On a margin document every VAT row goes to the margin bucket whatever its rate,
@@ -227,11 +227,11 @@ namespace ZaldeVel.Class.Ksef
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_marza = System.Math.Round(vat.netto, 2);
+                        netto_marza += System.Math.Round(vat.netto, 2);
                     }
                     else
                     {
-                        netto_marza = System.Math.Round(vat.netto_waluta, 2);
+                        netto_marza += System.Math.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (
@@ -241,8 +241,8 @@ namespace ZaldeVel.Class.Ksef
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_23 = System.Math.Round(vat.netto, 2);
-                        vat_23 = System.Math.Round(vat.vat, 2);
+                        netto_23 += System.Math.Round(vat.netto, 2);
+                        vat_23 += System.Math.Round(vat.vat, 2);
                     }
                     else
                     {
@@ -250,9 +250,9 @@ namespace ZaldeVel.Class.Ksef
                         // its VAT is derived as gross minus net in that currency. The VAT kept in
                         // the document's own field goes to the separate W bucket. Example: net
                         // 100.00 and gross 123.00 give P_13_1 = 100.00 and P_14_1 = 23.00.
-                        netto_23 = System.Math.Round(vat.netto_waluta, 2);
-                        vat_23 = System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        vat_waluta_23 = System.Math.Round(vat.vat, 2);
+                        netto_23 += System.Math.Round(vat.netto_waluta, 2);
+                        vat_23 += System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        vat_waluta_23 += System.Math.Round(vat.vat, 2);
                     }
                 }
                 else if (
@@ -262,61 +262,61 @@ namespace ZaldeVel.Class.Ksef
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_8 = System.Math.Round(vat.netto, 2);
-                        vat_8 = System.Math.Round(vat.vat, 2);
+                        netto_8 += System.Math.Round(vat.netto, 2);
+                        vat_8 += System.Math.Round(vat.vat, 2);
                     }
                     else
                     {
-                        netto_8 = System.Math.Round(vat.netto_waluta, 2);
-                        vat_8 = System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        vat_waluta_8 = System.Math.Round(vat.vat, 2);
+                        netto_8 += System.Math.Round(vat.netto_waluta, 2);
+                        vat_8 += System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        vat_waluta_8 += System.Math.Round(vat.vat, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == System.Convert.ToDecimal(0.05))
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_5 = System.Math.Round(vat.netto, 2);
-                        vat_5 = System.Math.Round(vat.vat, 2);
+                        netto_5 += System.Math.Round(vat.netto, 2);
+                        vat_5 += System.Math.Round(vat.vat, 2);
                     }
                     else
                     {
-                        netto_5 = System.Math.Round(vat.netto_waluta, 2);
-                        vat_5 = System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        vat_waluta_5 = System.Math.Round(vat.vat, 2);
+                        netto_5 += System.Math.Round(vat.netto_waluta, 2);
+                        vat_5 += System.Math.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        vat_waluta_5 += System.Math.Round(vat.vat, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "zw")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_zw = System.Math.Round(vat.netto, 2);
+                        netto_zw += System.Math.Round(vat.netto, 2);
                     }
                     else
                     {
-                        netto_zw = System.Math.Round(vat.netto_waluta, 2);
+                        netto_zw += System.Math.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "oo" || vat.vatStawka.ToLower() == "nieop." || vat.vatStawka.ToLower() == "nieop")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_oo = System.Math.Round(vat.netto, 2);
+                        netto_oo += System.Math.Round(vat.netto, 2);
                     }
                     else
                     {
-                        netto_oo = System.Math.Round(vat.netto_waluta, 2);
+                        netto_oo += System.Math.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "np" || vat.vatStawka.ToLower() == "np.")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        netto_np2 = System.Math.Round(vat.netto, 2);
+                        netto_np2 += System.Math.Round(vat.netto, 2);
                     }
                     else
                     {
-                        netto_np2 = System.Math.Round(vat.netto_waluta, 2);
+                        netto_np2 += System.Math.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == System.Convert.ToDecimal(0))
@@ -326,11 +326,11 @@ namespace ZaldeVel.Class.Ksef
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            netto_ue = System.Math.Round(vat.netto, 2);
+                            netto_ue += System.Math.Round(vat.netto, 2);
                         }
                         else
                         {
-                            netto_ue = System.Math.Round(vat.netto_waluta, 2);
+                            netto_ue += System.Math.Round(vat.netto_waluta, 2);
                         }
                         czyZNettoUE = true;
                     }
@@ -339,11 +339,11 @@ namespace ZaldeVel.Class.Ksef
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            netto_wne = System.Math.Round(vat.netto, 2);
+                            netto_wne += System.Math.Round(vat.netto, 2);
                         }
                         else
                         {
-                            netto_wne = System.Math.Round(vat.netto_waluta, 2);
+                            netto_wne += System.Math.Round(vat.netto_waluta, 2);
                         }
                         czyZNettoWNE = true;
                     }
@@ -351,11 +351,11 @@ namespace ZaldeVel.Class.Ksef
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            netto_np = System.Math.Round(vat.netto, 2);
+                            netto_np += System.Math.Round(vat.netto, 2);
                         }
                         else
                         {
-                            netto_np = System.Math.Round(vat.netto_waluta, 2);
+                            netto_np += System.Math.Round(vat.netto_waluta, 2);
                         }
                         czyzNetto_np = true;
                     }

@@ -253,8 +253,8 @@ namespace ZaldeVel.Class.Ksef2
                 };
             }
 
-            // Walks the VAT summary records of the document. Each rate's variables are assigned,
-            // not added to. A second record with the same rate group therefore replaces the first.
+            // Walks the VAT summary records of the document. Each record is added to its rate
+            // group's variables, so records of several rates in one group are summed.
             cVat vat = new cVat();
             vat.CzyJest(dok.id.ToString());
             vat.pierwszyRekord();
@@ -286,89 +286,89 @@ namespace ZaldeVel.Class.Ksef2
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        P_13_11 = decimal.Round(vat.netto, 2);
+                        P_13_11 += decimal.Round(vat.netto, 2);
                     }
                     else
                     {
-                        P_13_11 = decimal.Round(vat.netto_waluta, 2);
+                        P_13_11 += decimal.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == Convert.ToDecimal(0.23) || vat.vatStawkaWartosc == Convert.ToDecimal(0.22))
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_23_netto = decimal.Round(vat.netto, 2);
-                        stawka_23_vat = decimal.Round(vat.vat, 2);
+                        stawka_23_netto += decimal.Round(vat.netto, 2);
+                        stawka_23_vat += decimal.Round(vat.vat, 2);
                     }
                     else
                     {
-                        stawka_23_netto = decimal.Round(vat.netto_waluta, 2);
+                        stawka_23_netto += decimal.Round(vat.netto_waluta, 2);
                         // In foreign currency the VAT amount is derived as gross minus net. For
                         // example, 123.00 - 100.00 gives 23.00 in P_14_1. The PLN VAT from vat.vat
                         // goes to P_14_1W.
-                        stawka_23_vat = decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        stawka_23_vat_PLN = decimal.Round(vat.vat, 2);
+                        stawka_23_vat += decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        stawka_23_vat_PLN += decimal.Round(vat.vat, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == Convert.ToDecimal(0.08) || vat.vatStawkaWartosc == Convert.ToDecimal(0.07))
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_08_netto = decimal.Round(vat.netto, 2);
-                        stawka_08_vat = decimal.Round(vat.vat, 2);
+                        stawka_08_netto += decimal.Round(vat.netto, 2);
+                        stawka_08_vat += decimal.Round(vat.vat, 2);
                     }
                     else
                     {
-                        stawka_08_netto = decimal.Round(vat.netto_waluta, 2);
-                        stawka_08_vat = decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        stawka_08_vat_PLN = decimal.Round(vat.vat, 2);
+                        stawka_08_netto += decimal.Round(vat.netto_waluta, 2);
+                        stawka_08_vat += decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        stawka_08_vat_PLN += decimal.Round(vat.vat, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == Convert.ToDecimal(0.05))
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_05_netto = decimal.Round(vat.netto, 2);
-                        stawka_05_vat = decimal.Round(vat.vat, 2);
+                        stawka_05_netto += decimal.Round(vat.netto, 2);
+                        stawka_05_vat += decimal.Round(vat.vat, 2);
                     }
                     else
                     {
-                        stawka_05_netto = decimal.Round(vat.netto_waluta, 2);
-                        stawka_05_vat = decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
-                        stawka_05_vat_PLN = decimal.Round(vat.vat, 2);
+                        stawka_05_netto += decimal.Round(vat.netto_waluta, 2);
+                        stawka_05_vat += decimal.Round(vat.brutto_waluta - vat.netto_waluta, 2);
+                        stawka_05_vat_PLN += decimal.Round(vat.vat, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "zw")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_ZW_netto = decimal.Round(vat.netto, 2);
+                        stawka_ZW_netto += decimal.Round(vat.netto, 2);
                     }
                     else
                     {
-                        stawka_ZW_netto = decimal.Round(vat.netto_waluta, 2);
+                        stawka_ZW_netto += decimal.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "oo" || vat.vatStawka.ToLower() == "nieop." || vat.vatStawka.ToLower() == "nieop")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_IS_netto = decimal.Round(vat.netto, 2);
+                        stawka_IS_netto += decimal.Round(vat.netto, 2);
                     }
                     else
                     {
-                        stawka_IS_netto = decimal.Round(vat.netto_waluta, 2);
+                        stawka_IS_netto += decimal.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawka.ToLower() == "np" || vat.vatStawka.ToLower() == "np.")
                 {
                     if (dok.waluta == "" || dok.waluta == "PLN")
                     {
-                        stawka_NP_netto = decimal.Round(vat.netto, 2);
+                        stawka_NP_netto += decimal.Round(vat.netto, 2);
                     }
                     else
                     {
-                        stawka_NP_netto = decimal.Round(vat.netto_waluta, 2);
+                        stawka_NP_netto += decimal.Round(vat.netto_waluta, 2);
                     }
                 }
                 else if (vat.vatStawkaWartosc == Convert.ToDecimal(0))
@@ -377,11 +377,11 @@ namespace ZaldeVel.Class.Ksef2
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            stawka_WDT_netto = decimal.Round(vat.netto, 2);
+                            stawka_WDT_netto += decimal.Round(vat.netto, 2);
                         }
                         else
                         {
-                            stawka_WDT_netto = decimal.Round(vat.netto_waluta, 2);
+                            stawka_WDT_netto += decimal.Round(vat.netto_waluta, 2);
                         }
 
                         stawka_WDT = true;
@@ -390,11 +390,11 @@ namespace ZaldeVel.Class.Ksef2
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            stawka_EX_netto = decimal.Round(vat.netto, 2);
+                            stawka_EX_netto += decimal.Round(vat.netto, 2);
                         }
                         else
                         {
-                            stawka_EX_netto = decimal.Round(vat.netto_waluta, 2);
+                            stawka_EX_netto += decimal.Round(vat.netto_waluta, 2);
                         }
 
                         stawka_EX = true;
@@ -403,11 +403,11 @@ namespace ZaldeVel.Class.Ksef2
                     {
                         if (dok.waluta == "" || dok.waluta == "PLN")
                         {
-                            stawka_KR_netto = decimal.Round(vat.netto, 2);
+                            stawka_KR_netto += decimal.Round(vat.netto, 2);
                         }
                         else
                         {
-                            stawka_KR_netto = decimal.Round(vat.netto_waluta, 2);
+                            stawka_KR_netto += decimal.Round(vat.netto_waluta, 2);
                         }
 
                         stawka_KR = true;
