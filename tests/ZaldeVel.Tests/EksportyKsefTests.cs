@@ -469,6 +469,27 @@ namespace ZaldeVel.Tests
         }
 
         /// <summary>
+        /// A correction of an advance invoice lists the order's lines (each with its StanPrzedZ
+        /// copy), and the order value is their gross once: 123.00 + 54.00.
+        /// </summary>
+        [Fact]
+        public void EFakturaKorektyZaliczkiPodajeWartoscZamowieniaRaz() => Watek.Wykonaj(() =>
+        {
+            Firma();
+            DateTime data = new DateTime(2030, 11, 15);
+            int idZam = ZapiszDokument("ZAM", "T5 KSeF zamówienie", data, null, ("23", 0.23m, 100m), ("8", 0.08m, 50m));
+            int idZal = ZapiszDokument("ZAL", "T5 KSeF zaliczka", data, d => { d.idZam = idZam; d.czyZaliczka = 1; }, ("23", 0.23m, 50m));
+            int id = ZapiszDokument("KZAL", "T5 KSeF korekta zaliczki", data.AddDays(1), d => { d.idZam = idZam; d.czyZaliczka = 1; d.skorygowany = idZal; }, ("23", 0.23m, 40m));
+
+            var (fa2, fa3) = EFaktury(id);
+
+            Assert.Equal("KOR_ZAL", Tekst(fa2, "Fa", "RodzajFaktury"));
+            Assert.Equal("177.00", Tekst(fa2, "Fa", "Zamowienie", "WartoscZamowienia"));
+            Assert.Equal("KOR_ZAL", Tekst(fa3, "Fa", "RodzajFaktury"));
+            Assert.Equal("177.00", Tekst(fa3, "Fa", "Zamowienie", "WartoscZamowienia"));
+        });
+
+        /// <summary>
         /// Rows of the VAT table that fall in one field are summed: 23 % and 22 % in P_13_1/P_14_1,
         /// and every rate of a margin invoice in P_13_11.
         /// </summary>

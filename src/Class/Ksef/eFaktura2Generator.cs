@@ -1608,9 +1608,10 @@ namespace ZaldeVel.Class.Ksef
                 wiersz.P_11VatZ = (Poz.brutto_waluta - Poz.netto_waluta).ToString();
             }
 
-            if (dok.waluta == "" || dok.waluta == "PLN")
+            // The StanPrzedZ copy of a line is not added again, so each order line counts once.
+            if (!czyPozKorykowana && (dok.waluta == "" || dok.waluta == "PLN"))
                 wartoscZamowienia += System.Math.Round(Poz.brutto, 2);
-            else
+            else if (!czyPozKorykowana)
                 wartoscZamowienia += System.Math.Round(Poz.brutto_waluta, 2);
 
             if (typDok.Skrot != "FVWOSS" && typDok.Skrot != "FVWOSS")

@@ -1252,7 +1252,7 @@ namespace ZaldeVel.Class.Ksef2
         /// <summary>
         /// Fills one order row for an advance invoice. Net and VAT are taken in the document
         /// currency, and VAT is derived as gross minus net. The row's gross, rounded, is also added
-        /// to wartoscZamowienia.
+        /// to wartoscZamowienia, except for the StanPrzedZ copy, so each order line counts once.
         /// </summary>
         private void PozycjaTowarowaZamowienia(cPozycja Poz, ZamowienieWiersz wiersz, bool czyPozKorykowana = false)
         {
@@ -1300,11 +1300,11 @@ namespace ZaldeVel.Class.Ksef2
                 wiersz.P_11VatZ = (Poz.brutto_waluta - Poz.netto_waluta).ToString();
             }
 
-            if (dok.waluta == "" || dok.waluta == "PLN")
+            if (!czyPozKorykowana && (dok.waluta == "" || dok.waluta == "PLN"))
             {
                 wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto, 2);
             }
-            else
+            else if (!czyPozKorykowana)
             {
                 wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto_waluta, 2);
             }
