@@ -468,6 +468,22 @@ namespace ZaldeVel.Tests
             return (string)e;
         }
 
+        /// <summary>A correction invoice names the buyer's ID in Podmiot2 (IDNabywcy), in FA(2) and FA(3).</summary>
+        [Fact]
+        public void EFakturaKorektyPodajeIdNabywcy() => Watek.Wykonaj(() =>
+        {
+            Firma();
+            int idFv = ZapiszDokument("FV", "T5 KSeF korygowana", new DateTime(2030, 10, 15));
+            int id = ZapiszDokument("KFV", "T5 KSeF korekta", new DateTime(2030, 10, 20), d => d.skorygowany = idFv, ("23", 0.23m, 100m));
+
+            var (fa2, fa3) = EFaktury(id);
+
+            Assert.Equal("KOR", Tekst(fa2, "Fa", "RodzajFaktury"));
+            Assert.Equal(NipNabywcy, Tekst(fa2, "Podmiot2", "IDNabywcy"));
+            Assert.Equal("KOR", Tekst(fa3, "Fa", "RodzajFaktury"));
+            Assert.Equal(NipNabywcy, Tekst(fa3, "Podmiot2", "IDNabywcy"));
+        });
+
         /// <summary>
         /// A correction of an advance invoice lists the order's lines (each with its StanPrzedZ
         /// copy), and the order value is their gross once: 123.00 + 54.00.

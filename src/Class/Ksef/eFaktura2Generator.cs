@@ -74,8 +74,8 @@ namespace ZaldeVel.Class.Ksef
                 {
                     Directory.CreateDirectory(directory);
                 }
-                // The order matters. Each step fills part of eFaktura, and Fa decides
-                // rodzajFaktury.
+                // The order matters. Each step fills part of eFaktura. Podmiot2 decides
+                // rodzajFaktury first, and Fa decides it again and writes it.
                 Naglowek();
                 Podmiot1();
                 Podmiot2();
@@ -766,7 +766,9 @@ namespace ZaldeVel.Class.Ksef
             Podmiot2_DaneIdentyfikacyjne();
             Podmiot2_Adres();
             Podmiot2_AdresKoresp();
-            if (rodzajFaktury == "KOR" || rodzajFaktury == "KOR_ROZ" || rodzajFaktury == "KOR_ZAL")
+            Fa_RodzajFaktury();
+            // A buyer without a NIP gets no IDNabywcy, because the element may not be empty.
+            if ((rodzajFaktury == "KOR" || rodzajFaktury == "KOR_ROZ" || rodzajFaktury == "KOR_ZAL") && dok.nip != "")
             {
                 eFaktura.Podmiot2.IDNabywcy = dok.nip;
             }
@@ -1774,7 +1776,8 @@ namespace ZaldeVel.Class.Ksef
         {
             // The default is VAT. ZAL gives an advance invoice, and FV with czyKoncowa = 1 gives a
             // final invoice. Correction types give KOR, KZAL gives KOR_ZAL, and KFV marked final
-            // gives KOR_ROZ. Later tests override earlier ones.
+            // gives KOR_ROZ. Later tests override earlier ones. Podmiot2 calls this before Fa
+            // exists, so the kind is written only once Fa does.
             rodzajFaktury = "VAT";
             if (typDok.Skrot == "WDT" || typDok.Skrot == "FVW" || typDok.Skrot == "FVWOSS" || typDok.Skrot == "FV" || typDok.Skrot == "FM"
                 || typDok.Skrot == "RUP")
@@ -1812,7 +1815,7 @@ namespace ZaldeVel.Class.Ksef
             }
 
 
-            eFaktura.Fa.RodzajFaktury = rodzajFaktury;
+            if (eFaktura.Fa != null) eFaktura.Fa.RodzajFaktury = rodzajFaktury;
         }
 
         /// <summary>

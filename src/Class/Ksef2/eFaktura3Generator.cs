@@ -95,8 +95,8 @@ namespace ZaldeVel.Class.Ksef2
 
                 // Order matters. Several steps write the shared kraj_dok field. Podmiot2_Adres
                 // reads the value that Podmiot2_DaneIdentyfikacyjne leaves in it just before.
-                // Inside Fa, Fa_RodzajFaktury sets rodzajFaktury, which the correction steps after
-                // it read.
+                // Podmiot2 calls Fa_RodzajFaktury for IDNabywcy, and inside Fa it sets
+                // rodzajFaktury again, which the correction steps after it read.
                 Naglowek();
                 Podmiot1();
                 Podmiot2();
@@ -1541,7 +1541,8 @@ namespace ZaldeVel.Class.Ksef2
         /// <summary>
         /// The default is "VAT". The correction block is checked after the base types and overrides
         /// them. KZAL always means KOR_ZAL. KFV with czyKoncowa 1 means KOR_ROZ. A KFV with
-        /// czyKoncowa 0 is KOR.
+        /// czyKoncowa 0 is KOR. Podmiot2 calls this before Fa exists, so the kind is written only
+        /// once Fa does.
         /// </summary>
         private void Fa_RodzajFaktury()
         {
@@ -1572,7 +1573,10 @@ namespace ZaldeVel.Class.Ksef2
                 rodzajFaktury = "KOR_ROZ";
             }
 
-            eFaktura.Fa.RodzajFaktury = rodzajFaktury;
+            if (eFaktura.Fa != null)
+            {
+                eFaktura.Fa.RodzajFaktury = rodzajFaktury;
+            }
         }
 
         /// <summary>
@@ -1944,7 +1948,9 @@ namespace ZaldeVel.Class.Ksef2
             Podmiot2_DaneIdentyfikacyjne();
             Podmiot2_Adres();
             Podmiot2_AdresKoresp();
-            if (rodzajFaktury == "KOR" || rodzajFaktury == "KOR_ROZ" || rodzajFaktury == "KOR_ZAL")
+            Fa_RodzajFaktury();
+            // A buyer without a NIP gets no IDNabywcy, because the element may not be empty.
+            if ((rodzajFaktury == "KOR" || rodzajFaktury == "KOR_ROZ" || rodzajFaktury == "KOR_ZAL") && dok.nip != "")
             {
                 eFaktura.Podmiot2.IDNabywcy = dok.nip;
             }
