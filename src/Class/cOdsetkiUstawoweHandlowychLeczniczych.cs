@@ -11,8 +11,6 @@ namespace ZaldeVel.Class
         /// </summary>
         public static decimal ObliczOdsetki(decimal doRozliczenia, DateTime zaplacono, DateTime termin)
         {
-            // This table has no period covering 1 Jan to 30 Jun 2020, so days in that span accrue
-            // nothing.
             var odsetkiUstawowe = new List<(DateTime Start, DateTime End, decimal rate)>
             {
                 (new DateTime(1900, 1, 1), new DateTime(2014, 10, 8), 0.10M),
@@ -25,6 +23,7 @@ namespace ZaldeVel.Class
                 (new DateTime(2018, 7, 1), new DateTime(2018, 12, 31), 0.095M),
                 (new DateTime(2019, 1, 1), new DateTime(2019, 6, 30), 0.095M),
                 (new DateTime(2019, 7, 1), new DateTime(2019, 12, 31), 0.095M),
+                (new DateTime(2020, 1, 1), new DateTime(2020, 6, 30), 0.095M),
                 (new DateTime(2020, 7, 1), new DateTime(2021, 12, 31), 0.081M),
                 (new DateTime(2022, 1, 1), new DateTime(2022, 6, 30), 0.0975M),
                 (new DateTime(2022, 7, 1), new DateTime(2022, 12, 31), 0.14M),

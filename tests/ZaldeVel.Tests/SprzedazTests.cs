@@ -378,5 +378,13 @@ namespace ZaldeVel.Tests
             Assert.Equal("dziesięć EUR pięć setnych", Formatowanie.KwotaSlownie(10.05m, "EUR", "pl"));
             Assert.Equal("minus dwadzieścia złotych zero groszy", Formatowanie.KwotaSlownie(-20m, "", "pl"));
         });
+
+        [Fact]
+        public void OdsetkiHandloweLeczniczeZaPierwszePolrocze2020() => Watek.Wykonaj(() =>
+        {
+            // Due 31.12.2019, paid 31.07.2020: 182 days at 9.5 % (1.5 % reference + 8) and 31 days
+            // at 8.1 %: 1000 * 0.095 * 182 / 365 = 47.37, 1000 * 0.081 * 31 / 365 = 6.88.
+            Assert.Equal(54.25m, cOdsetkiUstawoweHandlowychLeczniczych.ObliczOdsetki(1000m, new DateTime(2020, 7, 31), new DateTime(2019, 12, 31)));
+        });
     }
 }
