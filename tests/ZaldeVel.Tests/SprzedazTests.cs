@@ -377,6 +377,13 @@ namespace ZaldeVel.Tests
             Assert.Equal("dwa miliony trzysta tysięcy złotych zero groszy", Formatowanie.KwotaSlownie(2300000m, "", "pl"));
             Assert.Equal("dziesięć EUR pięć setnych", Formatowanie.KwotaSlownie(10.05m, "EUR", "pl"));
             Assert.Equal("minus dwadzieścia złotych zero groszy", Formatowanie.KwotaSlownie(-20m, "", "pl"));
+
+            // German words come from the built-in table when the language file has none saved.
+            string plik = mDanePodstawowe.SciezkaDoPlikow() + "/jezyki/de.xml";
+            if (System.IO.File.Exists(plik)) System.IO.File.Delete(plik);
+            mDanePodstawowe.lang_xml[3].Items.Clear();
+            Assert.Equal("zwanzig PLN zero grosz", Formatowanie.KwotaSlownie(20m, "", "de"));
+            Assert.Equal("hundertdreißig PLN zehn grosz", Formatowanie.KwotaSlownie(130.10m, "", "de"));
         });
 
         [Fact]
