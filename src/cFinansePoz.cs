@@ -449,8 +449,8 @@ namespace ZaldeVel
         }
         /// <summary>
         /// Overwrites line Id and then adds _rozliczono to the linked documents' paid amounts. The
-        /// amount that was stored before the overwrite is never taken off, so any correction has to
-        /// be reflected in the caller's values.
+        /// amount that was stored before the overwrite is taken off the same document first, so
+        /// saving a line again moves the paid amount only by the change.
         /// </summary>
         public void Zapisz(int Id)
         {
@@ -459,6 +459,11 @@ namespace ZaldeVel
             {
                 return;
             }
+            // The stored line is read before the overwrite. Its amount counts only when the
+            // line still points at the same document.
+            IZestawRekordowService stary = new ZestawRekordowService($"select {Pole_ROZLICZONO},{Pole_DOK_ID},{Pole_KOSZT_ID} from finanse_poz where id=" + Id.ToString());
+            decimal staryDok = stary.wartoscCalkowita(Pole_DOK_ID) == _dok_id ? stary.wartoscDziesietna(Pole_ROZLICZONO) : 0m;
+            decimal staryKoszt = stary.wartoscCalkowita(Pole_KOSZT_ID) == _koszt_id ? stary.wartoscDziesietna(Pole_ROZLICZONO) : 0m;
             object[,] pola = new object[13, 2];
             pola[0, 0] = Pole_NAZWA; pola[0, 1] = _nazwa;
             pola[1, 0] = Pole_F_ID; pola[1, 1] = _poz_f_id;
@@ -487,13 +492,13 @@ namespace ZaldeVel
                 if (mDanePodstawowe.MySql != 1)
                 {
                     decimal zaplacono = rs.wartoscDziesietna("zaplacono");
-                    zaplacono = Convert.ToDecimal(Convert.ToDecimal(zaplacono.ToString("0.00")) + _rozliczono);
+                    zaplacono = Convert.ToDecimal(Convert.ToDecimal(zaplacono.ToString("0.00")) + _rozliczono - staryDok);
                     sql += zaplacono.ToString();
                 }
                 else
                 {
                     decimal zaplacono = rs.wartoscDziesietna("zaplacono");
-                    zaplacono = Convert.ToDecimal(Convert.ToDecimal(zaplacono.ToString("0.00")) + _rozliczono);
+                    zaplacono = Convert.ToDecimal(Convert.ToDecimal(zaplacono.ToString("0.00")) + _rozliczono - staryDok);
                     sql += zaplacono.ToString().Replace(mDanePodstawowe.Przecinek, ".");
                 }
                 sql += $"'";
@@ -555,14 +560,15 @@ namespace ZaldeVel
                         + $" set zaplacono= '";
                 if (mDanePodstawowe.MySql != 1)
                 {
-                    // Unlike the sales side, this adds the signed amount and does no two-place
-                    // rounding.
-                    decimal zaplacono = Convert.ToDecimal(rs.wartoscDziesietna("zaplacono") + _rozliczono);
+                    // Purchase lines are stored with the opposite sign, so the line amount is
+                    // subtracted and the stored one added back, as Usun takes a line out. Unlike
+                    // the sales side, this does no two-place rounding.
+                    decimal zaplacono = Convert.ToDecimal(rs.wartoscDziesietna("zaplacono") - _rozliczono + staryKoszt);
                     sql += zaplacono.ToString();
                 }
                 else
                 {
-                    decimal zaplacono = Convert.ToDecimal(rs.wartoscDziesietna("zaplacono") + _rozliczono);
+                    decimal zaplacono = Convert.ToDecimal(rs.wartoscDziesietna("zaplacono") - _rozliczono + staryKoszt);
                     sql += zaplacono.ToString().Replace(mDanePodstawowe.Przecinek, ".");
                 }
                 sql += $"'";

@@ -183,6 +183,41 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void PozycjaRozliczeniaZapisanaPonownieZmieniaZaplateTylkoORoznice() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "Rozliczenie " + znak;
+            int idK = Kontrahent(nazwa);
+            foreach (var (skrot, brutto) in new[] { ("FV", 200m), ("FZ", 100m) })
+                new cDok
+                {
+                    typ = new cTypDok(skrot).id, nazwa = skrot + "/RZ/" + znak, idKontrahent = idK, nazwaKontrahent = nazwa, brutto = brutto,
+                    wyst = DateTime.Today, sprz = DateTime.Today, termin = DateTime.Today
+                }.Dodaj();
+            int idFV = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nazwa}' and typ={new cTypDok("FV").id}"));
+            int idFZ = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nazwa}' and typ={new cTypDok("FZ").id}"));
+            new cFinanse { typ = new cTypDok("BP").id, data = DateTime.Today, idK = idK, nazwaK = nazwa, kwota = 200m }.Dodaj();
+            new cFinanse { typ = new cTypDok("BW").id, subTyp = 1, data = DateTime.Today, idK = idK, nazwaK = nazwa, kwota = -100m }.Dodaj();
+            int idBP = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}' and kwota>0"));
+            int idBW = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}' and kwota<0"));
+            // The bank documents settle the sales invoice (positive line) and the purchase invoice (negative line) in full.
+            cFinansePoz Pozycja(int idF, int dok, int koszt, decimal kwota) =>
+                new cFinansePoz { poz_f_id = idF, dok_id = dok, koszt_id = koszt, nazwa = nazwa, termin = DateTime.Today, data = DateTime.Today, kwota = kwota, rozliczono = kwota };
+            Pozycja(idBP, idFV, 0, 200m).Dodaj();
+            Pozycja(idBW, 0, idFZ, -100m).Dodaj();
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFV}")));
+            Assert.Equal(100m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFZ}")));
+
+            // The sales line saved again unchanged leaves the invoice paid as it was.
+            Pozycja(idBP, idFV, 0, 200m).Zapisz(Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse_poz where dok_id={idFV}")));
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFV}")));
+            Assert.Equal(1, Convert.ToInt32(BazaFixture.Wartosc($"select zaplacony from dok where id={idFV}")));
+            // The purchase line saved again with 60 instead of 100 leaves the purchase invoice paid 60.
+            Pozycja(idBW, 0, idFZ, -60m).Zapisz(Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse_poz where koszt_id={idFZ}")));
+            Assert.Equal(60m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFZ}")));
+            Assert.Equal(0, Convert.ToInt32(BazaFixture.Wartosc($"select zaplacony from dok where id={idFZ}")));
+        });
+
+        [Fact]
         public void DokumentFinansowyPoEdycjiZachowujeKrajINumerDomuILokalu() => Watek.Wykonaj(() =>
         {
             string nazwa = "BP edycja " + znak;
