@@ -752,7 +752,7 @@ namespace ZaldeVel
         }
 
         /// <summary>
-        /// Zwraca dokumenty kasowe lub bankowe z podanego dnia.
+        /// Zwraca dokumenty kasowe lub bankowe bieżącej firmy z podanego dnia.
         /// </summary>
         /// <param name="rodzaj">Jest to rodzaj typu kasa lub bank 0 kasa a 1 bank</param>
         /// <param name="wDniu">Ten dzień potrzebuje do zapytania sql dla raportu kasowego czy bankowego</param>
@@ -777,12 +777,12 @@ namespace ZaldeVel
             }
 
             return new ZestawRekordowService("SELECT * FROM " +
-              "  finanse   where data=" + sqlOD_pomoc + "  and typ in (" + typ_dokumentu + ")  " + "   ORDER BY data , nr ;"
+              "  finanse   where fir=" + mDanePodstawowe.IDFirmy.ToString() + " and data=" + sqlOD_pomoc + "  and typ in (" + typ_dokumentu + ")  " + "   ORDER BY data , nr ;"
             );
         }
 
         /// <summary>
-        /// Zwraca sumę wszystkich wpłat przed podanym dniem (gdy dzień jest pusty, przed bieżącą datą)
+        /// Zwraca sumę wszystkich wpłat bieżącej firmy przed podanym dniem (gdy dzień jest pusty, przed bieżącą datą)
         /// </summary>
         /// <param name="rodzaj">Jest to rodzaj typu kasa lub bank 0 kasa a 1 bank</param>
         /// <param name="doDnia"></param>
@@ -804,13 +804,13 @@ namespace ZaldeVel
 
             return new ZestawRekordowService("SELECT sum(kwota) as wplata " +
               " FROM " + "  finanse " +
-              " where subtyp=0 " +
+              " where fir=" + mDanePodstawowe.IDFirmy.ToString() + " and subtyp=0 " +
               " and (data<" + doDnia + ")   and typ in (" + typ_dokumentu + ")");
 
         }
 
         /// <summary>
-        /// Zwraca sumę wszystkich wypłat przed podanym dniem (gdy dzień jest pusty, przed bieżącą datą)
+        /// Zwraca sumę wszystkich wypłat bieżącej firmy przed podanym dniem (gdy dzień jest pusty, przed bieżącą datą)
         /// </summary>
         /// <param name="rodzaj">Jest to rodzaj typu kasa lub bank 0 kasa a 1 bank</param>
         /// <param name="doDnia"></param>
@@ -831,7 +831,7 @@ namespace ZaldeVel
 
             return new ZestawRekordowService("SELECT sum(kwota) as wyplata " +
               " FROM " + "  finanse " +
-              " where subtyp=1 " +
+              " where fir=" + mDanePodstawowe.IDFirmy.ToString() + " and subtyp=1 " +
               " and  (data<" + doDnia + ")  " +
               " and typ in (" + typ_dokumentu + ")");
         }

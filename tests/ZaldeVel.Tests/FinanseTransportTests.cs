@@ -218,6 +218,32 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void RaportKasowyLiczyTylkoDokumentyBiezacejFirmy() => Watek.Wykonaj(() =>
+        {
+            // Cash receipts and payments of this firm and of a second firm kept in the same database, on a day no other test uses.
+            DateTime dzien = new DateTime(2001, 3, 5);
+            int firma = mDanePodstawowe.IDFirmy;
+            try
+            {
+                foreach (int fir in new[] { firma, firma + 1 })
+                {
+                    mDanePodstawowe.IDFirmy = fir;
+                    decimal kwota = fir == firma ? 100m : 1000m;
+                    new cFinanse { typ = new cTypDok("KP").id, data = dzien, nazwaK = "Kasa " + fir + " " + znak, kwota = kwota }.Dodaj();
+                    new cFinanse { typ = new cTypDok("KW").id, subTyp = 1, data = dzien, nazwaK = "Kasa " + fir + " " + znak, kwota = -kwota / 2 }.Dodaj();
+                }
+            }
+            finally
+            {
+                mDanePodstawowe.IDFirmy = firma;
+            }
+            string nastepny = dzien.AddDays(1).ToShortDateString();
+            Assert.Equal(100m, cFinanse.SumaWplatWgTypuDokumentuDoDnia(0, nastepny).wartoscDziesietna("wplata"));
+            Assert.Equal(-50m, cFinanse.SumaWyplatWgTypuDokumentuDoDnia(0, nastepny).wartoscDziesietna("wyplata"));
+            Assert.Equal(2, cFinanse.ListaDlaRaportuKasowegoNaDzien(0, dzien.ToShortDateString()).Ilosc());
+        });
+
+        [Fact]
         public void DokumentFinansowyPoEdycjiZachowujeKrajINumerDomuILokalu() => Watek.Wykonaj(() =>
         {
             string nazwa = "BP edycja " + znak;
