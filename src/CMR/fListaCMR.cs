@@ -39,6 +39,8 @@ namespace ZaldeVel.CMR
             OleDbDataAdapter dsGridAdapter = new OleDbDataAdapter();
             cOkresy okresy = new cOkresy("wyst_21");
             string dt = okresy.dajPrzedzialCzasowyDla(Convert.ToInt32(cbOkresy.SelectedValue));
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = cCMR.PobierzListePozycji(dt);
             // Image columns are added after loading because the query returns no such columns;
             // Grid_CellFormatting fills them per row for print, linked-document and note icons.
@@ -234,9 +236,6 @@ namespace ZaldeVel.CMR
             catch
             {
             }
-            // Restarting the refresh timer here and storing the time means timer1_Tick reloads
-            // only for changes made after this moment.
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
 

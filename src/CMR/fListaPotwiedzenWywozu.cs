@@ -169,6 +169,8 @@ namespace ZaldeVel.CMR
                         + "   order by wyst desc, id desc,  nr desc  ";
             }
 
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = mDanePodstawowe.mDB.rs_datatabel(sql, 0);
 
             // These image columns are not in the SQL. They start empty, and CellFormatting paints
@@ -380,8 +382,7 @@ namespace ZaldeVel.CMR
 
         /// <summary>
         /// Filters the already-loaded rows by the search text, so no database round trip is needed.
-        /// Filter errors are swallowed and leave the previous filter in place. aktualnyCzas is
-        /// reset here, so polling compares the database against this moment.
+        /// Filter errors are swallowed and leave the previous filter in place.
         /// </summary>
         private void Szukaj()
         {
@@ -391,7 +392,6 @@ namespace ZaldeVel.CMR
             }
             catch
             { }
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
 

@@ -120,11 +120,12 @@ namespace ZaldeVel.Finanse
             catch
             {
             }
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,nazwa,sprz as data,nazwak as kontrahent,nip,brutto from dok where typ in (" + cTypDokZapytanieSelect.Finansowe + ") order by sprz desc, nr desc ", 0);
             Grid.DataSource = ds_dane;
             // The filter must be applied before the search below. Otherwise index i would point
-            // into the unfiltered list. This call also resets aktualnyCzas and restarts the
-            // refresh timer.
+            // into the unfiltered list. This call also restarts the refresh timer.
             Szukaj();
 
             // If the document is gone (deleted or filtered out), no row matches and the grid keeps
@@ -334,9 +335,7 @@ namespace ZaldeVel.Finanse
             catch
             {
             }
-            // Every filter change, including the one inside NoweDane, moves the refresh baseline
-            // to now and restarts the polling timer.
-            aktualnyCzas = DateTime.Now;
+            // Every filter change, including the one inside NoweDane, restarts the polling timer.
             timer1.Start();
         }
 

@@ -30,6 +30,8 @@ namespace ZaldeVel.Kilometrowka
         public void NoweDane()
         {
             Cursor.Current = Cursors.WaitCursor;
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = mDanePodstawowe.mDB.rs_datatabel("select kilometry.id,kilometry.idsam,kilometry.dzien,samochod.nrrej,kilometry.trasa,kilometry.cel,kilometry.km,kilometry.stanlicznika,kilometry.wartosc from kilometry LEFT join samochod on samochod.id=kilometry.idsam order by kilometry.dzien desc", 0);
             int Zaznaczona = 0;
             try
@@ -183,7 +185,6 @@ namespace ZaldeVel.Kilometrowka
                 ds_dane.DefaultView.RowFilter = " cel like '%" + this.lbSzukaj.Text.Replace("'", "''") + "%'";
             }
             catch { }
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
         private void Grid_DoubleClick(object sender, EventArgs e)

@@ -87,6 +87,8 @@ namespace ZaldeVel.Kilometrowka
         {
             Cursor.Current = Cursors.WaitCursor;
 
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            this.aktualnyCzas = DateTime.Now;
             // Loads every cost row joined to its vehicle, newest purchase first. The LEFT join
             // keeps costs whose vehicle no longer exists; their vehicle cell is empty.
             ds_dane = mDanePodstawowe.mDB.rs_datatabel("select paliwo.id,paliwo.idsam,samochod.nrrej,paliwo.nrfak,paliwo.opis,paliwo.cena,paliwo.datazak" +
@@ -292,9 +294,7 @@ namespace ZaldeVel.Kilometrowka
             catch
             {
             }
-            // Searching counts as a fresh view. Only changes stamped after this moment trigger a
-            // reload in timer1_Tick, and timer1 starts a new 10-second wait.
-            this.aktualnyCzas = DateTime.Now;
+            // Searching starts a new 10-second wait of timer1.
             this.timer1.Start();
         }
 

@@ -395,6 +395,8 @@ internal class fListaPojazdow : Form
     public void NoweDane()
     {
         Cursor.Current = Cursors.WaitCursor;
+        // The poll mark is the moment of this load; a search only filters the loaded rows.
+        aktualnyCzas = DateTime.Now;
         ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,marka,nrrej,pojemnosc,cena from samochod order by nrrej ", 0);
         int aktualnyId = 0;
         try
@@ -590,9 +592,6 @@ internal class fListaPojazdow : Form
         {
         }
 
-        // Stamps when the data was last loaded; timer1_Tick compares this against the table's
-        // newest update time to decide whether to reload.
-        aktualnyCzas = DateTime.Now;
         timer1.Start();
     }
 

@@ -62,6 +62,8 @@ namespace ZaldeVel.Kilometrowka
         {
             Cursor.Current = Cursors.WaitCursor;
 
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             // The old id is read below while the grid is still bound to the previous table, so the
             // reload can put the cursor back on the same trip.
             ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,opis,cel,km from trasy order by opis ");
@@ -265,9 +267,7 @@ namespace ZaldeVel.Kilometrowka
             {
             }
 
-            // Every search or reload stamps aktualnyCzas and restarts polling. timer1_Tick reloads
-            // only when some trip has an "aktualizacja" value later than this stamp.
-            aktualnyCzas = DateTime.Now;
+            // Every search or reload restarts polling.
             timer1.Start();
         }
 

@@ -337,6 +337,8 @@ namespace ZaldeVel.Kontrahenci
 			{
 			}
 
+			// The poll mark is the moment of this load; a search only filters the loaded rows.
+			aktualnyCzas = DateTime.Now;
 			//data
 			if (mDanePodstawowe.MySql == 1)
 			{
@@ -417,10 +419,7 @@ namespace ZaldeVel.Kontrahenci
 					cFunkcje.OknoWiadomosciBlad(e.Message);
 				}
 
-				// This time stamp is what timer1_Tick compares against max(aktualizacja), so every
-				// filter or reload counts as "seen up to now". timer1 is then started with a full
-				// 10000 ms interval.
-				aktualnyCzas = DateTime.Now;
+				// timer1 is started with a full 10000 ms interval.
 				timer1.Start();
 			}
 		}

@@ -93,6 +93,9 @@ internal class fListaNot : Form
     public void NoweDane()
     {
         Cursor.Current = Cursors.WaitCursor;
+        // Marks the moment of this load. timer1_Tick reloads only when the table has changes newer
+        // than this; a search only filters the loaded rows, so it leaves the mark alone.
+        aktualnyCzas = DateTime.Now;
         ds_dane = mDanePodstawowe.mDB.rs_datatabel("select id,nazwa,data,nabywca,sprzedawca,numer,sprzedaz,wystawienie from nota  order by wystawienie desc, numer desc", 0);
         int num = 0;
         try
@@ -302,9 +305,6 @@ internal class fListaNot : Form
         catch
         {
         }
-        // Marks the moment of the last local refresh. timer1_Tick reloads only when the table has
-        // changes newer than this.
-        aktualnyCzas = DateTime.Now;
         timer1.Start();
     }
 

@@ -74,6 +74,8 @@ namespace ZaldeVel.Oferty
             else
                 strSel =
                     "select  id, nazwa,  IIf([notatka]<>'','N','') as czynotatka , wyst as data, termin, indeks, nazwak as kontrahent,  nip2 & nip as nip, netto, brutto, pesel, typ, datadruk,  dataemail,    (IIf(EXISTS (SELECT 1 FROM powiazanie WHERE dok_id = dok.id AND typ=0) ,'D','') & IIf(EXISTS (SELECT 1 FROM powiazanie WHERE dokz_id = dok.id AND typz=0) ,'D','') ) as datadok  from dok   where typ in (" +cTypDokZapytanieSelect.Oferty+") "+okres+"  order by wyst desc, id desc,  nr desc  ";
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = mDanePodstawowe.mDB.rs_datatabel(strSel, 0);
             // These image columns are not in the SQL. They are added empty so the bound image
             // columns have a property to bind to, and Grid_CellFormatting fills their values while
@@ -765,7 +767,7 @@ namespace ZaldeVel.Oferty
 
         /// <summary>
         /// Applies the text in lbSzukaj as a LIKE filter on nip, pesel, nazwa and kontrahent.
-        /// Afterwards it restarts the change-polling timer and resets aktualnyCzas to now.
+        /// Afterwards it restarts the change-polling timer.
         /// </summary>
         private void Szukaj()
         {
@@ -783,7 +785,6 @@ namespace ZaldeVel.Oferty
             {
             }
 
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
 

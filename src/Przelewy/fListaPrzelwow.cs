@@ -326,6 +326,8 @@ namespace ZaldeVel.Przelewy
         {
             Cursor.Current = Cursors.WaitCursor;
 
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             if (mDanePodstawowe.MySql == 1)
             {
                 // typ is an int, so only digits reach the SQL text. The MySQL branch uses if(),
@@ -359,8 +361,7 @@ namespace ZaldeVel.Przelewy
             // Rebinding replaces the table, and the old DefaultView filter goes with it. Szukaj
             // must run after this line to reapply the search text.
             Grid.DataSource = ds_dane;
-            // Szukaj also stamps aktualnyCzas and restarts timer1. A manual reload therefore
-            // resets the poll baseline.
+            // Szukaj also restarts timer1.
             Szukaj();
             if (zapamietana_pozycja > 0)
             {
@@ -1176,9 +1177,6 @@ namespace ZaldeVel.Przelewy
             catch
             {
             }
-            // aktualnyCzas is the baseline timer1_Tick compares against max(aktualizacja). Any row
-            // changed after this moment triggers a reload.
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
 
@@ -1221,8 +1219,7 @@ namespace ZaldeVel.Przelewy
                             datamodyf_all = Convert.ToDateTime(ds.Rows[0].ItemArray[0].ToString());
                             datamodyf_sys = aktualnyCzas;
                             // A reload is triggered only when the newest stored change is later
-                            // than the last refresh. NoweDane then calls Szukaj, which moves the
-                            // baseline forward.
+                            // than the last refresh. NoweDane then moves the baseline forward.
                             if (datamodyf_sys < datamodyf_all)
                             {
                                 NoweDane();

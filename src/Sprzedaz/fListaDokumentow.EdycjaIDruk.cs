@@ -252,9 +252,7 @@ namespace ZaldeVel.Sprzedaz
         {
             }
 
-            // The search time is recorded and the timer restarted. Each call to Szukaj resets that
-            // timer.
-            aktualnyCzas = DateTime.Now;
+            // The timer is restarted. Each call to Szukaj resets that timer.
         timer1.Start();
     }
 

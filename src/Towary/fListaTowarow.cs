@@ -203,6 +203,8 @@ namespace ZaldeVel.Towary
             }
 
             string notatka = mDanePodstawowe.MySql == 1 ? "if(towar.notatka<>'','N','')" : "IIf([towar.notatka]<>'','N','')";
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             ds_dane = mDanePodstawowe.mDB.rs_datatabel("select towar.id, towar.indeks as kod, towar.nazwa, " + notatka + " as czynotatka, towar.jm, towar." + cena + " as cenan, towar." + cenab + " as cenabr, slownik.kod as vat, towar.stan, towar.ean, towar.pkwiu from towar left join slownik on towar.vat = slownik.id where towar.status = 0 order by towar.nazwa");
             ds_dane.Columns.Add("czynota", typeof(Image));
 
@@ -221,7 +223,6 @@ namespace ZaldeVel.Towary
                 return;
             string tekst = System.Text.RegularExpressions.Regex.Replace(txtSzukaj.Text, @"[\[\]\*%]", "[$0]").Replace("'", "''");
             ds_dane.DefaultView.RowFilter = "kod like '%" + tekst + "%' or nazwa like '%" + tekst + "%' or ean like '%" + tekst + "%'";
-            aktualnyCzas = DateTime.Now;
             timer1.Start();
         }
 

@@ -83,6 +83,8 @@ internal partial class fListaWZ : System.Windows.Forms.Form
 				+ "  order by dok.wyst desc, dok.id desc, nr desc " + "  "
 				;
 
+		// The poll mark is the moment of this load; a search only filters the loaded rows.
+		aktualnyCzas = DateTime.Now;
 		ds_dane = mDanePodstawowe.mDB.rs_datatabel(zapytanie, 0);
 
 		// These image columns are not in the query. They are added so the grid's image columns,
@@ -276,9 +278,7 @@ internal partial class fListaWZ : System.Windows.Forms.Form
 		catch
 		{
 		}
-		// Filtering also resets the refresh baseline and restarts the change-polling timer, so a
-		// reload triggered by timer1_Tick is not repeated on the next tick.
-		aktualnyCzas = System.DateTime.Now;
+		// Filtering also restarts the change-polling timer.
 		timer1.Start();
 	}
 
@@ -1187,8 +1187,8 @@ internal partial class fListaWZ : System.Windows.Forms.Form
             {
                 DateTime mDateTime;
                 // The newest change time among sales documents is compared with the time of the
-                // last load or filter. NoweDane ends in Szukaj, which moves aktualnyCzas forward,
-                // so each change causes one reload.
+                // last load. NoweDane moves aktualnyCzas forward, so each change causes one
+                // reload.
                 DataTable rs_Dok_data = mDanePodstawowe.mDB.rs_datatabel("select max(aktualizacja) as data from dok where typ in (" + cTypDokZapytanieSelect.Sprzedazowe + ")  ");
                 try
                 {

@@ -223,6 +223,8 @@ internal class fListaDokumentowZakupowych : Form
                 + "  order by wyst desc,  id desc,  nr desc  ";
         }
 
+        // The poll mark is the moment of this load; a search only filters the loaded rows.
+        aktualnyCzas = DateTime.Now;
         ds_dane = mDanePodstawowe.mDB.rs_datatabel(zapytanie, 0);
         int zaznaczonyId = 0;
         if (idD > 0)
@@ -505,9 +507,6 @@ internal class fListaDokumentowZakupowych : Form
         {
         }
 
-        // Marks when the data was last shown. timer1_Tick reloads only if a purchase document was
-        // updated after this moment.
-        aktualnyCzas = DateTime.Now;
         timer1.Start();
     }
 

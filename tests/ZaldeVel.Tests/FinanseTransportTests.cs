@@ -323,6 +323,13 @@ namespace ZaldeVel.Tests
 
             Assert.Matches(@"^N/\d+/" + DateTime.Today.ToString("yy") + "$", numer);
             Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNumer"].Value) == "FV/77/" + znak);
+            // Another user adds a note a moment later; this user types in the list before the next poll tick.
+            System.Threading.Thread.Sleep(1100);
+            new cNota { typ = new cTypDok("NOT").id, data = DateTime.Today, wystawienie = DateTime.Today, sprzedaz = DateTime.Today, sprzedawca = "Inny " + znak, numer = "FV/78/" + znak }.Dodaj();
+            lista.lbSzukaj.Text = "F";
+            Wywolaj(lista, "lbSzukaj_KeyUp", null, new KeyEventArgs(Keys.F));
+            Wywolaj(lista, "timer1_Tick", null, EventArgs.Empty);
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNumer"].Value) == "FV/78/" + znak);
             lista.Close();
             Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from nota where sprzedawca='{sprzedawca}'"));
             Assert.Equal("5260250274", BazaFixture.Wartosc($"select nips from nota where sprzedawca='{sprzedawca}'"));

@@ -35,6 +35,8 @@ namespace ZaldeVel.Operacje.Uzytkownik
         /// </summary>
         public void NoweDane()
         {         
+            // The poll mark is the moment of this load; a search only filters the loaded rows.
+            aktualnyCzas = DateTime.Now;
             // The two queries differ only in dialect. MySQL uses backticks and if(), the other
             // uses brackets and IIf(). Both must return the columns id, nazwa, nazwisko and
             // czyadmin that the grid columns bind to.
@@ -206,8 +208,6 @@ namespace ZaldeVel.Operacje.Uzytkownik
             }
             catch { }
 
-            //zapamiętuję aktualny czas
-           aktualnyCzas = DateTime.Now;
            timer1.Start();           
         }
 
