@@ -183,6 +183,67 @@ namespace ZaldeVel.Tests
         });
 
         [Fact]
+        public void PozycjaRozliczeniaZapisanaPonownieZmieniaZaplateTylkoORoznice() => Watek.Wykonaj(() =>
+        {
+            string nazwa = "Rozliczenie " + znak;
+            int idK = Kontrahent(nazwa);
+            foreach (var (skrot, brutto) in new[] { ("FV", 200m), ("FZ", 100m) })
+                new cDok
+                {
+                    typ = new cTypDok(skrot).id, nazwa = skrot + "/RZ/" + znak, idKontrahent = idK, nazwaKontrahent = nazwa, brutto = brutto,
+                    wyst = DateTime.Today, sprz = DateTime.Today, termin = DateTime.Today
+                }.Dodaj();
+            int idFV = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nazwa}' and typ={new cTypDok("FV").id}"));
+            int idFZ = Convert.ToInt32(BazaFixture.Wartosc($"select id from dok where nazwak='{nazwa}' and typ={new cTypDok("FZ").id}"));
+            new cFinanse { typ = new cTypDok("BP").id, data = DateTime.Today, idK = idK, nazwaK = nazwa, kwota = 200m }.Dodaj();
+            new cFinanse { typ = new cTypDok("BW").id, subTyp = 1, data = DateTime.Today, idK = idK, nazwaK = nazwa, kwota = -100m }.Dodaj();
+            int idBP = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}' and kwota>0"));
+            int idBW = Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse where nazwak='{nazwa}' and kwota<0"));
+            // The bank documents settle the sales invoice (positive line) and the purchase invoice (negative line) in full.
+            cFinansePoz Pozycja(int idF, int dok, int koszt, decimal kwota) =>
+                new cFinansePoz { poz_f_id = idF, dok_id = dok, koszt_id = koszt, nazwa = nazwa, termin = DateTime.Today, data = DateTime.Today, kwota = kwota, rozliczono = kwota };
+            Pozycja(idBP, idFV, 0, 200m).Dodaj();
+            Pozycja(idBW, 0, idFZ, -100m).Dodaj();
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFV}")));
+            Assert.Equal(100m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFZ}")));
+
+            // The sales line saved again unchanged leaves the invoice paid as it was.
+            Pozycja(idBP, idFV, 0, 200m).Zapisz(Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse_poz where dok_id={idFV}")));
+            Assert.Equal(200m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFV}")));
+            Assert.Equal(1, Convert.ToInt32(BazaFixture.Wartosc($"select zaplacony from dok where id={idFV}")));
+            // The purchase line saved again with 60 instead of 100 leaves the purchase invoice paid 60.
+            Pozycja(idBW, 0, idFZ, -60m).Zapisz(Convert.ToInt32(BazaFixture.Wartosc($"select id from finanse_poz where koszt_id={idFZ}")));
+            Assert.Equal(60m, Convert.ToDecimal(BazaFixture.Wartosc($"select zaplacono from dok where id={idFZ}")));
+            Assert.Equal(0, Convert.ToInt32(BazaFixture.Wartosc($"select zaplacony from dok where id={idFZ}")));
+        });
+
+        [Fact]
+        public void RaportKasowyLiczyTylkoDokumentyBiezacejFirmy() => Watek.Wykonaj(() =>
+        {
+            // Cash receipts and payments of this firm and of a second firm kept in the same database, on a day no other test uses.
+            DateTime dzien = new DateTime(2001, 3, 5);
+            int firma = mDanePodstawowe.IDFirmy;
+            try
+            {
+                foreach (int fir in new[] { firma, firma + 1 })
+                {
+                    mDanePodstawowe.IDFirmy = fir;
+                    decimal kwota = fir == firma ? 100m : 1000m;
+                    new cFinanse { typ = new cTypDok("KP").id, data = dzien, nazwaK = "Kasa " + fir + " " + znak, kwota = kwota }.Dodaj();
+                    new cFinanse { typ = new cTypDok("KW").id, subTyp = 1, data = dzien, nazwaK = "Kasa " + fir + " " + znak, kwota = -kwota / 2 }.Dodaj();
+                }
+            }
+            finally
+            {
+                mDanePodstawowe.IDFirmy = firma;
+            }
+            string nastepny = dzien.AddDays(1).ToShortDateString();
+            Assert.Equal(100m, cFinanse.SumaWplatWgTypuDokumentuDoDnia(0, nastepny).wartoscDziesietna("wplata"));
+            Assert.Equal(-50m, cFinanse.SumaWyplatWgTypuDokumentuDoDnia(0, nastepny).wartoscDziesietna("wyplata"));
+            Assert.Equal(2, cFinanse.ListaDlaRaportuKasowegoNaDzien(0, dzien.ToShortDateString()).Ilosc());
+        });
+
+        [Fact]
         public void DokumentFinansowyPoEdycjiZachowujeKrajINumerDomuILokalu() => Watek.Wykonaj(() =>
         {
             string nazwa = "BP edycja " + znak;
@@ -262,6 +323,13 @@ namespace ZaldeVel.Tests
 
             Assert.Matches(@"^N/\d+/" + DateTime.Today.ToString("yy") + "$", numer);
             Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNumer"].Value) == "FV/77/" + znak);
+            // Another user adds a note a moment later; this user types in the list before the next poll tick.
+            System.Threading.Thread.Sleep(1100);
+            new cNota { typ = new cTypDok("NOT").id, data = DateTime.Today, wystawienie = DateTime.Today, sprzedaz = DateTime.Today, sprzedawca = "Inny " + znak, numer = "FV/78/" + znak }.Dodaj();
+            lista.lbSzukaj.Text = "F";
+            Wywolaj(lista, "lbSzukaj_KeyUp", null, new KeyEventArgs(Keys.F));
+            Wywolaj(lista, "timer1_Tick", null, EventArgs.Empty);
+            Assert.Contains(Pole<DataGridView>(lista, "Grid").Rows.Cast<DataGridViewRow>(), w => Convert.ToString(w.Cells["colNumer"].Value) == "FV/78/" + znak);
             lista.Close();
             Assert.Equal(numer, BazaFixture.Wartosc($"select nazwa from nota where sprzedawca='{sprzedawca}'"));
             Assert.Equal("5260250274", BazaFixture.Wartosc($"select nips from nota where sprzedawca='{sprzedawca}'"));
