@@ -236,16 +236,23 @@ internal class fPrzelewUrzad : Form
 
 	private void btDrukuj_Click(object sender, EventArgs e)
 	{
+		DateTime data;
+		decimal kwota;
+		if (!DateTime.TryParse(txtData.Text, out data))
+		{
+			data = DateTime.Now.Date;
+		}
+		decimal.TryParse(txtKwota.Text, out kwota);
 		btDrukuj.Enabled = false;
 		// Zapisane is set before saving, so the caller sees true even if the preview below fails.
 		Zapisane = true;
 		mPrzelew.typ = 2;
 		mPrzelew.id = ID;
 		mPrzelew.nazwa = txtOdbiorca.Text;
-		mPrzelew.data = Convert.ToDateTime(txtData.Text);
+		mPrzelew.data = data;
 		mPrzelew.rachunek = txtNrOdbiorca.Text;
 		mPrzelew.przelew = cbRodzaj.SelectedIndex;
-		mPrzelew.kwota = Convert.ToDecimal(txtKwota.Text);
+		mPrzelew.kwota = kwota;
 		mPrzelew.zleceniodawca = txtZleceniodawca.Text;
 		mPrzelew.rachunekZleceniodawcy = txtNrZleceniodawca.Text;
 		mPrzelew.nip = txtNIP.Text;

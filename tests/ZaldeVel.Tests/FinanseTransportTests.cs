@@ -236,9 +236,28 @@ namespace ZaldeVel.Tests
                 Pole<ComboBox>(f, "cbSymbol").SelectedValue = "VAT7";
                 Klik(f, "btDrukuj");
             })));
+            // Polish culture, as users have it: the amount's key filter lets '.' through and the date's lets '.' and digits
+            // through; saved with Alt+Z (PerformClick, no Leave), the form saves as fPrzelew does instead of throwing.
+            var kultura = Thread.CurrentThread.CurrentCulture;
+            string przecinek = mDanePodstawowe.Przecinek;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            mDanePodstawowe.Przecinek = ",";
+            try
+            {
+                Komunikaty.Odpowiadaj(() => ZOknami(() => Klik(urzad, "btDodaj"),
+                (typeof(Przelewy.fPrzelewUrzad), f =>
+                {
+                    Pole<Control>(f, "txtOdbiorca").Text = "US kropka " + odbiorca;
+                    Pole<Control>(f, "txtData").Text = "32.01.2026";
+                    Pole<TextBox>(Pole<Control>(f, "txtKwota"), "TextBox1").Text = "12.50";
+                    Klik(f, "btDrukuj");
+                })));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultura; mDanePodstawowe.Przecinek = przecinek; }
             urzad.Close();
             Assert.Equal("VAT7", BazaFixture.Wartosc($"select symbol from przelew where typ=2 and nazwa='US {odbiorca}'"));
             Assert.Equal(250m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from przelew where typ=2 and nazwa='US {odbiorca}'")));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(BazaFixture.Wartosc($"select data from przelew where typ=2 and nazwa='US kropka {odbiorca}'")));
         });
         [Fact]
         public void NotaKorygujacaZListyNotDostajeKolejnyNumerISprzedawce() => Watek.Wykonaj(() =>
