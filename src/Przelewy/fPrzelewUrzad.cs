@@ -142,8 +142,8 @@ internal class fPrzelewUrzad : Form
 	/// <summary>
 	/// Builds the period code: two-digit year, the period-type letter, then a two-digit number,
 	/// except for type R. Example: year "24", "M - Miesiąc", number "3" gives "24M03". For "D -
-	/// Dekada" a second number follows, so 3 and 1 give "24D0301". If a number does not parse, the
-	/// part built so far is returned, e.g. "24M".
+	/// Dekada" and "J - Dzień" a second number follows, so 3 and 1 give "24D0301". If a number
+	/// does not parse, the part built so far is returned, e.g. "24M".
 	/// </summary>
 	public string Okres
 	{
@@ -158,8 +158,8 @@ internal class fPrzelewUrzad : Form
 				{
 					result += Convert.ToInt32(txtOkres.Text).ToString("00");
 				}
-				// Only index 4, "D - Dekada", uses the second field txtOkres2.
-				if (cbOkres.SelectedIndex == 4)
+				// Only index 4, "D - Dekada", and index 5, "J - Dzień", use the second field txtOkres2.
+				if (cbOkres.SelectedIndex == 4 || cbOkres.SelectedIndex == 5)
 				{
 					result += Convert.ToInt32(txtOkres2.Text).ToString("00");
 				}
@@ -659,6 +659,7 @@ internal class fPrzelewUrzad : Form
 				txtOkres.Text = Convert.ToString(Convert.ToInt32(txtOkres.Text) % 5);
 				break;
 			case 4:
+			case 5:
 				txtOkres.Visible = true;
 				txtOkres2.Visible = true;
 				txtOkres.Text = Convert.ToString(Convert.ToInt32(txtOkres.Text) % 101);
@@ -687,6 +688,7 @@ internal class fPrzelewUrzad : Form
 				txtOkres.Text = Convert.ToString(Convert.ToInt32(txtOkres.Text) % 5);
 				break;
 			case 4:
+			case 5:
 				txtOkres.Text = Convert.ToString(Convert.ToInt32(txtOkres.Text) % 101);
 				break;
 			}

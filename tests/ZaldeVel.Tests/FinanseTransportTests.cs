@@ -234,6 +234,12 @@ namespace ZaldeVel.Tests
                 Pole<Control>(f, "txtOdbiorca").Text = "US " + odbiorca;
                 Pole<Control>(f, "txtKwota").Text = "250";
                 Pole<ComboBox>(f, "cbSymbol").SelectedValue = "VAT7";
+                // Year, then day: the day and month fields are shown again and both go into the period code.
+                Pole<ComboBox>(f, "cbOkres").SelectedIndex = 2;
+                Pole<ComboBox>(f, "cbOkres").SelectedIndex = 5;
+                Assert.True(Pole<Control>(f, "txtOkres").Visible && Pole<Control>(f, "txtOkres2").Visible);
+                Pole<Control>(f, "txtOkres").Text = "15";
+                Pole<Control>(f, "txtOkres2").Text = "3";
                 Klik(f, "btDrukuj");
             })));
             // Polish culture, as users have it: the amount's key filter lets '.' through and the date's lets '.' and digits
@@ -257,6 +263,7 @@ namespace ZaldeVel.Tests
             urzad.Close();
             Assert.Equal("VAT7", BazaFixture.Wartosc($"select symbol from przelew where typ=2 and nazwa='US {odbiorca}'"));
             Assert.Equal(250m, Convert.ToDecimal(BazaFixture.Wartosc($"select kwota from przelew where typ=2 and nazwa='US {odbiorca}'")));
+            Assert.Equal(DateTime.Now.ToString("yy") + "J1503", BazaFixture.Wartosc($"select okres from przelew where typ=2 and nazwa='US {odbiorca}'"));
             Assert.Equal(DateTime.Today, Convert.ToDateTime(BazaFixture.Wartosc($"select data from przelew where typ=2 and nazwa='US kropka {odbiorca}'")));
         });
         [Fact]
