@@ -6,15 +6,14 @@ using System.Windows.Forms;
 public class TextBoxWartoscBezMinus : TextBoxPlaceholder
 {
     /// <summary>
-    /// Any text that is not a decimal becomes 0 on leave; a negative value that parses is kept as
-    /// it is.
+    /// Any text that is not a decimal of at least 0 becomes 0 on leave, as in TextBoxIntegerBezMinus.
     /// </summary>
     protected override void OnLeave(EventArgs e)
     {
         try
         {
             decimal val;
-            if (decimal.TryParse(Text, out val) == true)
+            if (decimal.TryParse(Text, out val) == true && val >= 0)
             {
                 Text = val.ToString();
             }
@@ -91,8 +90,7 @@ public class TextBoxWartoscBezMinus : TextBoxPlaceholder
     }
 
     /// <summary>
-    /// The paste check matches TextBoxWartosc: only whole ints, with a signed value allowed only
-    /// when the caret is at the start.
+    /// The paste check matches TextBoxIntegerBezMinus: only whole ints of at least 0.
     /// </summary>
     protected override void WndProc(ref System.Windows.Forms.Message m)
     {
@@ -111,7 +109,7 @@ public class TextBoxWartoscBezMinus : TextBoxPlaceholder
             if (!int.TryParse(txt, out val))
                 return;
 
-            if (val < 0 && this.SelectionStart != 0)
+            if (val < 0)
                 return;
         }
         base.WndProc(ref m);

@@ -219,7 +219,8 @@ namespace ZaldeVel.Controls
             }
 
             // Ctrl+C/V/X go straight back to the TextBox and are not re-raised as KeyDown. A paste
-            // is only checked when focus leaves, where anything that does not parse becomes "0".
+            // is only checked when focus leaves, where anything that does not parse or is negative
+            // becomes "0".
             if (e.Key == Key.C || e.Key == Key.V || e.Key == Key.X)
             {
                 if ((Keyboard.Modifiers & ModifierKeys.Control) == ModifierKeys.Control)
@@ -240,17 +241,17 @@ namespace ZaldeVel.Controls
         }
 
         /// <summary>
-        /// Normalises on leave: "007" becomes "7", while empty, non-numeric or out-of-range text
-        /// (e.g. "99999999999") becomes "0". The order is inner box, then Text, then placeholder
+        /// Normalises on leave: "007" becomes "7", while empty, non-numeric, negative or out-of-range
+        /// text (e.g. "99999999999") becomes "0". The order is inner box, then Text, then placeholder
         /// state, then the public LostFocus.
         /// </summary>
         private void TextBoxValue_LostFocus(object sender, RoutedEventArgs e)
         {
             try
             {
-                // Uses current-culture parsing, so a pasted leading sign such as "-5" parses and
-                // survives here even though typing it is blocked.
-                if (int.TryParse(textBoxValue.Text, out int parsedValue))
+                // Uses current-culture parsing; a pasted negative such as "-5" parses but is
+                // turned into "0" below, as typing it is blocked.
+                if (int.TryParse(textBoxValue.Text, out int parsedValue) && parsedValue >= 0)
                 {
                     _actualText = parsedValue.ToString();
                     textBoxValue.Text = _actualText;

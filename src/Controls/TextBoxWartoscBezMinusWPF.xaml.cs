@@ -209,8 +209,8 @@ namespace ZaldeVel.Controls
         {
             try
             {
-                // Sprawdź poprawność i sformatuj wartość
-                if (decimal.TryParse(textBoxValue.Text, out decimal value))
+                // Sprawdź poprawność i sformatuj wartość (wklejona wartość ujemna daje zero)
+                if (decimal.TryParse(textBoxValue.Text, out decimal value) && value >= 0)
                 {
                     _actualText = value.ToString();
                     textBoxValue.Text = _actualText;

@@ -131,5 +131,34 @@ namespace ZaldeVel.Tests
 
             Assert.True(bledy.Count == 0, bledy.Count + " failures:\n" + string.Join("\n\n", bledy));
         });
+
+        // The value box without minus, seeing what a paste (WM_PASTE) passes on to the default handling.
+        sealed class PoleBezMinusa : TextBoxWartoscBezMinus
+        {
+            internal bool Wklejone;
+            protected override void DefWndProc(ref Message m) { if (m.Msg == 0x302) Wklejone = true; base.DefWndProc(ref m); }
+            internal void Wklej(string tekst) { Clipboard.SetText(tekst); Wklejone = false; var m = Message.Create(Handle, 0x302, IntPtr.Zero, IntPtr.Zero); WndProc(ref m); }
+            internal void Opusc() => OnLeave(EventArgs.Empty);
+        }
+
+        [Fact]
+        public void PoleWartosciBezMinusaNiePrzyjmujeUjemnejZeSchowka() => Watek.Wykonaj(() =>
+        {
+            using (var okno = new Form())
+            {
+                var pole = new PoleBezMinusa();
+                okno.Controls.Add(pole);
+                okno.Show();
+                pole.SelectionStart = 0;
+                pole.Wklej("5");
+                Assert.True(pole.Wklejone);
+                pole.Wklej("-5");
+                Assert.False(pole.Wklejone);
+                // Pasted into the edit box itself (Ctrl+V goes to it), the negative is gone when the box is left.
+                pole.Text = "-5";
+                pole.Opusc();
+                Assert.Equal("0", pole.Text);
+            }
+        });
     }
 }
