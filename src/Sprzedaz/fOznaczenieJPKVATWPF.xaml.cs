@@ -82,8 +82,8 @@ namespace ZaldeVel.Sprzedaz {
             }
         }
         /// <summary>
-        /// True only when the window was closed with btZapisz. Anuluj sets it to false, so the
-        /// caller can tell whether to keep the markers.
+        /// True only when the window was closed with btZapisz or Enter. Anuluj sets it to false, so
+        /// the caller can tell whether to keep the markers.
         /// </summary>
         private bool mZapisane;
         public bool Zapisane { get => mZapisane; set => mZapisane = value; }
@@ -142,7 +142,7 @@ namespace ZaldeVel.Sprzedaz {
 
         private void Window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
             if (e.Key == System.Windows.Input.Key.Enter) {
-                Zapisane = false;
+                Zapisane = true;
                 this.Close();
             }
         }
