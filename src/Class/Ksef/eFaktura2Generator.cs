@@ -1611,10 +1611,13 @@ namespace ZaldeVel.Class.Ksef
             }
 
             // The StanPrzedZ copy of a line is not added again, so each order line counts once.
-            if (!czyPozKorykowana && (dok.waluta == "" || dok.waluta == "PLN"))
-                wartoscZamowienia += System.Math.Round(Poz.brutto, 2);
-            else if (!czyPozKorykowana)
-                wartoscZamowienia += System.Math.Round(Poz.brutto_waluta, 2);
+            if (!czyPozKorykowana)
+            {
+                if (dok.waluta == "" || dok.waluta == "PLN")
+                    wartoscZamowienia += System.Math.Round(Poz.brutto, 2);
+                else
+                    wartoscZamowienia += System.Math.Round(Poz.brutto_waluta, 2);
+            }
 
             if (typDok.Skrot != "FVWOSS" && typDok.Skrot != "FVWOSS")
             {

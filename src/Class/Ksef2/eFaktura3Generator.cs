@@ -1300,13 +1300,16 @@ namespace ZaldeVel.Class.Ksef2
                 wiersz.P_11VatZ = (Poz.brutto_waluta - Poz.netto_waluta).ToString();
             }
 
-            if (!czyPozKorykowana && (dok.waluta == "" || dok.waluta == "PLN"))
+            if (!czyPozKorykowana)
             {
-                wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto, 2);
-            }
-            else if (!czyPozKorykowana)
-            {
-                wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto_waluta, 2);
+                if (dok.waluta == "" || dok.waluta == "PLN")
+                {
+                    wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto, 2);
+                }
+                else
+                {
+                    wartoscZamowienia = wartoscZamowienia + decimal.Round(Poz.brutto_waluta, 2);
+                }
             }
 
             if (typDok.Skrot != "FVWOSS" && typDok.Skrot != "FVWOSS")
